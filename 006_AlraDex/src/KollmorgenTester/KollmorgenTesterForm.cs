@@ -59,6 +59,7 @@ namespace AlraDex.KollmorgenTester {
 			} catch (Exception ex) {
 				Log(ex.Message);
 			}
+			textBoxCommand.Focus();
 			textBoxCommand.SelectAll();
 			// A failed link is closed by the processor.
 			UpdateConnectionState();
