@@ -185,6 +185,55 @@ namespace AltaNix
             }
         }
 
+
+        /// <summary>
+        /// Shows an error message box. The caption defaults to "Error".
+        /// </summary>
+        public static void ErrorDialog(string message, string caption = "Error")
+        {
+            MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+
+        public static void ErrorDialog(Exception ex)
+        {
+            ErrorDialog(ex.ToString());
+        }
+
+        /// <summary>
+        /// Turns on double buffering for a control that does not expose it (e.g. a ListView).
+        /// </summary>
+        public static void SetControlDoubleBuffered(Control control)
+        {
+            typeof(Control).GetProperty("DoubleBuffered", BindingFlags.NonPublic | BindingFlags.Instance)?.SetValue(control, true, null);
+        }
+
+        /// <summary>
+        /// The control's descendants of type T, at any depth.
+        /// </summary>
+        public static System.Collections.Generic.IEnumerable<T> AllControlsOfType<T>(Control parent) where T : Control
+        {
+            foreach (Control child in parent.Controls)
+            {
+                if (child is T t)
+                    yield return t;
+                foreach (var grandChild in AllControlsOfType<T>(child))
+                    yield return grandChild;
+            }
+        }
+
+        /// <summary>
+        /// FormClosing handler for a window that is shown again later: a user's close hides it,
+        /// any other close (owner closing, application exit) goes ahead.
+        /// </summary>
+        public static void HideUnlessShuttingDown(object sender, FormClosingEventArgs e)
+        {
+            if (e.CloseReason == CloseReason.UserClosing && !e.Cancel)
+            {
+                e.Cancel = true;
+                ((Form)sender).Hide();
+            }
+        }
+
     /// <summary>
     /// Show or hide a row in a TableLayoutPanel
     /// </summary>

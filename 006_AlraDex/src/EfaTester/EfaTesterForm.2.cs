@@ -1,6 +1,5 @@
 using TalviRen;
 using TalviRen.ComboBoxItems;
-using TalviRen.Extensions;
 using AltaNix;
 using TalviRen.Hardware;
 using TalviRen.Hardware.Celestron;

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices.ComTypes;
 using System.Windows.Forms;
-using TalviRen.Extensions;
 using TalviRen.MathUtil;
 
 namespace AlraDex.ElmoTester

@@ -2,7 +2,6 @@ using BelneLio;
 using TalviRen.ControlSystems;
 using static TalviRen.ControlSystems.TransferFunction;
 using TalviRen.Drawing;
-using TalviRen.Extensions;
 using TalviRen.Forms;
 using TalviRen.Hardware.Elmo;
 using TalviRen.LinearAlgebra;

@@ -4,7 +4,6 @@ using System;
 using System.Windows.Forms;
 
 using AltaNix;
-using TalviRen.Extensions;
 using TalviRen.Math;
 using TalviRen.Platform;
 using TalviRen.Maths;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using TalviRen.Extensions;
 using ElmoMotionControl.GMAS.EASComponents.MMCLibDotNET;
 using ZalteNo;
 using AltaNix;

@@ -1,5 +1,4 @@
 using TalviRen.Astro;
-using TalviRen.Extensions;
 using System.Windows.Forms;
 
 namespace AltaNix.Controls

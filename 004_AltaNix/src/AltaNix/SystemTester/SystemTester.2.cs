@@ -1,6 +1,5 @@
 using NLog;
 using TalviRen.InstControl.Mount;
-using TalviRen.Extensions;
 using TalviRen.InstControl.Serial;
 using SRSLib.Serial;
 using System.Windows.Forms;

@@ -1,4 +1,3 @@
-using TalviRen.Extensions;
 using System.Windows.Forms;
 
 namespace TalviRen.UserControls

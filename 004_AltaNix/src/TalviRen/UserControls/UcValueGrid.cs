@@ -294,7 +294,7 @@ namespace TalviRen.UserControls
                 }
                 catch(Exception ex)
                 {
-                    GuiUtil.ErrorDialog(ex.Message,"Error");
+                    AltaNix.GuiUtil.ErrorDialog(ex.Message,"Error");
                 }
             }
             if (e.KeyCode==Keys.Escape)

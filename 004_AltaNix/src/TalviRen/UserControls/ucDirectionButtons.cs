@@ -1,4 +1,3 @@
-using TalviRen.Clm;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

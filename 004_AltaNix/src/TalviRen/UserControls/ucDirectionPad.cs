@@ -553,10 +553,4 @@ namespace TalviRen.UserControls
             ResumeLayout(false);
         }
     }
-
-    public enum DirectionPadState
-    {
-        None,
-        DraggingRotationHandle,
-    }
 }

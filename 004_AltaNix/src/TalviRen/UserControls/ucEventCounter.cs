@@ -34,7 +34,7 @@ namespace TalviRen.UserControls
         {
             InitializeComponent();
 
-            GuiUtil.SetControlDoubleBuffered(listViewEvents); // too slow without double buffering
+            AltaNix.GuiUtil.SetControlDoubleBuffered(listViewEvents); // too slow without double buffering
             
             var lvSorter = new AltaNix.ListViewSorter();
             lvSorter.SetColumnSorter(EventCounterEntry.CountColumn, new AltaNix.ListViewColumnComparer(AltaNix.ListViewSorter.NumericColumnComparer));

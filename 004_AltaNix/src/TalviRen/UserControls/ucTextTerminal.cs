@@ -713,16 +713,6 @@ namespace TalviRen.UserControls
         }
     }
 
-    public class CommandEnteredEventArgs : EventArgs
-    {
-        public CommandEnteredEventArgs(string command)
-        {
-            this.Command = command;
-        }
-        public string Command { get; private set; }
-    }
-
-
     public class ucTrueFalseCheckbox : CheckBox
     {
         public ucTrueFalseCheckbox()

@@ -1,0 +1,55 @@
+using System;
+using System.Diagnostics;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace AltaNix.Forms
+{
+    /// <summary>
+    /// Lists the running processes by name and id; OK returns the chosen one in SelectedProcess.
+    /// </summary>
+    public partial class SelectProcessForm : Form
+    {
+        public Process SelectedProcess { get; private set; }
+
+        public SelectProcessForm()
+        {
+            InitializeComponent();
+            RefreshList();
+        }
+
+        void RefreshList()
+        {
+            listViewProcesses.BeginUpdate();
+            listViewProcesses.Items.Clear();
+            foreach (var p in Process.GetProcesses().OrderBy(p => p.ProcessName, StringComparer.OrdinalIgnoreCase))
+            {
+                var item = new ListViewItem(new[] { p.ProcessName, p.Id.ToString() }) { Tag = p };
+                listViewProcesses.Items.Add(item);
+            }
+            listViewProcesses.EndUpdate();
+        }
+
+        void buttonRefresh_Click(object sender, EventArgs e)
+        {
+            RefreshList();
+        }
+
+        void buttonOk_Click(object sender, EventArgs e)
+        {
+            if (listViewProcesses.SelectedItems.Count == 0)
+            {
+                MessageBox.Show("Select a process first.");
+                return;
+            }
+            SelectedProcess = (Process)listViewProcesses.SelectedItems[0].Tag;
+            DialogResult = DialogResult.OK;
+            Close();
+        }
+
+        void listViewProcesses_DoubleClick(object sender, EventArgs e)
+        {
+            buttonOk_Click(sender, e);
+        }
+    }
+}

@@ -1,0 +1,33 @@
+using System.IO;
+using System.Linq;
+
+namespace TalviRen
+{
+    public static class PathUtil
+    {
+        public static void EnsureDirectoryExists(string dir)
+        {
+            if (!string.IsNullOrEmpty(dir) && !Directory.Exists(dir))
+                Directory.CreateDirectory(dir);
+        }
+
+        public static void EnsureDirectoryExistsForFile(string filename)
+        {
+            EnsureDirectoryExists(Path.GetDirectoryName(Path.GetFullPath(filename)));
+        }
+
+        /// <summary>
+        /// Replaces every character that is not allowed in a file name with '_'.
+        /// </summary>
+        public static string CreateValidFilename(string name)
+        {
+            var invalid = Path.GetInvalidFileNameChars().Concat(new[] { '\\', '/', ':', '*', '?', '"', '<', '>', '|' }).ToArray();
+            return new string(name.Select(c => invalid.Contains(c) ? '_' : c).ToArray());
+        }
+
+        public static string CombinePaths(params string[] parts)
+        {
+            return Path.Combine(parts);
+        }
+    }
+}
