@@ -59,6 +59,11 @@ namespace TalviRen
             return StringUtil.ToHexString(bytes);
         }
 
+        public static string ToHexString(this byte[] bytes, int offset, int count)
+        {
+            return StringUtil.ToHexString(bytes.Skip(offset).Take(count));
+        }
+
         public static string ToPythonicEscapedString(this IEnumerable<byte> bytes, bool escapeNewlines = true)
         {
             return StringUtil.ToPythonicEscapedString(bytes, escapeNewlines);
