@@ -410,7 +410,11 @@ namespace AlraDex.ClockTester
 
 		private void linkLabelLogData_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			Process.Start(LogPath);
+			// Without Explorer there is no file browser to open the folder in: show its path.
+			if (Platform.IsWindows)
+				Process.Start(LogPath);
+			else
+				MessageBox.Show(LogPath, "Log folder");
 		}
 
 		private void checkBoxUtcMinusTicksOnY2Axis_CheckedChanged(object sender, EventArgs e)
