@@ -17,6 +17,8 @@ public static class Program {
     /// The launcher's names for the tools in this build, each with the constructor of its form.
     /// </summary>
     static readonly Dictionary<string, Func<Form>> _tools = new Dictionary<string, Func<Form>>() {
+        { "comterminal", () => new ComTerminal.ComTerminalForm() },
+        { "serialinterceptor", () => new SerialInterceptor.SerialInterceptorForm() },
     };
 
     /// <summary>

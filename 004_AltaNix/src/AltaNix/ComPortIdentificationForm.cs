@@ -6,7 +6,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
 using TalviRen.Serial;
-using TalviRen.ServiceThreads;
 using AltaNix;
 
 namespace AltaNix
@@ -304,6 +303,14 @@ namespace AltaNix
             }
         }
 
+        /// <summary>
+        /// A typed name (such as the full path of a pty link) can be used without a list row.
+        /// </summary>
+        private void TextBoxCustomPortName_TextChanged(object sender, EventArgs e)
+        {
+            buttonUseSelected.Enabled = SelectedPort != null;
+        }
+
         private void ButtonUseSelected_Click(object sender, EventArgs e)
         {
             Close();
@@ -497,6 +504,7 @@ namespace AltaNix
             this.textBoxCustomPortName.Name = "textBoxCustomPortName";
             this.textBoxCustomPortName.Size = new Size(100, 20);
             this.textBoxCustomPortName.TabIndex = 9;
+            this.textBoxCustomPortName.TextChanged += new EventHandler(this.TextBoxCustomPortName_TextChanged);
             // 
             // label3
             // 

@@ -1,4 +1,3 @@
-using TalviRen.Base;
 using System.Windows.Forms;
 
 namespace AltaNix

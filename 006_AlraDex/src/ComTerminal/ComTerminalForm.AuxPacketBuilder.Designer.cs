@@ -1,6 +1,6 @@
 namespace AlraDex.ComTerminal
 {
-    using TalviRen.Forms;
+    using AltaNix;
     using TalviRen.UserControls;
 
     public class AuxPacketBuilderForm : SingleInstanceForm
@@ -71,7 +71,7 @@ namespace AlraDex.ComTerminal
             remove
             {
                 this.ucEfaPacketBuilder.SendButtonClick -= value;
-                if (ucEfaPacketBuilder == null)
+                if (ucEfaPacketBuilder != null)
                     this.ucEfaPacketBuilder.SendButtonEnabled = false;
             }
         }

@@ -1,7 +1,7 @@
 namespace AlraDex.ComTerminal
 {
     using System;
-    using TalviRen.Forms;
+    using AltaNix;
 
     public class PresetCommandsForm : SingleInstanceForm
     {

@@ -4,7 +4,7 @@ namespace AlraDex.ComTerminal
     using System.Collections.Generic;
     using System.Text;
     using TalviRen;
-    using TalviRen.Forms;
+    using AltaNix;
     using TalviRen.SiTech;
 
     public class SiTechPacketBuilderForm : SingleInstanceForm

@@ -305,7 +305,7 @@ namespace AlraDex.ComTerminal {
 				}
 				catch (IOException ex) {
 					_port.Close();
-					TalviRen.GuiUtil.ErrorDialog("Error reading port: " + ex);
+					AltaNix.GuiUtil.ErrorDialog("Error reading port: " + ex);
 				}
 			}
 			// Socket reads are not wrapped in a try, unlike serial reads.
@@ -368,7 +368,7 @@ namespace AlraDex.ComTerminal {
 				checkBoxDtr.Checked = _port.DtrEnable;
 			}
 			catch (Exception ex) {
-				TalviRen.GuiUtil.ErrorDialog(ex.Message);
+				AltaNix.GuiUtil.ErrorDialog(ex.Message);
 			}
 		}
 
@@ -493,7 +493,7 @@ namespace AlraDex.ComTerminal {
 							_logFile = File.AppendText(dlg.FileName);
 						}
 						catch (Exception ex) {
-							TalviRen.GuiUtil.ErrorDialog("Error writing to file: " + ex.Message);
+							AltaNix.GuiUtil.ErrorDialog("Error writing to file: " + ex.Message);
 						}
 					}
 				}
@@ -526,7 +526,7 @@ namespace AlraDex.ComTerminal {
 				_sock = SocketUtils.OpenTcpSocket(this.textBoxTcpAddress.Text, port, 1000);
 			}
 			catch (Exception ex) {
-				TalviRen.GuiUtil.ErrorDialog(ex.Message);
+				AltaNix.GuiUtil.ErrorDialog(ex.Message);
 				_sock = null;
 			}
 		}
@@ -547,7 +547,7 @@ namespace AlraDex.ComTerminal {
 				_listener.BeginAccept(this.SocketAcceptCallback, _listener);
 			}
 			catch (Exception ex) {
-				TalviRen.GuiUtil.ErrorDialog(ex.Message);
+				AltaNix.GuiUtil.ErrorDialog(ex.Message);
 			}
 		}
 

@@ -163,6 +163,7 @@ namespace AlraDex.SerialInterceptor
                         OnException("Error communicating with ports", ex);
                     }
                 }
+                Thread.Sleep(1);
             }
         }
 

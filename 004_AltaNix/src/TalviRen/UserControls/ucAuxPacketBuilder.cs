@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using TalviRen.Hardware.Efa;
+using AltaNix;
 
 namespace TalviRen.UserControls
 {

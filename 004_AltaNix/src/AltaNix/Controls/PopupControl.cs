@@ -1,0 +1,42 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace AltaNix.Controls
+{
+	/// <summary>
+	/// A message banner docked to an edge of its parent: hidden until Show(text), hidden again by
+	/// a click on it.
+	/// </summary>
+	public class PopupControl : Label
+	{
+		public PopupControl()
+		{
+			BackColor = Color.LightYellow;
+			ForeColor = Color.DarkRed;
+			BorderStyle = BorderStyle.FixedSingle;
+			TextAlign = ContentAlignment.MiddleLeft;
+			Height = 24;
+			Visible = false;
+			Click += (sender, e) => Hide();
+		}
+
+		/// <summary>
+		/// Adds a hidden banner to parent, docked at dock, for showing messages again and again.
+		/// </summary>
+		public static PopupControl CreateReusable(Control parent, string text, DockStyle dock)
+		{
+			var popup = new PopupControl { Text = text, Dock = dock };
+			parent.Controls.Add(popup);
+			popup.BringToFront();
+			return popup;
+		}
+
+		public void Show(string text)
+		{
+			Text = text;
+			Show();
+			BringToFront();
+		}
+	}
+}
