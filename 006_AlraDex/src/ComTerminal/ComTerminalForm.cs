@@ -386,7 +386,11 @@ namespace AlraDex.ComTerminal {
 
 		private void UcTextTerminal_CommandEntered(object sender, TalviRen.UserControls.CommandEnteredEventArgs e) {
 			// Marking the session as sent before encoding means the next reply always opens a
-			// fresh RECV line, even if encoding or sending fails below.
+			// fresh RECV line, even if encoding or sending fails below. An open RECV line is ended
+			// first, so the SEND echo starts on its own line.
+			if (_sessionState == ComSessionState.JustReceived) {
+				this.WriteLine();
+			}
 			_sessionState = ComSessionState.JustSent;
 			// Auto RTS raises RTS for the whole send and lowers it in the finally block, so RTS is
 			// lowered even when parsing or sending throws.
@@ -462,6 +466,8 @@ namespace AlraDex.ComTerminal {
 			else if (radioButtonInputHexBytes.Checked) {
 				this.WriteLine(sTimestamp + "SEND: " + StringUtil.ToHexString(byteArrayToSend));
 			}
+			// Timed sends come here directly, so the next reply opens a fresh RECV line too.
+			_sessionState = ComSessionState.JustSent;
 			// The serial port takes priority when both a port and a socket are open.
 			if (_port.IsOpen) {
 				// Mono SerialPort doesn't allow sending all bytes at once
