@@ -18,6 +18,8 @@ public static class Program {
     /// </summary>
     static readonly Dictionary<string, Func<Form>> _tools = new Dictionary<string, Func<Form>>() {
         { "clocktester", () => new ClockTester.ClockTesterForm() },
+        { "comterminal", () => new ComTerminal.ComTerminalForm() },
+        { "serialinterceptor", () => new SerialInterceptor.SerialInterceptorForm() },
     };
 
     /// <summary>
