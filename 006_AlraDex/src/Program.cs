@@ -17,6 +17,7 @@ public static class Program {
     /// The launcher's names for the tools in this build, each with the constructor of its form.
     /// </summary>
     static readonly Dictionary<string, Func<Form>> _tools = new Dictionary<string, Func<Form>>() {
+        { "pwecattester", () => new AlraDex.PWECatTester.PWECatTesterForm() },
     };
 
     /// <summary>

@@ -412,7 +412,8 @@ namespace AlraDex.PWECatTester
                 }
                 else if (_udpReceiver.IsListening)
                 {
-                    status = _udpReceiver.ReadLatestStatus(CountsPerRev, out int _);
+                    status = _udpReceiver.ReadLatestStatus(CountsPerRev, out int udpReceiveCount);
+                    SetDataGrid(rowUdpReceiveCount, 1, udpReceiveCount);
                 }
             }
             catch (Exception ex)
@@ -487,23 +488,23 @@ namespace AlraDex.PWECatTester
                 }
                 SetDataGrid(rowMotorState, column, msg, color);
 
-                SetDataGrid(rowCountsPerRev, column, -1);
+                SetDataGrid(rowCountsPerRev, column, CountsPerRev);
                 SetDataGrid(rowPositionCounts, column, axis.ActualPosCounts);
                 SetDataGrid(rowPositionDegs, column, axis.ActualPosDegs.ToString("0.00000"));
                 SetDataGrid(rowDemandPositionCounts, column, axis.DemandPosCounts);
-                SetDataGrid(rowDemandPositionDegs, column, -999);
+                SetDataGrid(rowDemandPositionDegs, column, axis.DemandPosDegs.ToString("0.00000"));
                 SetDataGrid(rowFollowingErrorCounts, column, axis.FollowingErrorCounts);
                 SetDataGrid(rowFollowingErrorArcsec, column, axis.FollowingErrorArcsec.ToString("0.000"));
                 SetDataGrid(rowVelocityCounts, column, axis.ActualVelCountsPerSec);
                 SetDataGrid(rowVelocityDegs, column, axis.ActualVelDegsPerSec.ToString("0.00000"));
                 SetDataGrid(rowDemandVelocityCounts, column, axis.DemandVelCountsPerSec);
-                SetDataGrid(rowDemandVelocityDegs, column, -999);
+                SetDataGrid(rowDemandVelocityDegs, column, axis.DemandVelDegsPerSec.ToString("0.00000"));
                 SetDataGrid(rowRequestedPositionCounts, column, axis.TargetPosCounts);
                 SetDataGrid(rowRequestedVelocityCounts, column, axis.TargetVelCountsPerSec);
                 SetDataGrid(rowRequestedAccelCounts, column, axis.TargetAccelCountsPerSec);
                 SetDataGrid(rowRequestedDecelCounts, column, axis.TargetDecelCountsPerSec);
                 SetDataGrid(rowTorque, column, axis.ActualTorqueRaw);
-                SetDataGrid(rowContinuousCurrentAmps, column, -999);
+                SetDataGrid(rowContinuousCurrentAmps, column, axis.ContinuousCurrentAmps);
                 SetDataGrid(rowCurrentAmps, column, axis.CurrentAmps);
                 // Status word cell holds three lines: hex, grouped binary and the decoded text;
                 // the row height set in SetupDataGrid leaves room for the wrapped text.
@@ -825,6 +826,7 @@ namespace AlraDex.PWECatTester
         private void PWECatTesterForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             WriteConfig();
+            Disconnect();
         }
 
         private void PWECatTesterForm_Load(object sender, EventArgs e)
@@ -834,47 +836,47 @@ namespace AlraDex.PWECatTester
 
         private void enableEoEHandlingToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            _client.SetEoeEnabled(true);
+            LogIfError(() => _client.SetEoeEnabled(true));
         }
 
         private void disableEoEHandlingToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            _client.SetEoeEnabled(false);
+            LogIfError(() => _client.SetEoeEnabled(false));
         }
 
         private void enableEoESendToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            _client.SetEoeSendEnabled(true);
+            LogIfError(() => _client.SetEoeSendEnabled(true));
         }
 
         private void disableEoESendToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            _client.SetEoeSendEnabled(false);
+            LogIfError(() => _client.SetEoeSendEnabled(false));
         }
 
         private void enableEoEReceiveOriginalToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            _client.SetEoeReceiveMode(1);
+            LogIfError(() => _client.SetEoeReceiveMode(1));
         }
 
         private void enableEoEReceiveCallbackToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            _client.SetEoeReceiveMode(2);
+            LogIfError(() => _client.SetEoeReceiveMode(2));
         }
 
         private void disableEoEReceiveToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            _client.SetEoeReceiveMode(0);
+            LogIfError(() => _client.SetEoeReceiveMode(0));
         }
 
         private void mBoxReceive0ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            _client.MBoxReceive(0);
+            LogIfError(() => _client.MBoxReceive(0));
         }
 
         private void configDCToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            _client.ConfigDC();
+            LogIfError(() => _client.ConfigDC());
         }
 
         PWECatTimeInfoForm _timeInfoForm = null;
@@ -891,12 +893,12 @@ namespace AlraDex.PWECatTester
 
         private void setPreopModeToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            _client.SetOpModeV2(2);
+            LogIfError(() => _client.SetOpModeV2(2));
         }
 
         private void setOpModeToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            _client.SetOpModeV2(8);
+            LogIfError(() => _client.SetOpModeV2(8));
         }
 
         private void buttonPreOpMode_Click(object sender, EventArgs e)
