@@ -13,7 +13,7 @@ namespace TalviRen.Hardware.PWECat
     /// </summary>
     public class PWECatStatus
     {
-        const string Format = "IiilldIiiiiii";
+        const string Format = "IiilldIiiiii";
         public static readonly DateTime Epoch2000 = new DateTime(2000, 1, 1, 0, 0, 0, DateTimeKind.Utc);
 
         public int CyclicModeState;
