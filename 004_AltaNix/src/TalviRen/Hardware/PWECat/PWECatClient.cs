@@ -176,7 +176,8 @@ namespace TalviRen.Hardware.PWECat
                 allOk &= ok;
                 report.AppendLine(string.Format("  {0} sent {1}, server read {2}: {3}", TestFormat[i], sent, got, ok ? "OK" : "MISMATCH"));
             }
-            report.Append(allOk ? "Payload test passed (" + Endianness + ")" : "Payload test FAILED (" + Endianness + ")");
+            string order = Endianness == Endianness.BigEndian ? "big-endian" : "little-endian";
+            report.Append((allOk ? "Payload test passed (" : "Payload test FAILED (") + order + ")");
             return report.ToString();
         }
 

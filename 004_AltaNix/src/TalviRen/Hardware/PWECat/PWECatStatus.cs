@@ -55,7 +55,7 @@ namespace TalviRen.Hardware.PWECat
         /// </summary>
         public static PWECatStatus Parse(byte[] record, int countsPerRev)
         {
-            if (record.Length < 4)
+            if (record.Length < EndianStructParser.GetFormatSizeBytes(Format))
                 throw new PWECatException("Status record too short: " + record.Length + " bytes");
             Endianness endianness;
             if (record[0] == 4 && record[1] == 3 && record[2] == 2 && record[3] == 1)
