@@ -20,6 +20,7 @@ public static class Program {
         { "clocktester", () => new ClockTester.ClockTesterForm() },
         { "comterminal", () => new ComTerminal.ComTerminalForm() },
         { "serialinterceptor", () => new SerialInterceptor.SerialInterceptorForm() },
+        { "pwecattester", () => new AlraDex.PWECatTester.PWECatTesterForm() },
     };
 
     /// <summary>
