@@ -18,6 +18,7 @@ public static class Program {
     /// </summary>
     static readonly Dictionary<string, Func<Form>> _tools = new Dictionary<string, Func<Form>>() {
         { "clocktester", () => new ClockTester.ClockTesterForm() },
+        { "datablasterclient", () => new RenriVia.DataBlasterClientForm() },
         { "comterminal", () => new ComTerminal.ComTerminalForm() },
         { "serialinterceptor", () => new SerialInterceptor.SerialInterceptorForm() },
         { "pwecattester", () => new AlraDex.PWECatTester.PWECatTesterForm() },

@@ -9,6 +9,7 @@ namespace DeviceSim {
 		static readonly Dictionary<string, Func<string[], int>> Devices = new Dictionary<string, Func<string[], int>>(StringComparer.OrdinalIgnoreCase) {
 			{ "kollmorgen", KollmorgenSim.Run },
 			{ "sntp", SntpSim.Run },
+			{ "datablaster", DataBlasterSim.Run },
 			{ "pwecat", PWECatSim.Run },
 		};
 

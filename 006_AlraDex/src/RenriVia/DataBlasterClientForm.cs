@@ -234,12 +234,13 @@ namespace AlraDex.RenriVia
             }
             catch
             {
-                // After a non-timeout read failure the port is closed. FindNextBundle then returns
-                // false, so bytes still in _buf are not parsed.
+                // After a non-timeout read failure the port is closed and the error reaches
+                // timer_Tick, which stops logging; bytes still in _buf are not parsed.
                 if (_port != null && _port.IsOpen)
                     _port.Close();
 
                 Log("Disconnected");
+                throw;
             }
 
             // Process buffer
