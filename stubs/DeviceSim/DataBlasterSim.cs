@@ -4,7 +4,7 @@
 // EF BE AD DE | int32 board msec | 8 value IDs | 8 four-byte values, the last two slots Reserved (0xFF) with FF values.
 // The IDs are TalviRen.Hardware.Efa.WelteRiaAxisValue's: ActualPos, TargetPos, DevError, ActualVel, ActualCurrent,
 // AxisStatusWord. A small model runs on the board clock: the target moves on a slow sine, the position follows it
-// with a lag, the current follows the acceleration, the status word says whether the axis moves.
+// with a lag, the current follows the following error, the status word says whether the axis moves.
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -15,9 +15,9 @@ namespace DeviceSim {
 		// WelteRiaAxisValue IDs of the eight slots.
 		static readonly byte[] Ids = { 1, 2, 3, 4, 5, 6, 0xFF, 0xFF };
 		const byte Reserved = 0xFF;
-		const double LagSec = 0.2, AmplitudeCounts = 100000, PeriodSec = 20, AmpsPerCountsPerSec2 = 1e-5;
+		const double LagSec = 0.2, AmplitudeCounts = 100000, PeriodSec = 20, AmpsPerCount = 1e-4;
 
-		double _pos, _vel, _accel;
+		double _pos, _vel;
 
 		public static int Run(string[] options) {
 			string path = Program.Option(options, "--port", null);
@@ -39,6 +39,9 @@ namespace DeviceSim {
 					var bundle = sim.Bundle(boardMsec0 + (int)(sec * 1000), sec);
 					pty.Write(bundle, 0, bundle.Length);
 					pty.Flush();
+					// Held up (nobody reading): carry on from now rather than send a burst.
+					if (clock.ElapsedMilliseconds - n * intervalMs > 100)
+						n = clock.ElapsedMilliseconds / intervalMs;
 					int wait = (int)(n * intervalMs - clock.ElapsedMilliseconds);
 					if (wait > 0)
 						Thread.Sleep(wait);
@@ -51,10 +54,10 @@ namespace DeviceSim {
 		void Step(double sec, double dt) {
 			if (dt <= 0)
 				return;
-			double newVel = (Target(sec) - _pos) / LagSec;
-			_accel = (newVel - _vel) / dt;
-			_vel = newVel;
-			_pos += _vel * dt;
+			// First-order lag, exact for any step, so a writer held up by a full pty stays stable.
+			double move = (Target(sec) - _pos) * (1 - Math.Exp(-dt / LagSec));
+			_pos += move;
+			_vel = move / dt;
 		}
 
 		byte[] Bundle(int boardMsec, double sec) {
@@ -69,7 +72,7 @@ namespace DeviceSim {
 				BitConverter.GetBytes(target),
 				BitConverter.GetBytes(target - pos),
 				BitConverter.GetBytes((float)_vel),
-				BitConverter.GetBytes((float)(_accel * AmpsPerCountsPerSec2)),
+				BitConverter.GetBytes((float)((target - pos) * AmpsPerCount)),   // the loop drives current by the error
 				BitConverter.GetBytes(moving),
 			};
 			for (int i = 0; i < 8; i++) {
