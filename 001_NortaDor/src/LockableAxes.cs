@@ -138,8 +138,13 @@ namespace NortaDor
             }
             _isHandlingHscrollValueChanged = true;
             var hscroll = (HScrollBar)sender;
-            hscroll.Minimum = 1;
-            hscroll.Maximum = 1;
+            // Mono raises ValueChanged while ZedGraph is still setting the bar's range in
+            // SetScroll; narrowing the range there makes ZedGraph's Value assignment throw.
+            if (TalviRen.Platform.IsWindows)
+            {
+                hscroll.Minimum = 1;
+                hscroll.Maximum = 1;
+            }
             if (_hasSavedXScale)
             {
                 _graph.GraphPane.XAxis.Scale.Min = _savedXMin;
@@ -157,8 +162,13 @@ namespace NortaDor
             }
             _isHandlingVscrollValueChanged = true;
             var vscroll = (VScrollBar)sender;
-            vscroll.Minimum = 1;
-            vscroll.Maximum = 1;
+            // Mono raises ValueChanged while ZedGraph is still setting the bar's range in
+            // SetScroll; narrowing the range there makes ZedGraph's Value assignment throw.
+            if (TalviRen.Platform.IsWindows)
+            {
+                vscroll.Minimum = 1;
+                vscroll.Maximum = 1;
+            }
             // The vertical bar serves both Y axes, and each is restored only if it is locked.
             if (_hasSavedY1Scale)
             {

@@ -45,6 +45,7 @@ public static class Program {
     /// user, not thrown.
     /// </summary>
     public static void RunProg(string name, bool newProcess) {
+        Trace.WriteLine("RunProg " + name + (newProcess ? " in a new process" : ""));
         if( CreateToolMessage(name) is string message ) {
             MessageBox.Show(message, "ZenbeTro Tools");
             return;
