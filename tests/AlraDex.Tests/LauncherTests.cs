@@ -1,0 +1,96 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using AltaNix;
+using AltaNix.Forms;
+using TalviRen;
+using Xunit;
+using static AlraDex.Tests.TestUtil;
+
+namespace AlraDex.Tests
+{
+    public class LauncherTests
+    {
+        [Fact]
+        public void MoreRevealsTheExtraButtons()
+        {
+            using (var launcher = new ZenbeTroToolsMainForm())
+            {
+                Assert.False(Field<Panel>(launcher, "panelMoreButtons").Visible);
+                Call(launcher, "linkLabelMore_LinkClicked", null, null);
+                launcher.Show();
+                Assert.True(Field<Panel>(launcher, "panelMoreButtons").Visible);
+                Assert.False(Field<LinkLabel>(launcher, "linkLabelMore").Visible);
+            }
+        }
+
+        [Fact]
+        public void NamesWithoutAToolAreReported()
+        {
+            Assert.Contains("not part of this program", Program.CreateToolMessage("commpinger"));
+            Assert.Contains("not in this build", Program.CreateToolMessage("nosuchtool"));
+        }
+
+        [Fact]
+        public void LogWindowAndLogFileReceiveTraceOutput()
+        {
+            var file = LogUtil.LogEverythingToFile("AlraDex-test-" + Guid.NewGuid() + ".log");
+            using (var form = new NLogForm())
+            {
+                form.Show();
+                Trace.WriteLine("launcher log line 42");
+                Application.DoEvents();
+                var box = form.Controls.OfType<TextBox>().Single();
+                Assert.Contains("launcher log line 42", box.Text);
+            }
+            NLog.LogManager.Flush();
+            Assert.Contains("launcher log line 42", File.ReadAllText(file));
+        }
+
+        [Fact]
+        public void VersionsBoxWorksWithoutTheRegistry()
+        {
+            Assert.NotEmpty(DotNetVersions.GetRunningFrameworkVersion());
+            Assert.True(Directory.Exists(DotNetVersions.GetRuntimeLocation()));
+            Assert.NotEmpty(DotNetVersions.GetInstalledVersions());
+        }
+
+        [Fact]
+        public void ProcessGrapherSamplesTheWatchedProcess()
+        {
+            using (var form = new ProcessPerformanceForm())
+            {
+                form.EnableAutoDataCollection();
+                form.Show();
+                Call(form, "CollectSample");
+                var gen2 = Field<ZedGraph.LineItem>(form, "_gen2CollectionsLine").Points.Count;
+                Call(form, "gCCollectGen2ToolStripMenuItem_Click", null, EventArgs.Empty);
+                Call(form, "CollectSample");
+                Assert.Equal(2, Field<ZedGraph.LineItem>(form, "_workingSetLine").Points.Count);
+                // The forced collection shows as one spike of three points.
+                Assert.Equal(gen2 + 3, Field<ZedGraph.LineItem>(form, "_gen2CollectionsLine").Points.Count);
+                Call(form, "buttonClearGraph_Click", null, EventArgs.Empty);
+                Assert.Equal(0, Field<ZedGraph.LineItem>(form, "_workingSetLine").Points.Count);
+            }
+        }
+
+        [Fact]
+        public void SingleInstanceFormHidesOnUserCloseOnly()
+        {
+            using (var form = new SingleInstanceForm())
+            {
+                form.Show();
+                var userClose = new FormClosingEventArgs(CloseReason.UserClosing, false);
+                GuiUtil.HideUnlessShuttingDown(form, userClose);
+                Assert.True(userClose.Cancel);
+                Assert.False(form.Visible);
+
+                var exit = new FormClosingEventArgs(CloseReason.ApplicationExitCall, false);
+                GuiUtil.HideUnlessShuttingDown(form, exit);
+                Assert.False(exit.Cancel);
+            }
+        }
+    }
+}
