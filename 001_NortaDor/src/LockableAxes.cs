@@ -30,13 +30,6 @@ namespace NortaDor
         public LockableAxes(ZedGraphControl graph)
         {
             _graph = graph;
-            // Mono's ScrollBar moves Value and raises ValueChanged when Minimum changes, so collapsed
-            // bars make ZedGraph's SetScroll throw on every paint. Under Mono the bars stay as they are
-            // and the locks do nothing.
-            if (TalviRen.Platform.IsMono)
-            {
-                return;
-            }
             foreach (Control control in graph.Controls)
             {
                 if (control is VScrollBar)
