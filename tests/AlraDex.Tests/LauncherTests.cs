@@ -27,6 +27,45 @@ namespace AlraDex.Tests
         }
 
         [Fact]
+        public void AutoLaunchStartsCheckedToolsFirstInProcessThenInANewProcess()
+        {
+            var config = new TalviRen.Config.Configuration("AlraDex.cfg");
+            config.Set("AutoLaunchECatTester", true);
+            config.Save();
+            var before = ToolProcesses();
+            using (var launcher = new ZenbeTroToolsMainForm())
+            {
+                Assert.True(Field<CheckBox>(launcher, "checkBoxAutoLaunchECatTester").Checked);
+                launcher.Show();
+                Call(launcher, "ZenbeTroToolsMainForm_Shown", null, EventArgs.Empty);
+                var tool = Application.OpenForms.OfType<PWECatTester.PWECatTesterForm>().Single();
+                tool.Close();
+
+                // "Launch tool as new process" is checked, and this is the second launch.
+                Call(launcher, "buttonStartPWECatTester_Click", null, EventArgs.Empty);
+                var started = ToolProcesses().Except(before).ToList();
+                Assert.NotEmpty(started);
+                foreach (var id in started)
+                    Process.GetProcessById(id).Kill();
+
+                // The auto boxes are saved as they change.
+                Field<CheckBox>(launcher, "checkBoxAutoLaunchECatTester").Checked = false;
+            }
+            config.Load();
+            Assert.False(config.Get("AutoLaunchECatTester", true));
+        }
+
+        /// <summary>
+        /// Ids of the running processes whose command line asks this program for the ECat tester.
+        /// </summary>
+        static int[] ToolProcesses()
+        {
+            return Directory.GetDirectories("/proc").Select(Path.GetFileName).Where(d => d.All(char.IsDigit))
+                .Where(d => { try { return File.ReadAllText("/proc/" + d + "/cmdline").Contains("AlraDex.exe\0pwecattester"); } catch (IOException) { return false; } catch (UnauthorizedAccessException) { return false; } })
+                .Select(int.Parse).ToArray();
+        }
+
+        [Fact]
         public void NamesWithoutAToolAreReported()
         {
             Assert.Contains("not part of this program", Program.CreateToolMessage("commpinger"));
