@@ -17,8 +17,9 @@ public static class Program {
     /// The launcher's names for the tools in this build, each with the constructor of its form.
     /// </summary>
     static readonly Dictionary<string, Func<Form>> _tools = new Dictionary<string, Func<Form>>() {
-        { "comterminal", () => new ComTerminal.ComTerminalForm() },
-        { "serialinterceptor", () => new SerialInterceptor.SerialInterceptorForm() },
+        { "pwecattester", () => new AlraDex.PWECatTester.PWECatTesterForm() },
+        { "comterminal", () => new AlraDex.ComTerminal.ComTerminalForm() },
+        { "serialinterceptor", () => new AlraDex.SerialInterceptor.SerialInterceptorForm() },
     };
 
     /// <summary>
@@ -47,6 +48,7 @@ public static class Program {
     /// user, not thrown.
     /// </summary>
     public static void RunProg(string name, bool newProcess) {
+        Trace.WriteLine("RunProg " + name + (newProcess ? " in a new process" : ""));
         if( CreateToolMessage(name) is string message ) {
             MessageBox.Show(message, "ZenbeTro Tools");
             return;
