@@ -18,6 +18,8 @@ public static class Program {
     /// </summary>
     static readonly Dictionary<string, Func<Form>> _tools = new Dictionary<string, Func<Form>>() {
         { "pwecattester", () => new AlraDex.PWECatTester.PWECatTesterForm() },
+        { "comterminal", () => new AlraDex.ComTerminal.ComTerminalForm() },
+        { "serialinterceptor", () => new AlraDex.SerialInterceptor.SerialInterceptorForm() },
     };
 
     /// <summary>

@@ -305,7 +305,7 @@ namespace AlraDex.ComTerminal {
 				}
 				catch (IOException ex) {
 					_port.Close();
-					TalviRen.GuiUtil.ErrorDialog("Error reading port: " + ex);
+					AltaNix.GuiUtil.ErrorDialog("Error reading port: " + ex);
 				}
 			}
 			// Socket reads are not wrapped in a try, unlike serial reads.
@@ -368,7 +368,7 @@ namespace AlraDex.ComTerminal {
 				checkBoxDtr.Checked = _port.DtrEnable;
 			}
 			catch (Exception ex) {
-				TalviRen.GuiUtil.ErrorDialog(ex.Message);
+				AltaNix.GuiUtil.ErrorDialog(ex.Message);
 			}
 		}
 
@@ -386,7 +386,11 @@ namespace AlraDex.ComTerminal {
 
 		private void UcTextTerminal_CommandEntered(object sender, TalviRen.UserControls.CommandEnteredEventArgs e) {
 			// Marking the session as sent before encoding means the next reply always opens a
-			// fresh RECV line, even if encoding or sending fails below.
+			// fresh RECV line, even if encoding or sending fails below. An open RECV line is ended
+			// first, so the SEND echo starts on its own line.
+			if (_sessionState == ComSessionState.JustReceived) {
+				this.WriteLine();
+			}
 			_sessionState = ComSessionState.JustSent;
 			// Auto RTS raises RTS for the whole send and lowers it in the finally block, so RTS is
 			// lowered even when parsing or sending throws.
@@ -462,6 +466,8 @@ namespace AlraDex.ComTerminal {
 			else if (radioButtonInputHexBytes.Checked) {
 				this.WriteLine(sTimestamp + "SEND: " + StringUtil.ToHexString(byteArrayToSend));
 			}
+			// Timed sends come here directly, so the next reply opens a fresh RECV line too.
+			_sessionState = ComSessionState.JustSent;
 			// The serial port takes priority when both a port and a socket are open.
 			if (_port.IsOpen) {
 				// Mono SerialPort doesn't allow sending all bytes at once
@@ -493,7 +499,7 @@ namespace AlraDex.ComTerminal {
 							_logFile = File.AppendText(dlg.FileName);
 						}
 						catch (Exception ex) {
-							TalviRen.GuiUtil.ErrorDialog("Error writing to file: " + ex.Message);
+							AltaNix.GuiUtil.ErrorDialog("Error writing to file: " + ex.Message);
 						}
 					}
 				}
@@ -526,7 +532,7 @@ namespace AlraDex.ComTerminal {
 				_sock = SocketUtils.OpenTcpSocket(this.textBoxTcpAddress.Text, port, 1000);
 			}
 			catch (Exception ex) {
-				TalviRen.GuiUtil.ErrorDialog(ex.Message);
+				AltaNix.GuiUtil.ErrorDialog(ex.Message);
 				_sock = null;
 			}
 		}
@@ -547,7 +553,7 @@ namespace AlraDex.ComTerminal {
 				_listener.BeginAccept(this.SocketAcceptCallback, _listener);
 			}
 			catch (Exception ex) {
-				TalviRen.GuiUtil.ErrorDialog(ex.Message);
+				AltaNix.GuiUtil.ErrorDialog(ex.Message);
 			}
 		}
 
