@@ -37,13 +37,20 @@ namespace AlraDex.Tests
             {
                 Assert.True(Field<CheckBox>(launcher, "checkBoxAutoLaunchECatTester").Checked);
                 launcher.Show();
+                var open = Application.OpenForms.OfType<PWECatTester.PWECatTesterForm>().ToList();
                 Call(launcher, "ZenbeTroToolsMainForm_Shown", null, EventArgs.Empty);
-                var tool = Application.OpenForms.OfType<PWECatTester.PWECatTesterForm>().Single();
+                var tool = Application.OpenForms.OfType<PWECatTester.PWECatTesterForm>().Except(open).Single();
                 tool.Close();
 
                 // "Launch tool as new process" is checked, and this is the second launch.
                 Call(launcher, "buttonStartPWECatTester_Click", null, EventArgs.Empty);
+                // The new process names the tool on its command line once mono has started it.
                 var started = ToolProcesses().Except(before).ToList();
+                for (int i = 0; i < 50 && started.Count == 0; i++)
+                {
+                    System.Threading.Thread.Sleep(100);
+                    started = ToolProcesses().Except(before).ToList();
+                }
                 Assert.NotEmpty(started);
                 foreach (var id in started)
                     Process.GetProcessById(id).Kill();
