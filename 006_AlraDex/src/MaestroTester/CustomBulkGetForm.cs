@@ -4,11 +4,6 @@ using System.Windows.Forms;
 using ElmoMotionControl.GMAS.EASComponents.MMCLibDotNET;
 using ZalteNo;
 using AltaNix;
-using ElmoMotionControl.GMAS.EASComponents.MMCLibDotNET.MEI;
-using PWTypes.Snapshot;
-using PWTypes.Azimuth;
-using PWTypes.Altitude;
-using AlraDex.GuiInterface;
 using System.Diagnostics;
 using TalviRen.ComboBoxItems;
 

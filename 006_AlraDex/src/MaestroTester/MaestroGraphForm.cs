@@ -1,4 +1,3 @@
-using Maestro;
 using TalviRen.ComboBoxItems;
 using NortaDor;
 using System;

@@ -12,7 +12,6 @@ using AltaNix;
 using AltaNix.Forms;
 using TalviRen.Maths;
 using ElmoMotionControl.GMAS.EASComponents.MMCLibDotNET;
-using ElmoMotionControlComponents.Common.EASComponents.Recording;
 using AltaNix;
 using ZalteNo;
 
@@ -577,7 +576,7 @@ namespace AlraDex.MaestroTester
             sw.Stop();
 
             // Update toggle buttons
-            if (mode == OperationMode.PreOperational)
+            if (mode == OperationMode.PreOp)
             {
                 buttonPreOp.BackColor = Color.Lime;
                 buttonOpMode.BackColor = DefaultBackColor;
