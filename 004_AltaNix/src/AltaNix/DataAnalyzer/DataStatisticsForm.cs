@@ -1,5 +1,6 @@
 using AltaNix;
 using TalviRen.Maths;
+using TalviRen.Maths.Histograms;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
