@@ -17,7 +17,11 @@ public static class Program {
     /// The launcher's names for the tools in this build, each with the constructor of its form.
     /// </summary>
     static readonly Dictionary<string, Func<Form>> _tools = new Dictionary<string, Func<Form>>() {
+        { "dataanalyzer", () => new AltaNix.DataAnalyzer.DataAnalysisForm(_toolArgs) },
     };
+
+    // The arguments after the tool name, e.g. the files of `AlraDex.exe dataanalyzer file.csv`.
+    static string[] _toolArgs = new string[0];
 
     /// <summary>
     /// Names the launcher offers although no such tool was ever part of this program.
@@ -34,6 +38,7 @@ public static class Program {
             Application.Run(new ZenbeTroToolsMainForm());
             return;
         }
+        _toolArgs = args.Skip(1).ToArray();
         var form = CreateTool(args[0]);
         if( form != null )
             Application.Run(form);

@@ -58,13 +58,7 @@ namespace AltaNix.DataAnalyzer
             funcWrapper.AppendLine("setindex = (int)args[4];");
 
             string filter = textBoxFilterExpression.Text;
-            if (filter.Trim() == "")
-            {
-                this.FilterFunction = null;
-                FunctionsChanged?.Invoke();
-                return;
-            }
-            if (!this.checkBoxFiterExpression.Checked)
+            if (!this.checkBoxFiterExpression.Checked || filter.Trim() == "")
             {
                 this.FilterFunction = null;
             }
