@@ -30,7 +30,8 @@ namespace AltaNix.DataAnalyzer
         public DataAnalysisForm(params string[] files)
         {
             InitializeComponent();
-            ContextMenuAdditions.AddToGraph(graph);
+            // ContextMenuAdditions is left out: under Mono its LockableAxes resets the scroll bars
+            // while ZedGraph sets them, and every paint throws.
             CurveSelector.EnableCurveSelection(graph);
             DateLabels.SetDateLabelFormats();
             graph.GraphPane.Title.Text = "";
