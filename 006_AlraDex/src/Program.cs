@@ -18,6 +18,7 @@ public static class Program {
     /// </summary>
     static readonly Dictionary<string, Func<Form>> _tools = new Dictionary<string, Func<Form>>() {
         { "dataanalyzer", () => new AltaNix.DataAnalyzer.DataAnalysisForm(_toolArgs) },
+        { "maestrotester", () => new AlraDex.MaestroTester.MaestroTesterForm() },
     };
 
     // The arguments after the tool name, e.g. the files of `AlraDex.exe dataanalyzer file.csv`.

@@ -269,7 +269,8 @@ namespace ElmoMotionControl.GMAS.EASComponents.MMCLibDotNET
         {
             RequirePower();
             _jogVel = vel;
-            _motion = Motion.Velocity;
+            // A zero-velocity jog comes to rest and ends the motion.
+            _motion = vel == 0 ? Motion.Stopping : Motion.Velocity;
         }
 
         public void Stop()

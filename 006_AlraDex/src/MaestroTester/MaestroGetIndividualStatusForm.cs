@@ -115,8 +115,8 @@ namespace AlraDex.MaestroTester
         }
 
         /// <summary>
-        /// Reads at load only when Auto is ticked. On failure Auto is cleared and the exception
-        /// text is shown.
+        /// Reads at load and on every timer tick, only when Auto is ticked. On failure Auto is
+        /// cleared and the exception text is shown.
         /// </summary>
         private void MaestroGetIndividuaStatusForm_Load(object sender, EventArgs e)
         {
@@ -186,6 +186,7 @@ namespace AlraDex.MaestroTester
             // timerRefresh
             // 
             timerRefresh.Enabled = true;
+            timerRefresh.Tick += new EventHandler(MaestroGetIndividuaStatusForm_Load);
             // 
             // MaestroGetIndividuaStatusForm
             // 

@@ -99,6 +99,7 @@ namespace AlraDex.MaestroTester
             this.buttonSaveDataPoints.TabIndex = 26;
             this.buttonSaveDataPoints.Text = "Save data...";
             this.buttonSaveDataPoints.UseVisualStyleBackColor = true;
+            this.buttonSaveDataPoints.Click += new System.EventHandler(this.buttonSaveDataPoints_Click);
             // 
             // checkBoxSameYAxis
             // 
@@ -109,6 +110,7 @@ namespace AlraDex.MaestroTester
             this.checkBoxSameYAxis.TabIndex = 23;
             this.checkBoxSameYAxis.Text = "Same Y axis";
             this.checkBoxSameYAxis.UseVisualStyleBackColor = true;
+            this.checkBoxSameYAxis.CheckedChanged += new System.EventHandler(this.checkBoxSameYAxis_CheckedChanged);
             // 
             // toolsToolStripMenuItem
             // 

@@ -106,6 +106,7 @@ namespace AlraDex.MaestroTester
 
             _y1Line = LineItemWithCursor.Add(pane, null, null, Color.Red);
             _y2Line = LineItemWithCursor.Add(pane, null, null, Color.Blue);
+            _y2Line.IsY2Axis = true;
 }
 
         private void SetupComboboxes()
@@ -243,6 +244,34 @@ namespace AlraDex.MaestroTester
         private void numericRedrawIntervalMsec_ValueChanged(object sender, EventArgs e)
         {
             timerRefresh.Interval = (int)numericRedrawIntervalMsec.Value;
+        }
+
+        private void checkBoxSameYAxis_CheckedChanged(object sender, EventArgs e)
+        {
+            // Unticked, the second quantity has the right-hand axis to itself.
+            _y2Line.IsY2Axis = !checkBoxSameYAxis.Checked;
+            graph.AxisChange();
+            graph.Invalidate();
+        }
+
+        private void buttonSaveDataPoints_Click(object sender, EventArgs e)
+        {
+            using (var dialog = new SaveFileDialog { Filter = "CSV files (*.csv)|*.csv", FileName = "maestro-graph.csv" })
+            {
+                if (dialog.ShowDialog() != DialogResult.OK)
+                    return;
+                using (var writer = new System.IO.StreamWriter(dialog.FileName))
+                {
+                    writer.WriteLine("{0},{1},{2}", graph.GraphPane.XAxis.Title.Text, graph.GraphPane.YAxis.Title.Text, graph.GraphPane.Y2Axis.Title.Text);
+                    // Both lines get a point from every sample, so their rows pair up.
+                    for (int i = 0; i < Math.Max(_y1Line.Points.Count, _y2Line.Points.Count); i++)
+                    {
+                        var p1 = i < _y1Line.Points.Count ? _y1Line.Points[i] : null;
+                        var p2 = i < _y2Line.Points.Count ? _y2Line.Points[i] : null;
+                        writer.WriteLine("{0},{1},{2}", (p1 ?? p2).X, p1?.Y, p2?.Y);
+                    }
+                }
+            }
         }
 
         private void resetAuxClockOffsetsToolStripMenuItem_Click(object sender, EventArgs e)
