@@ -6,9 +6,9 @@ namespace TalviRen.Hardware
 {
     /// <summary>
     /// Finds the home sensor of one axis: with the software limits off it searches for the
-    /// sensor (positive first, then negative) at the initial speed, backs off until the sensor is
-    /// clear and approaches it again at the final speed; the position where the sensor comes on
-    /// is home. Then, as Params say, it sets the encoder, sets the limits and goes to a target.
+    /// sensor (positive first, then negative) at the initial speed and returns onto it, backs off
+    /// negative until the sensor is clear and approaches it again at the final speed; the
+    /// position where the sensor comes on is home. Then, as Params say, it sets the encoder, sets the limits and goes to a target.
     /// A motor error ends the run with an exception.
     /// </summary>
     public class FindHomeScript : YieldScript
@@ -105,6 +105,12 @@ namespace TalviRen.Hardware
                 if (double.IsNaN(_edge))
                     throw Fail("home sensor not found within the search distances");
                 Log($"Home sensor found near {_edge:0}");
+                // Stopping may have carried the axis past the sensor; it was on at _edge.
+                var back = MoveUntilSensor(_edge, p.InitialVelocityUnitsPerSecond, true);
+                while (back.MoveNext())
+                    yield return null;
+                if (double.IsNaN(_edge))
+                    throw Fail("home sensor lost after the search");
             }
 
             Log("Backing off the home sensor");
