@@ -30,10 +30,6 @@ namespace NortaDor
         public LockableAxes(ZedGraphControl graph)
         {
             _graph = graph;
-            // Under Mono a change of Minimum/Maximum raises ValueChanged while ZedGraph sets up its
-            // scroll bars, so the reset below breaks every paint; the bars stay ZedGraph's there.
-            if (!TalviRen.Platform.IsWindows)
-                return;
             foreach (Control control in graph.Controls)
             {
                 if (control is VScrollBar)
