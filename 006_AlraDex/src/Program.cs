@@ -19,6 +19,7 @@ public static class Program {
     static readonly Dictionary<string, Func<Form>> _tools = new Dictionary<string, Func<Form>>() {
         { "dataanalyzer", () => new AltaNix.DataAnalyzer.DataAnalysisForm(_toolArgs) },
         { "maestrotester", () => new AlraDex.MaestroTester.MaestroTesterForm() },
+        { "pwecattester", () => new AlraDex.PWECatTester.PWECatTesterForm() },
     };
 
     // The arguments after the tool name, e.g. the files of `AlraDex.exe dataanalyzer file.csv`.
