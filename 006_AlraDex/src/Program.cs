@@ -20,6 +20,8 @@ public static class Program {
         { "dataanalyzer", () => new AltaNix.DataAnalyzer.DataAnalysisForm(_toolArgs) },
         { "maestrotester", () => new AlraDex.MaestroTester.MaestroTesterForm() },
         { "pwecattester", () => new AlraDex.PWECatTester.PWECatTesterForm() },
+        { "comterminal", () => new ComTerminal.ComTerminalForm() },
+        { "serialinterceptor", () => new SerialInterceptor.SerialInterceptorForm() },
     };
 
     // The arguments after the tool name, e.g. the files of `AlraDex.exe dataanalyzer file.csv`.
