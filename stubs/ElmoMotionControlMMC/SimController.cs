@@ -4,7 +4,7 @@
 // sees the same drive. Settings from the environment:
 //   MMC_SIM_ADDRESS  address the controller answers at (default 127.0.0.1)
 //   MMC_SIM_AXES     number of axes a01.. that exist (default 2)
-//   MMC_SIM_HOME     position (counts) of the home sensor's low edge; input 1 is on for 200 counts above it (default 2000)
+//   MMC_SIM_HOME     position (counts) of the home sensor's low edge; input 1 is on for 1000 counts above it (default 2000)
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -322,7 +322,7 @@ namespace ElmoMotionControl.GMAS.EASComponents.MMCLibDotNET
         }
 
         /// <summary>Digital inputs: bit 3 = E-stop released, bit 16 = input 1 (home sensor), bit 17 = input 2.</summary>
-        public uint Inputs => 0x8u | (Pos >= HomeSensorLow && Pos < HomeSensorLow + 200 ? 0x10000u : 0);
+        public uint Inputs => 0x8u | (Pos >= HomeSensorLow && Pos < HomeSensorLow + 1000 ? 0x10000u : 0);
 
         /// <summary>Status register (SR): bit 4 motor on, bit 6 fault.</summary>
         public uint StatusRegister => (Enabled ? 0x10u : 0) | (Fault ? 0x40u : 0) | (Moving ? 0x8000u : 0);
