@@ -17,10 +17,15 @@ public static class Program {
     /// The launcher's names for the tools in this build, each with the constructor of its form.
     /// </summary>
     static readonly Dictionary<string, Func<Form>> _tools = new Dictionary<string, Func<Form>>() {
+        { "dataanalyzer", () => new AltaNix.DataAnalyzer.DataAnalysisForm(_toolArgs) },
+        { "maestrotester", () => new AlraDex.MaestroTester.MaestroTesterForm() },
         { "pwecattester", () => new AlraDex.PWECatTester.PWECatTesterForm() },
         { "comterminal", () => new AlraDex.ComTerminal.ComTerminalForm() },
         { "serialinterceptor", () => new AlraDex.SerialInterceptor.SerialInterceptorForm() },
     };
+
+    // The arguments after the tool name, e.g. the files of `AlraDex.exe dataanalyzer file.csv`.
+    static string[] _toolArgs = new string[0];
 
     /// <summary>
     /// Names the launcher offers although no such tool was ever part of this program.
@@ -37,6 +42,7 @@ public static class Program {
             Application.Run(new ZenbeTroToolsMainForm());
             return;
         }
+        _toolArgs = args.Skip(1).ToArray();
         var form = CreateTool(args[0]);
         if( form != null )
             Application.Run(form);
