@@ -138,9 +138,9 @@ namespace NortaDor
             }
             _isHandlingHscrollValueChanged = true;
             var hscroll = (HScrollBar)sender;
-            // Mono's Minimum setter moves Value and so raises this while ZedGraph is still setting
-            // the range before its own Value; collapsing the range then makes that Value invalid.
-            if (!TalviRen.Platform.IsMono)
+            // Mono raises ValueChanged while ZedGraph is still setting the bar's range in
+            // SetScroll; narrowing the range there makes ZedGraph's Value assignment throw.
+            if (TalviRen.Platform.IsWindows)
             {
                 hscroll.Minimum = 1;
                 hscroll.Maximum = 1;
@@ -162,9 +162,9 @@ namespace NortaDor
             }
             _isHandlingVscrollValueChanged = true;
             var vscroll = (VScrollBar)sender;
-            // Mono's Minimum setter moves Value and so raises this while ZedGraph is still setting
-            // the range before its own Value; collapsing the range then makes that Value invalid.
-            if (!TalviRen.Platform.IsMono)
+            // Mono raises ValueChanged while ZedGraph is still setting the bar's range in
+            // SetScroll; narrowing the range there makes ZedGraph's Value assignment throw.
+            if (TalviRen.Platform.IsWindows)
             {
                 vscroll.Minimum = 1;
                 vscroll.Maximum = 1;

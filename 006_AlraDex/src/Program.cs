@@ -17,12 +17,17 @@ public static class Program {
     /// The launcher's names for the tools in this build, each with the constructor of its form.
     /// </summary>
     static readonly Dictionary<string, Func<Form>> _tools = new Dictionary<string, Func<Form>>() {
-        { "clocktester", () => new ClockTester.ClockTesterForm() },
-        { "datablasterclient", () => new RenriVia.DataBlasterClientForm() },
-        { "comterminal", () => new ComTerminal.ComTerminalForm() },
-        { "serialinterceptor", () => new SerialInterceptor.SerialInterceptorForm() },
+        { "dataanalyzer", () => new AltaNix.DataAnalyzer.DataAnalysisForm(_toolArgs) },
+        { "maestrotester", () => new AlraDex.MaestroTester.MaestroTesterForm() },
         { "pwecattester", () => new AlraDex.PWECatTester.PWECatTesterForm() },
+        { "comterminal", () => new AlraDex.ComTerminal.ComTerminalForm() },
+        { "serialinterceptor", () => new AlraDex.SerialInterceptor.SerialInterceptorForm() },
+        { "clocktester", () => new AlraDex.ClockTester.ClockTesterForm() },
+        { "datablasterclient", () => new AlraDex.RenriVia.DataBlasterClientForm() },
     };
+
+    // The arguments after the tool name, e.g. the files of `AlraDex.exe dataanalyzer file.csv`.
+    static string[] _toolArgs = new string[0];
 
     /// <summary>
     /// Names the launcher offers although no such tool was ever part of this program.
@@ -39,6 +44,7 @@ public static class Program {
             Application.Run(new ZenbeTroToolsMainForm());
             return;
         }
+        _toolArgs = args.Skip(1).ToArray();
         var form = CreateTool(args[0]);
         if( form != null )
             Application.Run(form);
@@ -50,6 +56,7 @@ public static class Program {
     /// user, not thrown.
     /// </summary>
     public static void RunProg(string name, bool newProcess) {
+        Trace.WriteLine("RunProg " + name + (newProcess ? " in a new process" : ""));
         if( CreateToolMessage(name) is string message ) {
             MessageBox.Show(message, "ZenbeTro Tools");
             return;
