@@ -36,9 +36,10 @@ namespace AlraDex.Tests
             using (var launcher = new ZenbeTroToolsMainForm())
             {
                 Assert.True(Field<CheckBox>(launcher, "checkBoxAutoLaunchECatTester").Checked);
-                launcher.Show();
                 var open = Application.OpenForms.OfType<PWECatTester.PWECatTesterForm>().ToList();
-                Call(launcher, "ZenbeTroToolsMainForm_Shown", null, EventArgs.Empty);
+                // Showing the launcher raises Shown, which starts the checked tools.
+                launcher.Show();
+                Application.DoEvents();
                 var tool = Application.OpenForms.OfType<PWECatTester.PWECatTesterForm>().Except(open).Single();
                 tool.Close();
 
