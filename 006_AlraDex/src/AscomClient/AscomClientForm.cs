@@ -98,8 +98,8 @@ namespace AlraDex.AscomClient
 
             SetupTelescopeDataGrid();
 
-            PopulateTelescopeDrivers();
             _config.Load();
+            PopulateTelescopeDrivers();
         }
 
         /// <summary>
