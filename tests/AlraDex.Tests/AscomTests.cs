@@ -1,12 +1,16 @@
 using System;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using AlraDex.AscomClient;
+using TalviRen;
 using TalviRen.ComWrappers.ASCOM;
+using TalviRen.Config;
 using Xunit;
+using static AlraDex.Tests.TestUtil;
 
 namespace AlraDex.Tests
 {
@@ -18,15 +22,11 @@ namespace AlraDex.Tests
     {
         const string ProgId = "AscomSim.Telescope";
 
-        static object Field(object o, string name) => o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-
-        static void Click(AscomClientForm form, string handler) =>
-            typeof(AscomClientForm).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+        static void Click(AscomClientForm form, string handler) => Call(form, handler, null, EventArgs.Empty);
 
         static string Cell(AscomClientForm form, string rowName)
         {
-            var grid = (DataGridView)Field(form, "dataGridTelescopeStatus");
-            foreach (DataGridViewRow row in grid.Rows)
+            foreach (DataGridViewRow row in Field<DataGridView>(form, "dataGridTelescopeStatus").Rows)
                 if ((string)row.Cells[1].Value == rowName)
                     return (string)row.Cells[2].Value;
             return null;
@@ -43,21 +43,28 @@ namespace AlraDex.Tests
         static AscomClientForm CreateConnected()
         {
             var form = new AscomClientForm();
-            ((ComboBox)Field(form, "comboBoxTelescopeDriver")).Text = ProgId;
+            Field<ComboBox>(form, "comboBoxTelescopeDriver").Text = ProgId;
             Click(form, "buttonTelescopeCreate_Click");
             Click(form, "buttonTelescopeConnect_Click");
             return form;
         }
 
-        static IAscomTelescope Tele(AscomClientForm form) => (IAscomTelescope)Field(form, "_tele");
+        static IAscomTelescope Tele(AscomClientForm form) => Field<IAscomTelescope>(form, "_tele");
 
         [Fact]
-        public void DriverList_OffersStandIn_AndConnectShowsInAutoRefreshedGridAndGraph()
+        public void SavedDriverIsListed_ConnectShowsInAutoRefreshedGridAndGraph()
         {
-            using (var form = CreateConnected())
+            var config = new Configuration(Path.Combine(Paths.ZenbeTroHomeDir, "AscomClientTester.cfg"));
+            config.Load();
+            config.Set("TelescopeDriver", ProgId);
+            config.Save();
+            using (var form = new AscomClientForm())
             {
-                Assert.Contains(ProgId, ((ComboBox)Field(form, "comboBoxTelescopeDriver")).Items.Cast<string>());
-                var graph = (AscomGraphForm)Field(form, "_graphForm");
+                var combo = Field<ComboBox>(form, "comboBoxTelescopeDriver");
+                Assert.Equal(ProgId, combo.Text);
+                Assert.Contains(ProgId, combo.Items.Cast<string>());
+                Click(form, "buttonTelescopeCreate_Click");
+                var graph = Field<AscomGraphForm>(form, "_graphForm");
                 graph.Show();
                 graph.SetDisplayedValueY1("Connected");
                 Click(form, "buttonTelescopeDisconnect_Click");
@@ -68,8 +75,9 @@ namespace AlraDex.Tests
                 Assert.Equal("True", Cell(form, "Connected"));
                 Assert.Contains("(", Cell(form, "Declination"));
 
-                var pane = ((ZedGraph.ZedGraphControl)Field(graph, "graph")).GraphPane;
-                Assert.Equal(1.0, pane.CurveList[0].Points[0].Y); // bool plotted as a number
+                var pane = Field<ZedGraph.ZedGraphControl>(graph, "graph").GraphPane;
+                var points = pane.CurveList[0].Points;            // the bool plotted as a number
+                Assert.Equal("0 1", $"{points[0].Y} {points[1].Y}");
                 Assert.NotEmpty(pane.GraphObjList);                // event markers
                 graph.Dispose();
             }
@@ -81,10 +89,10 @@ namespace AlraDex.Tests
             Assert.Throws<ArgumentException>(() => AscomTelescope.Create("No.Such.Telescope"));
             using (var form = new AscomClientForm())
             {
-                ((ComboBox)Field(form, "comboBoxTelescopeDriver")).Text = "No.Such.Telescope";
+                Field<ComboBox>(form, "comboBoxTelescopeDriver").Text = "No.Such.Telescope";
                 Click(form, "buttonTelescopeCreate_Click");
-                Assert.Null(Field(form, "_tele"));
-                Assert.Contains("No.Such.Telescope", ((TextBox)Field(form, "textBoxLog")).Text);
+                Assert.Null(Field<object>(form, "_tele"));
+                Assert.Contains("No.Such.Telescope", Field<TextBox>(form, "textBoxLog").Text);
             }
         }
 
@@ -95,8 +103,8 @@ namespace AlraDex.Tests
             {
                 var tele = Tele(form);
                 double dec0 = tele.Declination;
-                ((TextBox)Field(form, "textBoxTeleSlewCoordAsyncRa")).Text = "6:00:00";
-                ((TextBox)Field(form, "textBoxTeleSlewCoordAsyncDec")).Text = "80:00:00";
+                Field<TextBox>(form, "textBoxTeleSlewCoordAsyncRa").Text = "6:00:00";
+                Field<TextBox>(form, "textBoxTeleSlewCoordAsyncDec").Text = "80:00:00";
                 Click(form, "buttonTeleSlewToCoordAsync_Click");
                 Thread.Sleep(300);
                 Assert.True(tele.Slewing);
@@ -117,8 +125,8 @@ namespace AlraDex.Tests
             using (var form = CreateConnected())
             {
                 var tele = Tele(form);
-                ((TextBox)Field(form, "textBoxTeleSlewToAltAzAsyncAzm")).Text = "0:00:00";
-                ((TextBox)Field(form, "textBoxTeleSlewToAltAzAsyncAlt")).Text = "49:00:00";
+                Field<TextBox>(form, "textBoxTeleSlewToAltAzAsyncAzm").Text = "0:00:00";
+                Field<TextBox>(form, "textBoxTeleSlewToAltAzAsyncAlt").Text = "49:00:00";
                 Click(form, "buttonSlewToAltAzAsync_Click");
                 Assert.True(WaitUntil(() => !tele.Slewing));
                 Assert.Equal(49.0, tele.Altitude, 3);
@@ -177,13 +185,13 @@ namespace AlraDex.Tests
             {
                 var tele = Tele(form);
                 double dec0 = tele.Declination;
-                ((TextBox)Field(form, "textBoxMoveAxisIndex")).Text = "1";
-                ((TextBox)Field(form, "textBoxMoveAxisRate")).Text = "-2";
+                Field<TextBox>(form, "textBoxMoveAxisIndex").Text = "1";
+                Field<TextBox>(form, "textBoxMoveAxisRate").Text = "-2";
                 Click(form, "buttonMoveAxis_Click");
                 Thread.Sleep(500);
                 Assert.True(tele.Slewing);
                 Assert.InRange(dec0 - tele.Declination, 0.8, 1.6);
-                ((TextBox)Field(form, "textBoxMoveAxisRate")).Text = "0";
+                Field<TextBox>(form, "textBoxMoveAxisRate").Text = "0";
                 Click(form, "buttonMoveAxis_Click");
                 Assert.False(tele.Slewing);
             }

@@ -51,12 +51,12 @@ namespace TalviRen.ComWrappers.ASCOM
         }
 
         /// <summary>
-        /// Managed types carrying [ProgId]. The DLLs beside the program are loaded first, so a
-        /// driver that nothing references yet is found too.
+        /// Managed types carrying [ProgId]. The DLLs in the program's own folder are loaded first,
+        /// so a driver that nothing references yet is found too.
         /// </summary>
         internal static IEnumerable<Type> GetManagedDriverTypes()
         {
-            foreach (string dll in Directory.GetFiles(Paths.CurrentExecutableDir, "*.dll"))
+            foreach (string dll in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.dll"))
             {
                 try
                 {
