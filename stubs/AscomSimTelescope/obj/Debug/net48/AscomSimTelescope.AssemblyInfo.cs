@@ -13,7 +13,7 @@ using System.Reflection;
 [assembly: System.Reflection.AssemblyCompanyAttribute("AscomSimTelescope")]
 [assembly: System.Reflection.AssemblyConfigurationAttribute("Debug")]
 [assembly: System.Reflection.AssemblyFileVersionAttribute("1.0.0.0")]
-[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.0.0+fb74bfd33b924e2b5a23b1be4c7e8fada3bf8bc3")]
+[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.0.0+570f0780a06dc38da42bed3306026a64aabefe48")]
 [assembly: System.Reflection.AssemblyProductAttribute("AscomSimTelescope")]
 [assembly: System.Reflection.AssemblyTitleAttribute("AscomSimTelescope")]
 [assembly: System.Reflection.AssemblyVersionAttribute("1.0.0.0")]
