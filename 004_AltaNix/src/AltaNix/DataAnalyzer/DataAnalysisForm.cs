@@ -30,8 +30,7 @@ namespace AltaNix.DataAnalyzer
         public DataAnalysisForm(params string[] files)
         {
             InitializeComponent();
-            // ContextMenuAdditions is left out: under Mono its LockableAxes resets the scroll bars
-            // while ZedGraph sets them, and every paint throws.
+            ContextMenuAdditions.AddToGraph(graph);
             CurveSelector.EnableCurveSelection(graph);
             DateLabels.SetDateLabelFormats();
             graph.GraphPane.Title.Text = "";
