@@ -40,5 +40,23 @@ namespace TalviRen.Maths.Histograms
             binMin = _min + bin * width;
             binMax = binMin + width;
         }
+
+        /// <summary>
+        /// One line per bin that holds values, e.g. "10 - 20: 7".
+        /// </summary>
+        public override string ToString()
+        {
+            var sb = new System.Text.StringBuilder();
+            for (int bin = 0; bin < NumBins; bin++)
+            {
+                if (_counts[bin] == 0)
+                {
+                    continue;
+                }
+                GetBinRange(bin, out double binMin, out double binMax);
+                sb.AppendLine(string.Format("{0:0.###} - {1:0.###}: {2}", binMin, binMax, _counts[bin]));
+            }
+            return sb.ToString();
+        }
     }
 }
