@@ -19,6 +19,7 @@ public static class Program {
     static readonly Dictionary<string, Func<Form>> _tools = new Dictionary<string, Func<Form>>() {
         { "comterminal", () => new ComTerminal.ComTerminalForm() },
         { "serialinterceptor", () => new SerialInterceptor.SerialInterceptorForm() },
+        { "deltat", () => new DeltaTTester.DeltaTTesterForm() },
     };
 
     /// <summary>

@@ -8,7 +8,6 @@ using System.Text;
 using System.Windows.Forms;
 using TalviRen;
 using TalviRen.Config;
-using TalviRen.Forms;
 using TalviRen.Hardware.DeltaT;
 using TalviRen.Hardware.Efa;
 using AltaNix;
@@ -68,6 +67,7 @@ namespace AlraDex.DeltaTTester {
 					components.Dispose();
 				}
 				_rescanGraphForm.Dispose();
+				_tempGraphForm.Dispose();
 				if (_deltat != null) {
 					_deltat.Dispose();
 				}
@@ -188,10 +188,10 @@ namespace AlraDex.DeltaTTester {
 				// The handler is called with null arguments. This is fine because
 				// ButtonDisconnect_Click never reads them.
 				this.ButtonDisconnect_Click(null, null);
-				TalviRen.GuiUtil.ErrorDialog("Error: " + ex.Message);
+				GuiUtil.ErrorDialog("Error: " + ex.Message);
 			} catch (Exception ex) {
 				StopAllScripts();
-				TalviRen.GuiUtil.ErrorDialog("Error: " + ex.Message);
+				GuiUtil.ErrorDialog("Error: " + ex.Message);
 			}
 		}
 
@@ -595,7 +595,7 @@ namespace AlraDex.DeltaTTester {
 				InvalidateSensorIdToIndexMapping();
 				Log("Connected");
 			} catch (Exception ex) {
-				TalviRen.GuiUtil.ErrorDialog(ex.ToString(), "Error");
+				GuiUtil.ErrorDialog(ex.ToString(), "Error");
 			}
 		}
 
@@ -638,7 +638,7 @@ namespace AlraDex.DeltaTTester {
 				_deltat.Disconnect();
 				Log("Disconnected");
 			} catch (Exception ex) {
-				TalviRen.GuiUtil.ErrorDialog(ex.ToString(), "Error");
+				GuiUtil.ErrorDialog(ex.ToString(), "Error");
 			}
 		}
 

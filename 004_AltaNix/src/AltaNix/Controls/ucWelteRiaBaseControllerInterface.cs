@@ -150,6 +150,14 @@ namespace AltaNix.Controls
       });
     }
 
+    private void buttonGetVersion_Click(object sender, EventArgs e)
+    {
+      HandleExceptions(() =>
+      {
+        textBoxVersion.Text = Controller.GetVersion().ToString();
+      });
+    }
+
     private void buttonGetSerialNumber_Click(object sender, EventArgs e)
     {
       HandleExceptions(() =>
