@@ -8,6 +8,7 @@ namespace DeviceSim {
 		// One line per device.
 		static readonly Dictionary<string, Func<string[], int>> Devices = new Dictionary<string, Func<string[], int>>(StringComparer.OrdinalIgnoreCase) {
 			{ "kollmorgen", KollmorgenSim.Run },
+			{ "deltat", DeltaTSim.Run },
 		};
 
 		static int Main(string[] args) {

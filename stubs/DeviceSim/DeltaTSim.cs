@@ -1,0 +1,306 @@
+// Stand-in for the Delta-T dew-heater board on the AUX bus, for the Delta-T tester (AlraDex.DeltaTTester).
+// `DeviceSim.exe deltat [--tcp-port N] [--pty PATH] [--udp-port N] [--sensors N] [--fault drop|badsum --fault-every N]`
+// listens on 127.0.0.1:N (default 2242; 0 picks a free port), and/or talks on the pty PATH (one end of a socat pty pair),
+// and answers the Stellaris locator's UDP discovery on 127.0.0.1 (default port 23; 0 = off). Packets are framed
+// 3B, len, src, dst, cmd, data, chk (len = 3 + data, chk = -sum(len..data)); those to address 0x32 are answered from a
+// small model: sensor temperatures drift, heaters warm their sensors and stay as set, a rescan finds the configured
+// sensors with the IDs written to them, MAC/IP/serial number read back as written. --fault drops or spoils the
+// checksum of every Nth reply (for the retry tests).
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+
+namespace DeviceSim {
+	class DeltaTSim {
+		const byte Address = 0x32;
+
+		class Sensor {
+			public byte[] Rom;
+			public byte StoredId;    // the user byte the ID is written to
+			public double BaseTemp;
+		}
+
+		readonly object _lock = new object();
+		readonly Stopwatch _clock = Stopwatch.StartNew();
+		readonly Random _rnd = new Random();
+		readonly List<Sensor> _sensors = new List<Sensor>();
+		List<Sensor> _scanned = new List<Sensor>();
+		List<byte> _scannedIds = new List<byte>();
+		readonly bool[] _heaterOn = new bool[4];
+		readonly int[] _heaterPeriodMsec = new int[4];
+		readonly int[] _heaterPwm = new int[4];
+		byte _netMode;
+		byte[] _staticIp = { 192, 168, 1, 42, 255, 255, 255, 0, 192, 168, 1, 1 };
+		byte[] _mac = { 0x00, 0x1A, 0xB6, 0x03, 0x2D, 0x41 };
+		byte[] _programmedMac = { 0x00, 0x1A, 0xB6, 0x03, 0x2D, 0x41 };
+		byte[] _serialNumber = { 0x00, 0x00, 0x12, 0x34 };
+		byte _locked = 1;
+		bool _dfu;
+		int _tcpPort;
+		string _fault;
+		int _faultEvery;
+		int _replyCount;
+
+		public static int Run(string[] options) {
+			var sim = new DeltaTSim();
+			int numSensors = int.Parse(Program.Option(options, "--sensors", "4"));
+			for (int i = 0; i < numSensors; i++) {
+				var rom = new byte[] { 0x28, (byte)(0x40 + 7 * i), 0x3C, (byte)i, 0x07, 0x00, 0x00, 0 };
+				rom[7] = Crc8(rom, 7);
+				sim._sensors.Add(new Sensor { Rom = rom, StoredId = (byte)i, BaseTemp = 12.0 + 1.5 * i });
+			}
+			sim.Rescan();
+			sim._fault = Program.Option(options, "--fault", null);
+			sim._faultEvery = int.Parse(Program.Option(options, "--fault-every", "1"));
+
+			string pty = Program.Option(options, "--pty", null);
+			if (pty != null) {
+				var stream = new FileStream(pty, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
+				new Thread(() => sim.Serve(stream)) { IsBackground = true }.Start();
+				Console.WriteLine("deltat: on pty " + pty);
+			}
+			int udpPort = int.Parse(Program.Option(options, "--udp-port", "23"));
+			if (udpPort > 0) {
+				var udp = new UdpClient(new IPEndPoint(IPAddress.Loopback, udpPort));
+				new Thread(() => sim.ServeLocator(udp)) { IsBackground = true }.Start();
+				Console.WriteLine("deltat: locator on udp 127.0.0.1:" + udpPort);
+			}
+			var listener = new TcpListener(IPAddress.Loopback, int.Parse(Program.Option(options, "--tcp-port", "2242")));
+			listener.Start();
+			sim._tcpPort = ((IPEndPoint)listener.LocalEndpoint).Port;
+			Console.WriteLine("deltat: listening on 127.0.0.1:" + sim._tcpPort);
+			while (true) {
+				var client = listener.AcceptTcpClient();
+				client.NoDelay = true;
+				lock (sim._lock) {
+					sim._dfu = false;    // a new connection finds the board out of DFU again
+				}
+				new Thread(() => {
+					using (client) {
+						sim.Serve(client.GetStream());
+					}
+				}) { IsBackground = true }.Start();
+			}
+		}
+
+		void Serve(Stream stream) {
+			var buf = new List<byte>();
+			var chunk = new byte[256];
+			try {
+				int n;
+				while ((n = stream.Read(chunk, 0, chunk.Length)) > 0) {
+					buf.AddRange(chunk.Take(n));
+					while (true) {
+						int start = buf.IndexOf(0x3B);
+						if (start < 0) {
+							buf.Clear();
+							break;
+						}
+						buf.RemoveRange(0, start);
+						if (buf.Count < 2 || buf.Count < buf[1] + 3) {
+							break;
+						}
+						var frame = buf.Take(buf[1] + 3).ToArray();
+						buf.RemoveRange(0, frame.Length);
+						if (frame.Skip(1).Sum(b => b) % 256 != 0 || frame[1] < 3 || frame[3] != Address) {
+							continue;    // damaged, or not for us
+						}
+						byte[] reply;
+						lock (_lock) {
+							reply = Answer(frame[2], frame[4], frame.Skip(5).Take(frame[1] - 3).ToArray());
+						}
+						if (reply != null) {
+							stream.Write(reply, 0, reply.Length);
+							stream.Flush();
+						}
+					}
+				}
+			} catch (IOException) {
+				// the other side went away
+			} catch (ObjectDisposedException) {
+			}
+		}
+
+		/// <summary>The framed reply to one command, or null for none.</summary>
+		byte[] Answer(byte src, byte cmd, byte[] d) {
+			if (_dfu) {
+				return null;
+			}
+			byte[] data = Execute(cmd, d);
+			if (data == null) {
+				return null;
+			}
+			var frame = new List<byte> { 0x3B, (byte)(3 + data.Length), Address, src, cmd };
+			frame.AddRange(data);
+			frame.Add((byte)-frame.Skip(1).Sum(b => b));
+			_replyCount++;
+			if (_fault != null && _replyCount % _faultEvery == 0) {
+				if (_fault == "drop") {
+					return null;
+				}
+				frame[frame.Count - 1] ^= 0x5A;
+			}
+			return frame.ToArray();
+		}
+
+		byte[] Execute(byte cmd, byte[] d) {
+			int arg = d.Length > 0 ? d[0] : 0;
+			switch (cmd) {
+			case 0xFE:    // CMD_GET_VERSION: 2.1, build 26348 (yyddd)
+				return new byte[] { 2, 1, 26348 >> 8, 26348 & 0xFF };
+			case 0x05:    // MTR_GET_MODEL: board revision
+				return new byte[] { 0x02 };
+			case 0x80:    // CMD_FORCE_RESET: the board restarts with the programmed MAC and a fresh scan
+				Array.Copy(_programmedMac, _mac, 6);
+				_locked = 1;
+				Array.Clear(_heaterOn, 0, _heaterOn.Length);
+				Rescan();
+				return new byte[0];
+			case 0x81:    // CMD_FORCE_BOOT: acknowledged, then silent in DFU
+				_dfu = true;
+				return new byte[0];
+			case 0x26:    // TEMP_GET (sensor ID): MSB, LSB in 1/16 C
+				int idx = _scannedIds.IndexOf((byte)arg);
+				if (idx < 0) {
+					return new byte[] { 0xFF, 0xFF };
+				}
+				short raw = Raw(_scanned[idx]);
+				return new byte[] { (byte)(raw >> 8), (byte)raw };
+			case 0x29:    // GET_TEMP_SENSOR_ROM (index)
+				return arg < _scanned.Count ? (byte[])_scanned[arg].Rom.Clone() : Enumerable.Repeat((byte)0xFF, 8).ToArray();
+			case 0x2A:    // GET_TEMP_SENSOR_SCRATCHPAD (index)
+				if (arg >= _scanned.Count) {
+					return Enumerable.Repeat((byte)0xFF, 9).ToArray();
+				}
+				short t = Raw(_scanned[arg]);
+				var sp = new byte[] { (byte)t, (byte)(t >> 8), _scanned[arg].StoredId, 0, 0x7F, 0xFF, 0x0C, 0x10, 0 };
+				sp[8] = Crc8(sp, 8);
+				return sp;
+			case 0x2B:    // GET_NUM_TEMP_SENSORS
+				return new byte[] { (byte)_scanned.Count };
+			case 0x2E:    // GET_TEMP_SENSOR_ADDRESS (index)
+				return new byte[] { arg < _scanned.Count ? _scanned[arg].StoredId : (byte)0xFF };
+			case 0x2F:    // SET_TEMP_SENSOR_ADDRESS (index, ID): written to the sensor, used from the next scan
+				if (arg < _scanned.Count && d.Length > 1) {
+					_scanned[arg].StoredId = d[1];
+				}
+				return new byte[0];
+			case 0xB1:    // COH_ON_MANUAL (index, period ms MSB, LSB, PWM %)
+				if (arg < _heaterOn.Length && d.Length >= 4) {
+					_heaterOn[arg] = true;
+					_heaterPeriodMsec[arg] = (d[1] << 8) | d[2];
+					_heaterPwm[arg] = d[3];
+				}
+				return new byte[0];
+			case 0xB4:    // COH_OFF (index)
+				if (arg < _heaterOn.Length) {
+					_heaterOn[arg] = false;
+				}
+				return new byte[0];
+			case 0xB5:    // COH_REPORT (index)
+				if (arg >= _heaterOn.Length) {
+					return new byte[0];
+				}
+				return new byte[] { (byte)arg, (byte)(_heaterOn[arg] ? 1 : 0), (byte)(_heaterPeriodMsec[arg] >> 8), (byte)_heaterPeriodMsec[arg], (byte)_heaterPwm[arg] };
+			case 0xB7:    // COH_DETECTPOWER: 1 = 12 V present
+				return new byte[] { 1 };
+			case 0xBF:    // COH_RESCAN
+				Rescan();
+				return new byte[] { (byte)_scanned.Count };
+			case 0xC0: return new[] { _netMode };
+			case 0xC1: _netMode = (byte)arg; return new byte[0];
+			case 0xC2: return (byte[])_staticIp.Clone();
+			case 0xC3:
+				if (d.Length == 4) {
+					Array.Copy(d, _staticIp, 4);
+				}
+				return new byte[0];
+			case 0xC4: return new byte[] { 127, 0, 0, 1 };    // where the board is actually reached
+			case 0xC5: return arg == 0 ? new[] { (byte)(_tcpPort >> 8), (byte)_tcpPort } : new byte[] { 0, 0 };
+			case 0xC6: return (byte[])_mac.Clone();
+			case 0xC7: return (byte[])_serialNumber.Clone();
+			case 0xC8:
+				if (d.Length == 4) {
+					_serialNumber = (byte[])d.Clone();
+				}
+				return (byte[])_serialNumber.Clone();
+			case 0xC9: return (byte[])_programmedMac.Clone();
+			case 0xCA:    // the programmed MAC changes only while the hardware settings are unlocked
+				if (_locked == 0 && d.Length == 6) {
+					_programmedMac = (byte[])d.Clone();
+				}
+				return new byte[0];
+			case 0xCB: _locked = 0; return new byte[0];
+			case 0xCC: _locked = 1; return new byte[0];
+			case 0xCD: return new[] { _locked };
+			default:
+				return null;    // unknown commands get no reply
+			}
+		}
+
+		/// <summary>A 1-Wire search finds the sensors in ROM order and reads each one's ID.</summary>
+		void Rescan() {
+			_scanned = _sensors.OrderBy(s => BitConverter.ToUInt64(s.Rom, 0)).ToList();
+			_scannedIds = _scanned.Select(s => s.StoredId).ToList();
+		}
+
+		/// <summary>The temperature in 1/16 C: a slow drift, a little noise, and the warmth of a heater that is on
+		/// (heater 0 warms ID 0, heater 1 ID 2).</summary>
+		short Raw(Sensor s) {
+			double t = s.BaseTemp + 0.8 * Math.Sin(_clock.Elapsed.TotalSeconds / 20 + s.BaseTemp) + 0.05 * (_rnd.NextDouble() - 0.5);
+			if (s.StoredId == 0 && _heaterOn[0]) {
+				t += _heaterPwm[0] / 10.0;
+			}
+			if (s.StoredId == 2 && _heaterOn[1]) {
+				t += _heaterPwm[1] / 10.0;
+			}
+			return (short)Math.Round(t * 16);
+		}
+
+		void ServeLocator(UdpClient udp) {
+			while (true) {
+				var from = new IPEndPoint(IPAddress.Any, 0);
+				byte[] req = udp.Receive(ref from);
+				if (req.Length != 4 || req[0] != 0xFF || req[2] != 0x02 || req.Sum(b => b) % 256 != 0) {
+					continue;
+				}
+				var reply = new byte[84];
+				reply[0] = 0xFE;
+				reply[1] = 84;
+				reply[2] = 0x02;
+				reply[3] = 0x0B;    // board type
+				reply[4] = 0x01;    // board ID
+				new byte[] { 127, 0, 0, 1 }.CopyTo(reply, 5);
+				lock (_lock) {
+					_mac.CopyTo(reply, 9);
+				}
+				BitConverter.GetBytes(26348u).CopyTo(reply, 15);
+				Encoding.ASCII.GetBytes("Delta-T (DeviceSim)").CopyTo(reply, 19);
+				reply[83] = (byte)-reply.Take(83).Sum(b => b);
+				udp.Send(reply, reply.Length, from);
+			}
+		}
+
+		static byte Crc8(byte[] data, int count) {
+			byte crc = 0;
+			for (int i = 0; i < count; i++) {
+				byte b = data[i];
+				for (int bit = 0; bit < 8; bit++) {
+					bool mix = ((crc ^ b) & 1) != 0;
+					crc >>= 1;
+					if (mix) {
+						crc ^= 0x8C;
+					}
+					b >>= 1;
+				}
+			}
+			return crc;
+		}
+	}
+}
