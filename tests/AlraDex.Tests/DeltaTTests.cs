@@ -16,7 +16,10 @@ namespace AlraDex.Tests
     /// <summary>
     /// The Delta-T tester and the AUX layer against the simulated board (DeviceSim deltat) on
     /// 127.0.0.1 and on a socat pty (the pty test needs LD_PRELOAD=stubs/ptyshim/libptyshim.so).
+    /// Runs after the other classes, alone: a simulator per test and a large form would slow their timed tests.
     /// </summary>
+    [CollectionDefinition("DeltaT", DisableParallelization = true)]
+    [Collection("DeltaT")]
     public class DeltaTTests : IDisposable
     {
         Process _sim;
