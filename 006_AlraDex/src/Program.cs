@@ -22,6 +22,7 @@ public static class Program {
         { "pwecattester", () => new AlraDex.PWECatTester.PWECatTesterForm() },
         { "comterminal", () => new AlraDex.ComTerminal.ComTerminalForm() },
         { "serialinterceptor", () => new AlraDex.SerialInterceptor.SerialInterceptorForm() },
+        { "deltat", () => new AlraDex.DeltaTTester.DeltaTTesterForm() },
     };
 
     // The arguments after the tool name, e.g. the files of `AlraDex.exe dataanalyzer file.csv`.
