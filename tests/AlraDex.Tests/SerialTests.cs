@@ -105,8 +105,14 @@ namespace AlraDex.Tests
         static byte[] Receive(Socket s, int count)
         {
             var buf = new byte[count];
+            s.ReceiveTimeout = 5000;
             for (int n = 0; n < count;)
-                n += s.Receive(buf, n, count - n, SocketFlags.None);
+            {
+                int got = s.Receive(buf, n, count - n, SocketFlags.None);
+                if (got == 0)
+                    throw new IOException("Connection closed after " + n + " of " + count + " bytes");
+                n += got;
+            }
             return buf;
         }
 
