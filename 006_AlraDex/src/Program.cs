@@ -24,6 +24,7 @@ public static class Program {
         { "serialinterceptor", () => new AlraDex.SerialInterceptor.SerialInterceptorForm() },
         { "clocktester", () => new AlraDex.ClockTester.ClockTesterForm() },
         { "datablasterclient", () => new AlraDex.RenriVia.DataBlasterClientForm() },
+        { "deltat", () => new AlraDex.DeltaTTester.DeltaTTesterForm() },
     };
 
     // The arguments after the tool name, e.g. the files of `AlraDex.exe dataanalyzer file.csv`.

@@ -11,6 +11,7 @@ namespace DeviceSim {
 			{ "sntp", SntpSim.Run },
 			{ "datablaster", DataBlasterSim.Run },
 			{ "pwecat", PWECatSim.Run },
+			{ "deltat", DeltaTSim.Run },
 		};
 
 		static int Main(string[] args) {
