@@ -34,10 +34,5 @@ namespace TalviRen
         {
             return Time.ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture);
         }
-
-        public string ToString(string format)
-        {
-            return Time.ToString(format, CultureInfo.InvariantCulture);
-        }
     }
 }

@@ -66,11 +66,6 @@ namespace TalviRen.Config
             }
         }
 
-        public bool Contains(string key)
-        {
-            return _values.ContainsKey(key);
-        }
-
         /// <summary>
         /// Returns the stored value converted to T, or defaultValue when the key is missing or its
         /// text does not convert.

@@ -80,8 +80,6 @@ namespace TalviRen.Maths
             return string.Format(CultureInfo.InvariantCulture, "{0}{1:00} {2:00} {3:00.0}", sign, whole, min, sec);
         }
 
-        public static Angle operator +(Angle a, Angle b) { return new Angle(a.Rads + b.Rads); }
-        public static Angle operator -(Angle a, Angle b) { return new Angle(a.Rads - b.Rads); }
         public static bool operator <(Angle a, Angle b) { return a.Rads < b.Rads; }
         public static bool operator >(Angle a, Angle b) { return a.Rads > b.Rads; }
 
