@@ -87,6 +87,8 @@ namespace AlraDex.Tests
                 File.AppendAllText(live, "\n");
                 WaitForTimer();
                 Assert.Equal(7, Curves(form).Single().Points[2].Y);
+                TestUtil.Call(form, "stopFollowingToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Equal("live", Find<ListBox>(form, "listBoxFiles").Items[0]);
             }
         }
 
@@ -97,6 +99,22 @@ namespace AlraDex.Tests
             {
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(20);
+            }
+        }
+
+        [Fact]
+        public void TextCellsPlotInTheOrderOfTheirFirstReading()
+        {
+            string file = Path.Combine(_dir, "text.csv");
+            File.WriteAllText(file, "# n, state\n0, moving\n1, settled\n2, moving\n3, n/a\n4, settled\n");
+            using (var form = new DataAnalysisForm(file))
+            {
+                Find<ComboBox>(form, "comboBoxX").SelectedItem = "n";
+                var y = Find<ListBox>(form, "listBoxY");
+                y.ClearSelected();
+                y.SelectedItem = "state";
+                var points = Curves(form).Single().Points;
+                Assert.Equal(new double[] { 0, 1, 0, 2, 1 }, Enumerable.Range(0, points.Count).Select(i => points[i].Y));
             }
         }
 

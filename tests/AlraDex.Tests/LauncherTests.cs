@@ -124,6 +124,36 @@ namespace AlraDex.Tests
         }
 
         [Fact]
+        public void ProcessGrapherStartsAfreshOnAPickedProcess()
+        {
+            using (var form = new ProcessPerformanceForm())
+            using (var other = Process.Start(new ProcessStartInfo("sleep", "30") { UseShellExecute = false }))
+            using (var pick = new Timer { Interval = 100 })
+            {
+                form.EnableAutoDataCollection();
+                form.Show();
+                Call(form, "gCCollectGen2ToolStripMenuItem_Click", null, EventArgs.Empty);
+                Call(form, "CollectSample");
+                // The select dialog is modal: pick the other process in it, as the user does.
+                pick.Tick += (s, e) =>
+                {
+                    var dialog = Application.OpenForms.OfType<SelectProcessForm>().FirstOrDefault();
+                    if (dialog == null)
+                        return;
+                    pick.Stop();
+                    Field<ListView>(dialog, "listViewProcesses").Items.Cast<ListViewItem>().First(i => ((Process)i.Tag).Id == other.Id).Selected = true;
+                    Call(dialog, "buttonOk_Click", null, EventArgs.Empty);
+                };
+                pick.Start();
+                Call(form, "linkLabelSelectProcess_LinkClicked", null, null);
+                Call(form, "CollectSample");
+                Assert.Equal(0, Field<ZedGraph.LineItem>(form, "_cpuPercentLine").Points[0].Y);
+                Assert.Equal(0, Field<ZedGraph.LineItem>(form, "_gen2CollectionsLine").Points.Count);
+                other.Kill();
+            }
+        }
+
+        [Fact]
         public void SingleInstanceFormHidesOnUserCloseOnly()
         {
             using (var form = new SingleInstanceForm())

@@ -150,8 +150,9 @@ namespace AlraDex.Tests
                 Send(form, "PU\\x01");
                 Assert.Equal(new byte[] { (byte)'P', (byte)'U', 1, 13 }, Receive(server, 4));
 
-                server.Send(Encoding.ASCII.GetBytes("123;"));
-                Assert.True(WaitFor(() => Output(form).Contains("RECV: 123;"), () => Call(form, "TimerRefresh_Tick", null, EventArgs.Empty)), Output(form));
+                // "Escaped \r\n" is checked: CR and LF show escaped.
+                server.Send(Encoding.ASCII.GetBytes("123;\r\n"));
+                Assert.True(WaitFor(() => Output(form).Contains("RECV: 123;\\r\\n"), () => Call(form, "TimerRefresh_Tick", null, EventArgs.Empty)), Output(form));
                 server.Close();
             }
         }
@@ -224,6 +225,8 @@ namespace AlraDex.Tests
                 Get<RadioButton>(amc, "radioButtonWrite").Checked = true;
                 Assert.Throws<FormatException>(() => AmcPacketBuilderForm.BuildPacket(0x3F, 0, 0, 0, new byte[3]));
                 Get<TextBox>(amc, "textBoxData").Text = "01 02";
+                // Send switches the input to hex, so the packet goes out as bytes from any input mode.
+                Get<RadioButton>(form, "radioButtonInputEscapedText").Checked = true;
                 Call(amc, "buttonSend_Click", null, EventArgs.Empty);
                 var sent = Receive(server, 12);
                 Assert.Equal(new byte[] { 0xA5, 0x3F, 0x02, 0x00, 0x00, 0x01 }, sent.Take(6));

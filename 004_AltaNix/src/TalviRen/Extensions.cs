@@ -64,9 +64,9 @@ namespace TalviRen
             return StringUtil.ToHexString(bytes.Skip(offset).Take(count));
         }
 
-        public static string ToPythonicEscapedString(this IEnumerable<byte> bytes, bool escapeNewlines = true)
+        public static string ToPythonicEscapedString(this IEnumerable<byte> bytes, bool keepNewlines = false)
         {
-            return StringUtil.ToPythonicEscapedString(bytes, escapeNewlines);
+            return StringUtil.ToPythonicEscapedString(bytes, keepNewlines);
         }
     }
 

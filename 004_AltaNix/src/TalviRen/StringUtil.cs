@@ -94,9 +94,9 @@ namespace TalviRen
 
         /// <summary>
         /// Bytes as text the way Python prints them: printable ASCII as is, \r \n \t \\ escaped,
-        /// anything else as \xNN. With escapeNewlines false, \r and \n pass through unescaped.
+        /// anything else as \xNN. With keepNewlines true, \r and \n pass through unescaped.
         /// </summary>
-        public static string ToPythonicEscapedString(IEnumerable<byte> bytes, bool escapeNewlines = true)
+        public static string ToPythonicEscapedString(IEnumerable<byte> bytes, bool keepNewlines = false)
         {
             var sb = new StringBuilder();
             foreach (var b in bytes)
@@ -105,8 +105,8 @@ namespace TalviRen
                 {
                     case (byte)'\\': sb.Append("\\\\"); break;
                     case (byte)'\t': sb.Append("\\t"); break;
-                    case (byte)'\r': sb.Append(escapeNewlines ? "\\r" : "\r"); break;
-                    case (byte)'\n': sb.Append(escapeNewlines ? "\\n" : "\n"); break;
+                    case (byte)'\r': sb.Append(keepNewlines ? "\r" : "\\r"); break;
+                    case (byte)'\n': sb.Append(keepNewlines ? "\n" : "\\n"); break;
                     default:
                         if (b >= 0x20 && b < 0x7F)
                             sb.Append((char)b);

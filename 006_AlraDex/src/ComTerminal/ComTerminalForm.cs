@@ -325,10 +325,8 @@ namespace AlraDex.ComTerminal {
 			ucTextTerminal.CommandText = _efaPacketBuilderForm.PacketHexBytes;
 		}
 
-		/// <summary>
-		/// Sends in whatever input mode is selected, without switching to hex.
-		/// </summary>
 		private void _amcPacketBuilderForm_SendClicked(string command) {
+			radioButtonInputHexBytes.Checked = true;
 			ucTextTerminal.CommandText = command;
 			ucTextTerminal.SendCurrentCommand();
 		}

@@ -35,6 +35,12 @@ namespace AltaNix.DataAnalyzer
             DateLabels.SetDateLabelFormats();
             graph.GraphPane.Title.Text = "";
             _filterForm.FunctionsChanged += Plot;
+            if (TalviRen.Platform.IsWindows)
+            {
+                // Double-clicking a .dascript opens it here (the system tester's report writes them).
+                FileAssociations.EnsureAssociationsSet(new FileAssociation { Extension = ".dascript", ProgId = "AlraDex.DataAnalyzerScript",
+                    FileTypeDescription = "DataAnalyzer script", ExecutableFilePath = Application.ExecutablePath, Args = "dataanalyzer" });
+            }
             OpenFiles(files);
         }
 
@@ -283,6 +289,10 @@ namespace AltaNix.DataAnalyzer
         private void stopFollowingToolStripMenuItem_Click(object sender, EventArgs e)
         {
             _dataSets.ForEach(d => d.StopFollowing());
+            for (int i = 0; i < _dataSets.Count; i++)
+            {
+                listBoxFiles.Items[i] = _dataSets[i].ShortName;
+            }
         }
 
         private void resetDataToolStripMenuItem_Click(object sender, EventArgs e)

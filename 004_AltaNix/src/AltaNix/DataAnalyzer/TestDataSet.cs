@@ -187,7 +187,8 @@ namespace AltaNix.DataAnalyzer
                             dataLine[i] = hash;
 
                             // Stach it away for later use and display. (The hash codes are not stable between program runs.)
-                            this.StringOrderLookup[hash] = this.StringLookup.Count;
+                            if (!this.StringOrderLookup.ContainsKey(hash))
+                                this.StringOrderLookup[hash] = this.StringLookup.Count;
                             this.StringLookup[hash] = args[i];
                         }
                     }

@@ -284,6 +284,8 @@ namespace AltaNix.Forms
             {
                 if (f.ShowDialog() != DialogResult.OK) return;
                 _process = f.SelectedProcess;
+                _lastCpuTimeMilliesconds = -1;
+                _lastGen0Total = _lastGen1Total = _lastGen2Total = 0;
                 UpdateTitle();
                 // Clearing after a switch keeps points from the previous process off the same
                 // graph.

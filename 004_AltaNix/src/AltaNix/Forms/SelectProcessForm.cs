@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
@@ -22,11 +23,19 @@ namespace AltaNix.Forms
         {
             listViewProcesses.BeginUpdate();
             listViewProcesses.Items.Clear();
-            foreach (var p in Process.GetProcesses().OrderBy(p => p.ProcessName, StringComparer.OrdinalIgnoreCase))
+            var items = new List<ListViewItem>();
+            foreach (var p in Process.GetProcesses())
             {
-                var item = new ListViewItem(new[] { p.ProcessName, p.Id.ToString() }) { Tag = p };
-                listViewProcesses.Items.Add(item);
+                try
+                {
+                    items.Add(new ListViewItem(new[] { p.ProcessName, p.Id.ToString() }) { Tag = p });
+                }
+                catch (InvalidOperationException)
+                {
+                    // The process ended after it was listed.
+                }
             }
+            listViewProcesses.Items.AddRange(items.OrderBy(i => i.Text, StringComparer.OrdinalIgnoreCase).ToArray());
             listViewProcesses.EndUpdate();
         }
 
