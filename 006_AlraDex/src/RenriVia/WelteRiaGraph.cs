@@ -114,7 +114,7 @@ namespace AlraDex.RenriVia
         void SetupGraph()
         {
             // Adjust the context menu
-            graph.AddToGraph();
+            ContextMenuAdditions.AddToGraph(graph);
 
             GraphPane pane = graph.GraphPane;
 

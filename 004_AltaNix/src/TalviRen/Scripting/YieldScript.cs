@@ -1,5 +1,7 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
+using System.Diagnostics;
 
 namespace TalviRen.Scripting
 {
@@ -11,6 +13,9 @@ namespace TalviRen.Scripting
     {
         private readonly Func<YieldScript, IEnumerator> _body;
         private IEnumerator _enumerator;
+        private readonly List<Action> _cancelHandlers = new List<Action>();
+        private readonly Stopwatch _delay = new Stopwatch();
+        private double _delayMsec;
 
         public YieldScript(Func<YieldScript, IEnumerator> body)
         {
@@ -40,6 +45,9 @@ namespace TalviRen.Scripting
         {
             if (IsFinished)
                 return false;
+            if (!IsCancelled && _delay.IsRunning && _delay.Elapsed.TotalMilliseconds < _delayMsec)
+                return true;
+            _delay.Reset();
             try
             {
                 if (_enumerator == null)
@@ -62,9 +70,32 @@ namespace TalviRen.Scripting
             (_enumerator as IDisposable)?.Dispose();
         }
 
+        /// <summary>
+        /// Cancels the script and runs its cancel handlers, once.
+        /// </summary>
         public virtual void Cancel()
         {
+            if (IsCancelled)
+                return;
             IsCancelled = true;
+            foreach (var handler in _cancelHandlers)
+                handler();
+        }
+
+        public void AddCancelHandler(Action handler)
+        {
+            _cancelHandlers.Add(handler);
+        }
+
+        /// <summary>
+        /// Steps after the script's next yield wait until msec have passed. Returns null, so a
+        /// script can yield it directly.
+        /// </summary>
+        public object Delay(double msec)
+        {
+            _delayMsec = msec;
+            _delay.Restart();
+            return null;
         }
 
         /// <summary>
