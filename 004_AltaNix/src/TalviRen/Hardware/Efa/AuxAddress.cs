@@ -28,5 +28,7 @@ namespace TalviRen.Hardware.Efa
         SlaveReserved3 = 0x58,
         SlaveReserved4 = 0x59,
         SlaveMcpc = 0x5A,
+        OtaController = 0x60,
+        BaseController = 0x61,
     }
 }

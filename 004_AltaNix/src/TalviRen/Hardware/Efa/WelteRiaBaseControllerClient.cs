@@ -34,6 +34,8 @@ namespace TalviRen.Hardware.Efa
         private const byte CmdUnlockHardware = 0xCB;
         private const byte CmdLockHardware = 0xCC;
         private const byte CmdGetHardwareLock = 0xCD;
+        private const byte CmdReadEeprom = 0xCE;
+        private const byte CmdWriteEeprom = 0xCF;
 
         private readonly AuxCommSession _aux;
 
@@ -61,6 +63,57 @@ namespace TalviRen.Hardware.Efa
         public AuxVersion GetVersion()
         {
             return new AuxVersion(Send(CmdGetVersion));
+        }
+
+        /// <summary>
+        /// The static IP address a controller of this type gets by default; throws for an
+        /// address that is no known controller.
+        /// </summary>
+        public static string GetDefaultIP(AuxAddress address)
+        {
+            switch (address)
+            {
+                case AuxAddress.OtaController: return "192.168.10.60";
+                case AuxAddress.BaseController: return "192.168.10.61";
+                default: throw new ArgumentException("No default IP address for controller " + address);
+            }
+        }
+
+        /// <summary>
+        /// Asks a device behind the controller (passed through to the bus) for its version, once;
+        /// false when it does not answer.
+        /// </summary>
+        public bool LookForPassthruDevice(AuxAddress address, out AuxVersion version)
+        {
+            version = null;
+            int retries = _aux.NumRetries;
+            _aux.NumRetries = 0;
+            try
+            {
+                version = new AuxVersion(_aux.SendReceiveRetry(address, (GenericAuxCommand)CmdGetVersion, null).DataBytes.ToArray());
+                return true;
+            }
+            catch (TimeoutException)
+            {
+                return false;
+            }
+            finally
+            {
+                _aux.NumRetries = retries;
+            }
+        }
+
+        /// <summary>
+        /// Reads count bytes of the controller's EEPROM from address (16-bit).
+        /// </summary>
+        public byte[] ReadEeprom(int address, int count)
+        {
+            return SendExpect(count, CmdReadEeprom, (byte)(address >> 8), (byte)address, (byte)count);
+        }
+
+        public void WriteEeprom(int address, byte[] data)
+        {
+            Send(CmdWriteEeprom, new[] { (byte)(address >> 8), (byte)address }.Concat(data).ToArray());
         }
 
         public EthernetAddressAsignmentMethod GetAddressAssignmentMethod()
