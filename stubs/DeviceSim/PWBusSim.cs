@@ -1,6 +1,7 @@
 // Stand-in for a WelteRia ("PWBus") controller on the AUX bus, for the PWBus tester (AlraDex.RenriVia.RenriViaForm).
-// `DeviceSim.exe pwbus [--tcp-port N] [--pty PATH] [--address 60|61] [--passthru f,r]` listens on 127.0.0.1:N
-// (default 2242; 0 picks a free port) and/or talks on the pty PATH (one end of a socat pty pair). Packets are framed
+// `DeviceSim.exe pwbus [--tcp-port N] [--pty PATH] [--udp-port N] [--address 60|61] [--passthru f,r]` listens on
+// 127.0.0.1:N (default 2242; 0 picks a free port) and/or talks on the pty PATH (one end of a socat pty pair), and with
+// --udp-port (23 for the tester's IP locator; default off) answers the Stellaris locator's UDP request. Packets are framed
 // 3B, len, src, dst, cmd, data, chk (len = 3 + data, chk = -sum(len..data)). The controller at --address (hex, default
 // 60 = the OTA controller, 61 = the RC700 base controller) answers from a small model: network settings, MAC and
 // serial number read back as written, a 4 KB EEPROM, 1-Wire sensors (IDs written take effect at a rescan), on/off IO
@@ -78,6 +79,12 @@ namespace DeviceSim {
 				var stream = new FileStream(pty, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
 				new Thread(() => sim.Serve(stream)) { IsBackground = true }.Start();
 				Console.WriteLine("pwbus: on pty " + pty);
+			}
+			int udpPort = int.Parse(Program.Option(options, "--udp-port", "0"));
+			if (udpPort > 0) {
+				var udp = new UdpClient(new IPEndPoint(IPAddress.Loopback, udpPort));
+				new Thread(() => sim.ServeLocator(udp)) { IsBackground = true }.Start();
+				Console.WriteLine("pwbus: locator on udp 127.0.0.1:" + udpPort);
 			}
 			var listener = new TcpListener(IPAddress.Loopback, int.Parse(Program.Option(options, "--tcp-port", "2242")));
 			listener.Start();
@@ -340,6 +347,31 @@ namespace DeviceSim {
 				axis.Vel = 0;
 				axis.State = 0;
 				axis.Error = error;
+			}
+		}
+
+		/// <summary>The locator's answer: FE, length, 02, board type, board ID, IP, MAC, version, title, checksum.</summary>
+		void ServeLocator(UdpClient udp) {
+			while (true) {
+				var from = new IPEndPoint(IPAddress.Any, 0);
+				byte[] req = udp.Receive(ref from);
+				if (req.Length != 4 || req[0] != 0xFF || req[2] != 0x02 || req.Sum(b => b) % 256 != 0) {
+					continue;
+				}
+				var reply = new byte[84];
+				reply[0] = 0xFE;
+				reply[1] = 84;
+				reply[2] = 0x02;
+				reply[3] = _address;
+				reply[4] = 0x01;
+				new byte[] { 127, 0, 0, 1 }.CopyTo(reply, 5);
+				lock (_lock) {
+					_mac.CopyTo(reply, 9);
+				}
+				BitConverter.GetBytes(26348u).CopyTo(reply, 15);
+				System.Text.Encoding.ASCII.GetBytes("PWBus controller (DeviceSim)").CopyTo(reply, 19);
+				reply[83] = (byte)-reply.Take(83).Sum(b => b);
+				udp.Send(reply, reply.Length, from);
 			}
 		}
 

@@ -317,7 +317,7 @@ namespace AlraDex.RenriVia
             this.tabControl.Location = new System.Drawing.Point(12, 83);
             this.tabControl.Name = "tabControl";
             this.tabControl.SelectedIndex = 0;
-            this.tabControl.Size = new System.Drawing.Size(820, 424);
+            this.tabControl.Size = new System.Drawing.Size(820, 480);
             this.tabControl.TabIndex = 2;
             // 
             // tabPageAxes
@@ -327,7 +327,7 @@ namespace AlraDex.RenriVia
             this.tabPageAxes.Location = new System.Drawing.Point(4, 22);
             this.tabPageAxes.Name = "tabPageAxes";
             this.tabPageAxes.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPageAxes.Size = new System.Drawing.Size(812, 398);
+            this.tabPageAxes.Size = new System.Drawing.Size(812, 454);
             this.tabPageAxes.TabIndex = 0;
             this.tabPageAxes.Text = "Axes";
             this.tabPageAxes.UseVisualStyleBackColor = true;
@@ -355,7 +355,7 @@ namespace AlraDex.RenriVia
             this.tabPageController.Location = new System.Drawing.Point(4, 22);
             this.tabPageController.Name = "tabPageController";
             this.tabPageController.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPageController.Size = new System.Drawing.Size(812, 398);
+            this.tabPageController.Size = new System.Drawing.Size(812, 454);
             this.tabPageController.TabIndex = 1;
             this.tabPageController.Text = "Controller";
             this.tabPageController.UseVisualStyleBackColor = true;
@@ -364,12 +364,12 @@ namespace AlraDex.RenriVia
             // 
             this.ucWelteRiaBaseControllerInterface.Location = new System.Drawing.Point(6, 6);
             this.ucWelteRiaBaseControllerInterface.Name = "ucWelteRiaBaseControllerInterface";
-            this.ucWelteRiaBaseControllerInterface.Size = new System.Drawing.Size(421, 379);
+            this.ucWelteRiaBaseControllerInterface.Size = new System.Drawing.Size(495, 445);
             this.ucWelteRiaBaseControllerInterface.TabIndex = 0;
             // 
             // buttonSetDefaultsForDetectedControllerType
             // 
-            this.buttonSetDefaultsForDetectedControllerType.Location = new System.Drawing.Point(440, 6);
+            this.buttonSetDefaultsForDetectedControllerType.Location = new System.Drawing.Point(510, 6);
             this.buttonSetDefaultsForDetectedControllerType.Name = "buttonSetDefaultsForDetectedControllerType";
             this.buttonSetDefaultsForDetectedControllerType.Size = new System.Drawing.Size(250, 23);
             this.buttonSetDefaultsForDetectedControllerType.TabIndex = 1;
@@ -384,7 +384,7 @@ namespace AlraDex.RenriVia
             this.groupBoxBenchmark.Controls.Add(this.checkBoxBenchmarkRepeat);
             this.groupBoxBenchmark.Controls.Add(this.buttonBenchmarkStart);
             this.groupBoxBenchmark.Controls.Add(this.buttonBenchmarkStop);
-            this.groupBoxBenchmark.Location = new System.Drawing.Point(440, 40);
+            this.groupBoxBenchmark.Location = new System.Drawing.Point(510, 40);
             this.groupBoxBenchmark.Name = "groupBoxBenchmark";
             this.groupBoxBenchmark.Size = new System.Drawing.Size(250, 80);
             this.groupBoxBenchmark.TabIndex = 2;
@@ -453,7 +453,7 @@ namespace AlraDex.RenriVia
             // groupBoxTemperature
             // 
             this.groupBoxTemperature.Controls.Add(this.buttonSetAllTempsToUnknown);
-            this.groupBoxTemperature.Location = new System.Drawing.Point(440, 130);
+            this.groupBoxTemperature.Location = new System.Drawing.Point(510, 130);
             this.groupBoxTemperature.Name = "groupBoxTemperature";
             this.groupBoxTemperature.Size = new System.Drawing.Size(250, 55);
             this.groupBoxTemperature.TabIndex = 3;
@@ -482,7 +482,7 @@ namespace AlraDex.RenriVia
             this.tabPageHeatersFans.Location = new System.Drawing.Point(4, 22);
             this.tabPageHeatersFans.Name = "tabPageHeatersFans";
             this.tabPageHeatersFans.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPageHeatersFans.Size = new System.Drawing.Size(812, 398);
+            this.tabPageHeatersFans.Size = new System.Drawing.Size(812, 454);
             this.tabPageHeatersFans.TabIndex = 2;
             this.tabPageHeatersFans.Text = "Heaters/Fans";
             this.tabPageHeatersFans.UseVisualStyleBackColor = true;
@@ -581,7 +581,7 @@ namespace AlraDex.RenriVia
             this.tabPageMirrorCover.Location = new System.Drawing.Point(4, 22);
             this.tabPageMirrorCover.Name = "tabPageMirrorCover";
             this.tabPageMirrorCover.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPageMirrorCover.Size = new System.Drawing.Size(812, 398);
+            this.tabPageMirrorCover.Size = new System.Drawing.Size(812, 454);
             this.tabPageMirrorCover.TabIndex = 3;
             this.tabPageMirrorCover.Text = "Mirror cover";
             this.tabPageMirrorCover.UseVisualStyleBackColor = true;
@@ -681,7 +681,7 @@ namespace AlraDex.RenriVia
             this.tabPageM3.Location = new System.Drawing.Point(4, 22);
             this.tabPageM3.Name = "tabPageM3";
             this.tabPageM3.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPageM3.Size = new System.Drawing.Size(812, 398);
+            this.tabPageM3.Size = new System.Drawing.Size(812, 454);
             this.tabPageM3.TabIndex = 4;
             this.tabPageM3.Text = "M3";
             this.tabPageM3.UseVisualStyleBackColor = true;
@@ -815,12 +815,12 @@ namespace AlraDex.RenriVia
             this.textBoxLog.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.textBoxLog.Location = new System.Drawing.Point(12, 513);
+            this.textBoxLog.Location = new System.Drawing.Point(12, 569);
             this.textBoxLog.Multiline = true;
             this.textBoxLog.Name = "textBoxLog";
             this.textBoxLog.ReadOnly = true;
             this.textBoxLog.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            this.textBoxLog.Size = new System.Drawing.Size(820, 176);
+            this.textBoxLog.Size = new System.Drawing.Size(820, 180);
             this.textBoxLog.TabIndex = 3;
             // 
             // timerRefreshHeatersFans
@@ -844,7 +844,7 @@ namespace AlraDex.RenriVia
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(844, 701);
+            this.ClientSize = new System.Drawing.Size(844, 761);
             this.Controls.Add(this.textBoxLog);
             this.Controls.Add(this.tabControl);
             this.Controls.Add(this.groupBoxConnection);

@@ -38,7 +38,7 @@ namespace AlraDex.RenriVia
             set
             {
                 _axis = value;
-                labelAxis.Text = value == null ? "(no axis)" : "Axis " + value.Address;
+                labelAxis.Text = value == null ? "(no axis)" : string.Format("Axis {0} (0x{1:X2})", value.Address, (int)value.Address);
             }
         }
 
