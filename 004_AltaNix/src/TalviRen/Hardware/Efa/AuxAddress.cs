@@ -3,6 +3,8 @@ namespace TalviRen.Hardware.Efa
     /// <summary>
     /// A device address on the AUX bus (the byte after the length in a packet). The callers name
     /// the members but not their numbers; the numbers here are this program's own choice.
+    /// OtaController and BaseController are the two WelteRia controller types the PWBus tester
+    /// knows (WelteRiaBaseControllerClient.GetDefaultIP, WelteRiaIOChannels).
     /// </summary>
     public enum AuxAddress : byte
     {

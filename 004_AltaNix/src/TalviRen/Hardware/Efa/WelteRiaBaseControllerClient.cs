@@ -80,8 +80,8 @@ namespace TalviRen.Hardware.Efa
         }
 
         /// <summary>
-        /// Asks a device behind the controller (passed through to the bus) for its version, once;
-        /// false when it does not answer.
+        /// Asks a device on the bus (a passthru device behind the controller, or a controller) for
+        /// its version, once; false when it does not answer.
         /// </summary>
         public bool LookForPassthruDevice(AuxAddress address, out AuxVersion version)
         {
