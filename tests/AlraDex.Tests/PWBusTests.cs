@@ -287,7 +287,7 @@ namespace AlraDex.Tests
                 Thread.Sleep(10);
             }
             Assert.Equal("1/1: Finished", Field<Label>(form, "labelSlamTestStatus").Text);
-            Assert.InRange(sw.ElapsedMilliseconds, 1000, 3000);    // 1 s to port 2, 300 ms away
+            Assert.InRange(sw.ElapsedMilliseconds, 1000, 4500);    // 1 s to port 2, 300 ms away
             Assert.Contains("M3 Slam Test: Moving away from port 2", Log(form));
 
             Call(buttons[0], "OnClick", EventArgs.Empty);

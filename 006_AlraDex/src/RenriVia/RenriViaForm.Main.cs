@@ -51,6 +51,7 @@ namespace AlraDex.RenriVia
             comboBoxTelescopeType.Items.AddRange(WelteRiaIOChannels.All);
             comboBoxTelescopeType.SelectedIndex = 0;
 
+            ucWelteRiaBaseControllerInterface.ExceptionOccurred += ex => Log("Error: " + ex.Message);
             _scriptRunner = new YieldScriptGuiRunner(this, flowLayoutPanelScripts, Log);
             Disposed += (sender, e) =>
             {
