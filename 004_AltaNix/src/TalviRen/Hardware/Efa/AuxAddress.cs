@@ -3,6 +3,8 @@ namespace TalviRen.Hardware.Efa
     /// <summary>
     /// A device address on the AUX bus (the byte after the length in a packet). The callers name
     /// the members but not their numbers; the numbers here are this program's own choice.
+    /// OtaController and BaseController are the two WelteRia controller types the PWBus tester
+    /// knows (WelteRiaBaseControllerClient.GetDefaultIP, WelteRiaIOChannels).
     /// </summary>
     public enum AuxAddress : byte
     {
@@ -28,5 +30,7 @@ namespace TalviRen.Hardware.Efa
         SlaveReserved3 = 0x58,
         SlaveReserved4 = 0x59,
         SlaveMcpc = 0x5A,
+        OtaController = 0x60,
+        BaseController = 0x61,
     }
 }
