@@ -12,6 +12,7 @@ namespace DeviceSim {
 			{ "datablaster", DataBlasterSim.Run },
 			{ "pwecat", PWECatSim.Run },
 			{ "deltat", DeltaTSim.Run },
+			{ "efa", EfaSim.Run },
 		};
 
 		static int Main(string[] args) {

@@ -378,11 +378,11 @@ namespace AlraDex.EfaTester
 				int pos = SelectedAxis.GetPosition();
 				ShowRoundTripTime(sw, "GetPosition");
 
-				// A reading above 0x800000 is treated as a negative 24-bit two's-complement value,
+				// A reading of 0x800000 or above is treated as a negative 24-bit two's-complement value,
 				// e.g. 0xFFFFFF (16777215) becomes -1. The raw value is still shown first, with
 				// the signed value in brackets only when it is negative.
 				int tmpPos = pos;
-				if (tmpPos > 0x800000)
+				if (tmpPos >= 0x800000)
 					tmpPos -= 0x1000000;
 
 				string txt = pos.ToString();

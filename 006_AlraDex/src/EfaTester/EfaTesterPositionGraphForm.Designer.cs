@@ -8,7 +8,7 @@ using ZedGraph;
 
 namespace AlraDex.EfaTester
 {
-    public class EfaTesterPositionGraphForm : TalviRen.Forms.SingleInstanceForm
+    public class EfaTesterPositionGraphForm : AltaNix.SingleInstanceForm
     {
         private Stopwatch _timeSinceStart = new Stopwatch();
         private Stopwatch _timeSinceLastPoint = new Stopwatch();

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using AltaNix;
 using TalviRen.Hardware.Efa;
 using ZedGraph;
+using Label = System.Windows.Forms.Label;
 
 namespace AlraDex.EfaTester
 {

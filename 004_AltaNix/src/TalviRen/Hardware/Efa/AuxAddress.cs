@@ -7,6 +7,8 @@ namespace TalviRen.Hardware.Efa
     public enum AuxAddress : byte
     {
         Mcu_Main = 0x01,
+        MotorAzmRa = 0x10,
+        MotorAltDec = 0x11,
         FM200 = 0x12,
         FM100 = 0x13,
         Pc_SRS = 0x20,

@@ -117,6 +117,33 @@ namespace TalviRen.Hardware.Efa
         public AuxPacket SendReceiveRetry(AuxAddress address, GenericAuxCommand command, byte[] data)
         {
             var request = new AuxPacket(_sourceAddress, address, command, data ?? new byte[0]).ToBytes().ToArray();
+            return Exchange(request, () => ReadReply(address, command));
+        }
+
+        /// <summary>
+        /// The same through a hand control in pass-through mode: the packet goes out in its
+        /// 8-byte pass-through form, and the hand control answers with the reply's responseSize
+        /// data bytes and '#' (a responseSize below 0 reads up to the first '#'). The reply is
+        /// returned as the packet the receiver sent.
+        /// </summary>
+        public AuxPacket SendReceivePassthruRetry(AuxAddress address, GenericAuxCommand command, byte[] data, int responseSize)
+        {
+            var request = new AuxPacket(_sourceAddress, address, command, data).ToBytesPassthru((byte)Math.Max(responseSize, 0));
+            return Exchange(request, () =>
+            {
+                var deadline = Stopwatch.StartNew();
+                var bytes = new System.Collections.Generic.List<byte>();
+                byte b;
+                while ((b = ReadByte(Remaining(deadline))) != '#' || (responseSize >= 0 && bytes.Count < responseSize))
+                    bytes.Add(b);
+                if (responseSize >= 0 && bytes.Count != responseSize)
+                    throw new InvalidDataException(_name + ": pass-through reply " + StringUtil.ToHexString(bytes) + " has no '#' after " + responseSize + " bytes");
+                return new AuxPacket(address, _sourceAddress, command, bytes.ToArray());
+            });
+        }
+
+        private AuxPacket Exchange(byte[] request, Func<AuxPacket> readReply)
+        {
             lock (_lock)
             {
                 for (int attempt = 0; ; attempt++)
@@ -129,7 +156,7 @@ namespace TalviRen.Hardware.Efa
                         var sw = Stopwatch.StartNew();
                         WriteBytes(request);
                         NumPacketsSent++;
-                        var reply = ReadReply(address, command);
+                        var reply = readReply();
                         RoundTripTimeMsecHistogram.AddValue(sw.Elapsed.TotalMilliseconds);
                         if (SleepAfterResponseMsec > 0)
                             Thread.Sleep(SleepAfterResponseMsec);

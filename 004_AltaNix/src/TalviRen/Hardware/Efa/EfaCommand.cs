@@ -1,11 +1,67 @@
 namespace TalviRen.Hardware.Efa
 {
     /// <summary>
-    /// Commands of the EFA focuser board. Each converts to <see cref="GenericAuxCommand"/> by a
-    /// cast. The number of PcConnect is this program's own choice; the code does not give it.
+    /// Commands of the EFA kit's boards (focuser, rotator, mount motor controllers). Each converts
+    /// to <see cref="GenericAuxCommand"/> by a cast. The motor-controller commands carry the AUX
+    /// bus's published numbers; the numbers from 0xD0 up (and PcConnect) are this program's own
+    /// choice, since the code does not give them.
     /// </summary>
     public enum EfaCommand : byte
     {
+        GetPosition = 0x01,
+        GotoFast = 0x02,
+        SetPosition = 0x04,
+        GetModel = 0x05,
+        SetPosGuiderate = 0x06,
+        SetNegGuiderate = 0x07,
+        PecRecordStart = 0x0C,
+        PecPlayback = 0x0D,
+        SetPosBacklash = 0x10,
+        SetNegBacklash = 0x11,
+        SlewDone = 0x13,
+        PecRecordDone = 0x15,
+        PecRecordStop = 0x16,
+        GotoSlow = 0x17,
+        AtIndex = 0x18,
+        SeekIndex = 0x19,
+        MovePos = 0x24,
+        MoveNeg = 0x25,
+        TempGet = 0x26,
+        SetFans = 0x27,
+        GetFans = 0x28,
+        GetTempSensorRom = 0x29,
+        GetTempSensorScratchpad = 0x2A,
+        GetNumTempSensors = 0x2B,
+        GetTempSensorAddress = 0x2E,
+        SetTempSensorAddress = 0x2F,
+        EnableCordwrap = 0x38,
+        DisableCordwrap = 0x39,
+        SetCordwrapPos = 0x3A,
+        PollCordwrap = 0x3B,
+        GetCordwrapPos = 0x3C,
+        GetPosBacklash = 0x40,
+        GetNegBacklash = 0x41,
+        SetMinLimit = 0xD0,
+        SetMaxLimit = 0xD1,
+        GetMinLimit = 0xD2,
+        GetMaxLimit = 0xD3,
+        SetStopDetect = 0xD4,
+        GetStopDetect = 0xD5,
+        SetStopThreshold = 0xD6,
+        GetStopThreshold = 0xD7,
+        SetCalibration = 0xD8,
+        GetCalibration = 0xD9,
+        ReadEeprom = 0xDA,
+        WriteEeprom = 0xDB,
+        GetPecBin = 0xDC,
+        GetPecTable = 0xDD,
+        SetPecTable = 0xDE,
         PcConnect = 0xE0,
+        GotoRate = 0xE1,
+        Stop = 0xE2,
+        RescanTempSensors = 0xE3,
+        GetApproach = 0xFC,
+        SetApproach = 0xFD,
+        GetVersion = 0xFE,
     }
 }
