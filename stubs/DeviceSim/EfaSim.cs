@@ -318,7 +318,7 @@ namespace DeviceSim {
 						a.Legs.Enqueue(leg + a.GotoRateVelocity * dt);    // the target moves on at the rate
 					}
 				}
-				double step = a.GotoSpeed * dt;
+				double step = a.GotoSpeed * dt, trackDt = dt;
 				while (a.Legs.Count > 0 && step > 0) {
 					double to = a.Legs.Peek(), dist = Math.Abs(to - a.Pos);
 					if (dist > step) {
@@ -333,6 +333,7 @@ namespace DeviceSim {
 						if (a.GotoRate) {
 							a.TrackRate = a.GotoRateVelocity;
 							a.GotoRate = false;
+							trackDt = 0;    // the moving target already holds this step's tracking
 						}
 					}
 				}
@@ -344,7 +345,7 @@ namespace DeviceSim {
 					}
 				}
 				double rate = a.TrackRate + (a.PecPlaying && a.IndexFound && a.TrackRate != 0 ? a.Pec[Bin(a)] : 0);
-				a.Pos = Clamp(a, a.Pos + rate * dt);
+				a.Pos = Clamp(a, a.Pos + rate * trackDt);
 				if (a.Seeking && (a.SeekTime += dt) >= 1.5) {
 					a.Seeking = false;
 					a.IndexFound = true;
