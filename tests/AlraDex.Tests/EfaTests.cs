@@ -329,8 +329,15 @@ namespace AlraDex.Tests
             Assert.Matches("exchanges per second", Text(form, "labelBenchmarkResults"));
             Assert.Equal(21, Kit(form).NumPacketsSent);
             SetText(row, "textBoxCommand", "3B");    // a mount axis's command, refused by the focuser
-            Click(row, "buttonSend_Click");
+            row.AutoRefresh = true;
+            Click(row, "timerAutoRefresh_Tick");
             Assert.Equal("(no payload)", row.ResponsePayloadText);
+            Kit(form).NumRetries = 0;
+            Kit(form).PacketReadTimeoutMsec = 100;
+            Field<ComboBox>(row, "comboBoxAddress").SelectedItem = AuxAddress.Delta;    // nobody answers there
+            Click(row, "timerAutoRefresh_Tick");
+            Assert.StartsWith("Error: EFA: no reply within 100 ms", row.ResponsePayloadText);
+            Assert.False(row.AutoRefresh);
         }
 
         [Fact]

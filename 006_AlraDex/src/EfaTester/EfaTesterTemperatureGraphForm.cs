@@ -103,7 +103,7 @@ namespace AlraDex.EfaTester
             _tempSensorErrors[1] = pane.AddCurve(null, null, Color.Green);
             _tempSensorErrors[2] = pane.AddCurve(null, null, Color.Blue);
             _tempSensorErrors[3] = pane.AddCurve(null, null, Color.Purple);
-            _tempSensorErrors[4] = pane.AddCurve(null, null, Color.DarkCyan);
+            _tempSensorErrors[4] = pane.AddCurve(null, null, Color.Magenta);
             for (int i = 0; i < _tempSensorErrors.Length; i++)
             {
                 _tempSensorErrors[i].Line.IsVisible = false;
@@ -546,7 +546,7 @@ namespace AlraDex.EfaTester
             this.checkBoxT2.Name = "checkBoxT2";
             this.checkBoxT2.Size = new System.Drawing.Size(109, 28);
             this.checkBoxT2.TabIndex = 5;
-            this.checkBoxT2.Text = "Seconary";
+            this.checkBoxT2.Text = "Secondary";
             this.checkBoxT2.UseVisualStyleBackColor = true;
             this.checkBoxT2.CheckedChanged += new System.EventHandler(this.checkBoxTempSensor_CheckedChanged);
             // 
