@@ -1975,7 +1975,7 @@ namespace AlraDex.EfaTester
 			// 
 			this.ucAuxCustomCommand1.Location = new System.Drawing.Point(6, 24);
 			this.ucAuxCustomCommand1.Name = "ucAuxCustomCommand1";
-			this.ucAuxCustomCommand1.Size = new System.Drawing.Size(606, 24);
+			this.ucAuxCustomCommand1.Size = new System.Drawing.Size(720, 24);
 			this.ucAuxCustomCommand1.TabIndex = 4;
 			this.ucAuxCustomCommand1.SendClicked += new TalviRen.UserControls.AuxCustomCommandHandler(this.ucAuxCustomCommand_SendClicked);
 			// 
@@ -1983,7 +1983,7 @@ namespace AlraDex.EfaTester
 			// 
 			this.ucAuxCustomCommand2.Location = new System.Drawing.Point(6, 52);
 			this.ucAuxCustomCommand2.Name = "ucAuxCustomCommand2";
-			this.ucAuxCustomCommand2.Size = new System.Drawing.Size(606, 24);
+			this.ucAuxCustomCommand2.Size = new System.Drawing.Size(720, 24);
 			this.ucAuxCustomCommand2.TabIndex = 5;
 			this.ucAuxCustomCommand2.SendClicked += new TalviRen.UserControls.AuxCustomCommandHandler(this.ucAuxCustomCommand_SendClicked);
 			// 
@@ -1991,7 +1991,7 @@ namespace AlraDex.EfaTester
 			// 
 			this.ucAuxCustomCommand3.Location = new System.Drawing.Point(6, 80);
 			this.ucAuxCustomCommand3.Name = "ucAuxCustomCommand3";
-			this.ucAuxCustomCommand3.Size = new System.Drawing.Size(606, 24);
+			this.ucAuxCustomCommand3.Size = new System.Drawing.Size(720, 24);
 			this.ucAuxCustomCommand3.TabIndex = 6;
 			this.ucAuxCustomCommand3.SendClicked += new TalviRen.UserControls.AuxCustomCommandHandler(this.ucAuxCustomCommand_SendClicked);
 			// 
@@ -1999,7 +1999,7 @@ namespace AlraDex.EfaTester
 			// 
 			this.ucAuxCustomCommand4.Location = new System.Drawing.Point(6, 108);
 			this.ucAuxCustomCommand4.Name = "ucAuxCustomCommand4";
-			this.ucAuxCustomCommand4.Size = new System.Drawing.Size(606, 24);
+			this.ucAuxCustomCommand4.Size = new System.Drawing.Size(720, 24);
 			this.ucAuxCustomCommand4.TabIndex = 7;
 			this.ucAuxCustomCommand4.SendClicked += new TalviRen.UserControls.AuxCustomCommandHandler(this.ucAuxCustomCommand_SendClicked);
 			// 
@@ -2007,7 +2007,7 @@ namespace AlraDex.EfaTester
 			// 
 			this.ucAuxCustomCommand5.Location = new System.Drawing.Point(6, 136);
 			this.ucAuxCustomCommand5.Name = "ucAuxCustomCommand5";
-			this.ucAuxCustomCommand5.Size = new System.Drawing.Size(606, 24);
+			this.ucAuxCustomCommand5.Size = new System.Drawing.Size(720, 24);
 			this.ucAuxCustomCommand5.TabIndex = 8;
 			this.ucAuxCustomCommand5.SendClicked += new TalviRen.UserControls.AuxCustomCommandHandler(this.ucAuxCustomCommand_SendClicked);
 			// 
@@ -2015,7 +2015,7 @@ namespace AlraDex.EfaTester
 			// 
 			this.ucAuxCustomCommand6.Location = new System.Drawing.Point(6, 164);
 			this.ucAuxCustomCommand6.Name = "ucAuxCustomCommand6";
-			this.ucAuxCustomCommand6.Size = new System.Drawing.Size(606, 24);
+			this.ucAuxCustomCommand6.Size = new System.Drawing.Size(720, 24);
 			this.ucAuxCustomCommand6.TabIndex = 9;
 			this.ucAuxCustomCommand6.SendClicked += new TalviRen.UserControls.AuxCustomCommandHandler(this.ucAuxCustomCommand_SendClicked);
 			// 
@@ -2023,7 +2023,7 @@ namespace AlraDex.EfaTester
 			// 
 			this.ucAuxCustomCommand7.Location = new System.Drawing.Point(6, 192);
 			this.ucAuxCustomCommand7.Name = "ucAuxCustomCommand7";
-			this.ucAuxCustomCommand7.Size = new System.Drawing.Size(606, 24);
+			this.ucAuxCustomCommand7.Size = new System.Drawing.Size(720, 24);
 			this.ucAuxCustomCommand7.TabIndex = 10;
 			this.ucAuxCustomCommand7.SendClicked += new TalviRen.UserControls.AuxCustomCommandHandler(this.ucAuxCustomCommand_SendClicked);
 			// 
@@ -2031,7 +2031,7 @@ namespace AlraDex.EfaTester
 			// 
 			this.ucAuxCustomCommand8.Location = new System.Drawing.Point(6, 220);
 			this.ucAuxCustomCommand8.Name = "ucAuxCustomCommand8";
-			this.ucAuxCustomCommand8.Size = new System.Drawing.Size(606, 24);
+			this.ucAuxCustomCommand8.Size = new System.Drawing.Size(720, 24);
 			this.ucAuxCustomCommand8.TabIndex = 11;
 			this.ucAuxCustomCommand8.SendClicked += new TalviRen.UserControls.AuxCustomCommandHandler(this.ucAuxCustomCommand_SendClicked);
 			// 
