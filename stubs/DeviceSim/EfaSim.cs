@@ -212,10 +212,10 @@ namespace DeviceSim {
 			case 0x06: a.TrackRate = FromBe(d, 0, 3); return none;    // tracking/jog in ticks/s
 			case 0x07: a.TrackRate = -FromBe(d, 0, 3); return none;
 			case 0xE2: StopAll(a); a.Status = 0xFF; return none;
-			case 0xD0: a.Min = FromBe(d, 0, 4); return none;
-			case 0xD1: a.Max = FromBe(d, 0, 4); return none;
-			case 0xD2: return Be(a.Min, 4);
-			case 0xD3: return Be(a.Max, 4);
+			case 0xD0: a.Min = Signed24(FromBe(d, 0, 3)); return none;
+			case 0xD1: a.Max = Signed24(FromBe(d, 0, 3)); return none;
+			case 0xD2: return Be(a.Min, 3);
+			case 0xD3: return Be(a.Max, 3);
 			case 0xD4: a.StopDetect = arg != 0; return none;
 			case 0xD5: return new[] { (byte)(a.StopDetect ? 1 : 0) };
 			case 0xD6: a.StopThreshold = (byte)arg; return none;

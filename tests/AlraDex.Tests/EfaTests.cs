@@ -116,6 +116,10 @@ namespace AlraDex.Tests
                 Assert.Equal(EfaProtocolMode.FocuserInProxy, Kit(_form).Mode);
                 Click(_form, "ButtonGetVersion_Click");
                 Assert.Equal("1.3.3100", Text(_form, "labelVersion"));
+                SetNumber(_form, "numericSetMinSlewLimit", -100);
+                Click(_form, "ButtonSetMinLimit_Click");
+                Click(_form, "ButtonGetLimits_Click");
+                Assert.Equal("Min: -100, Max: 60000", Text(_form, "labelSlewLimits"));
                 Click(_form, "ButtonGetAllTempInfo_Click");
                 Assert.Matches(@"Sensor ID 1 \(Ambient\): \d+\.\d\d", Text(_form, "textBoxTempSensorInfo"));
                 var config = new EfaTesterConfig();

@@ -6,8 +6,8 @@ namespace TalviRen.Hardware.Efa
 {
     /// <summary>
     /// One motor board of an EFA kit (focuser, rotator or a mount axis) at its AUX address.
-    /// Positions are 24-bit (GetPosition returns the raw value, 0..0xFFFFFF); rates, limits and
-    /// other values go big-endian. A reply with no data where data is due is the board refusing
+    /// Positions are 24-bit (GetPosition returns the raw value, 0..0xFFFFFF), as are limits and
+    /// rates, all big-endian. A reply with no data where data is due is the board refusing
     /// the command (a NAK): it is thrown as InvalidDataException and not sent again.
     /// </summary>
     public class EfaAxis
@@ -76,10 +76,11 @@ namespace TalviRen.Hardware.Efa
         public void StopSlew() => SlewPositive(0);
         public void StopTrack() => JogPositiveTicksPerSec(0);
 
-        public int GetMinSlewLimit() => SendGetInt(EfaCommand.GetMinLimit, 4);
-        public int GetMaxSlewLimit() => SendGetInt(EfaCommand.GetMaxLimit, 4);
-        public void SetMinSlewLimit(int position) => Send(EfaCommand.SetMinLimit, 0, BigEndian(position, 4));
-        public void SetMaxSlewLimit(int position) => Send(EfaCommand.SetMaxLimit, 0, BigEndian(position, 4));
+        /// <summary>The slew limits are signed 24-bit positions.</summary>
+        public int GetMinSlewLimit() => EfaKit.ToSigned24(SendGetInt(EfaCommand.GetMinLimit, 3));
+        public int GetMaxSlewLimit() => EfaKit.ToSigned24(SendGetInt(EfaCommand.GetMaxLimit, 3));
+        public void SetMinSlewLimit(int position) => Send(EfaCommand.SetMinLimit, 0, BigEndian(position, 3));
+        public void SetMaxSlewLimit(int position) => Send(EfaCommand.SetMaxLimit, 0, BigEndian(position, 3));
 
         public void SetStopDetect(bool enable) => Send(EfaCommand.SetStopDetect, 0, (byte)(enable ? 1 : 0));
         public bool GetStopDetect() => Send(EfaCommand.GetStopDetect, 1)[0] != 0;
