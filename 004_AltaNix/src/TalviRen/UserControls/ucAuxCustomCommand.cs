@@ -51,7 +51,7 @@ namespace TalviRen.UserControls
 			try
 			{
 				payload = PayloadToSend;
-				var unused = Command;
+				_ = Command;    // the command must be hex too
 			}
 			catch (Exception ex)
 			{
