@@ -26,6 +26,7 @@ public static class Program {
         { "datablasterclient", () => new AlraDex.RenriVia.DataBlasterClientForm() },
         { "deltat", () => new AlraDex.DeltaTTester.DeltaTTesterForm() },
         { "renrivia", () => new AlraDex.RenriVia.RenriViaForm() },
+        { "efatester", () => new AlraDex.EfaTester.EfaTesterForm() },
     };
 
     // The arguments after the tool name, e.g. the files of `AlraDex.exe dataanalyzer file.csv`.

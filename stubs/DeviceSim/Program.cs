@@ -13,6 +13,7 @@ namespace DeviceSim {
 			{ "pwecat", PWECatSim.Run },
 			{ "deltat", DeltaTSim.Run },
 			{ "pwbus", PWBusSim.Run },
+			{ "efa", EfaSim.Run },
 		};
 
 		static int Main(string[] args) {
