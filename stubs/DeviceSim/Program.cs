@@ -12,6 +12,7 @@ namespace DeviceSim {
 			{ "datablaster", DataBlasterSim.Run },
 			{ "pwecat", PWECatSim.Run },
 			{ "deltat", DeltaTSim.Run },
+			{ "elmo", ElmoSim.Run },
 		};
 
 		static int Main(string[] args) {
