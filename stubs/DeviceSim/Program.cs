@@ -14,6 +14,7 @@ namespace DeviceSim {
 			{ "deltat", DeltaTSim.Run },
 			{ "pwbus", PWBusSim.Run },
 			{ "efa", EfaSim.Run },
+			{ "elmo", ElmoSim.Run },
 		};
 
 		static int Main(string[] args) {
