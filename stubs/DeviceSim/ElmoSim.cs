@@ -230,6 +230,9 @@ namespace DeviceSim {
 				_tmpOffset += (int)value - Px();
 				_regs["PA"] = Reg("PA") + (int)value - Px();
 				return "";
+			case "UI":
+				if (index == 2) _regs["UI[3]"] = 0;
+				break;
 			case "HM":
 				if (index == 1 && value == 1) _regs["HM[7]"] = 0;
 				break;
@@ -290,7 +293,8 @@ namespace DeviceSim {
 			case "OP": return Enumerable.Range(0, 4).Sum(i => (Reg($"OB[{i + 1}]") != 0 ? 1 : 0) * (1 << i));
 			case "IB[17]": return Px() > 0 ? 1 : 0;    // CW region sensor: high on the positive side of zero
 			case "IB[18]": return Px() < 0 ? 1 : 0;    // CCW region sensor
-			case "UI[3]": return Reg("PS") == 1 ? Reg("UI[2]") : 0;
+			// the temperature monitor program confirms a set-up request (UI[3]=-1) with 99000002
+			case "UI[3]": return Reg("PS") != 1 ? 0 : Reg("UI[3]") == -1 ? 99000002 : Reg("UI[2]");
 			case "OV[52]": if (!_crcValid) throw new DriveError(142); return 12345;
 			case "RR": return _recState;
 			case "SR":
