@@ -173,5 +173,55 @@ namespace AlraDex.Tests
                 Assert.Equal("Motor: enabled", Field<Label>(form, "labelMotorState").Text);
             }
         }
+
+        [Fact]
+        public void SystemTesterRunsAScriptAndWritesAReportTheDataAnalyzerOpens()
+        {
+            var elmo = Connected();
+            string script = Path.Combine(Path.GetTempPath(), "systest-" + Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllText(script, string.Join("\n",
+                "description Bench check", "azmonly", "# 18880000 counts per rev", "countsperunit 52444.4444",
+                "test Move out", "motorchecking on", "accel 20", "goto 5 10", "showtemp", "raw OB[1]=1", "posrange -30 30",
+                "inputrange 1 high 1 30", "test Slow move", "timed_goto 20 0.5 0.5", "stop", "motormustbe on", "wait 0.1"));
+            using (var form = new AltaNix.SystemTester.SystemTesterForm(elmo))
+            {
+                form.SetAvailableAxes(new[] { AltaNix.SystemTester.TestAxisId.Azimuth });
+                Field<ComboBox>(form, "comboBoxProductCode").SelectedIndex = 1;    // L500
+                Field<TextBox>(form, "textBoxScriptFile").Text = script;
+                Field<TextBox>(form, "textBoxMountName").Text = "Bench";
+                form.Show();
+                File.WriteAllText(script + ".alt", "altonly\ngoto 1 1");
+                Field<TextBox>(form, "textBoxScriptFile").Text = script + ".alt";
+                Assert.Contains("intended for the altitude axis only", AnsweringDialogs(() => Click(form, "buttonStart_Click")));
+                Assert.Null(form.ReportPath);
+                Field<TextBox>(form, "textBoxScriptFile").Text = script;
+                Click(form, "buttonStart_Click");
+                var timer = Field<System.Windows.Forms.Timer>(form, "timerStep");
+                var sw = Stopwatch.StartNew();
+                while (timer.Enabled && sw.ElapsedMilliseconds < 30000)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(10);
+                }
+                string log = Field<TextBox>(form, "textBoxLog").Text;
+                Assert.StartsWith("Finished", Field<Label>(form, "labelStatus").Text);
+                Assert.Contains("Heatsink temperature: 95 F", log);
+                Assert.Contains("ERROR", log);                                  // CL[1] is 5 A, an L500 has 3
+                Assert.Equal(1, elmo.GetInt("OB[1]"));
+                Assert.InRange(elmo.GetDouble("PX") / 52444.4444, 5.05, 5.5);  // 5 degrees, then 0.25 more
+
+                string html = File.ReadAllText(Path.Combine(form.ReportPath, "report.html"));
+                Assert.Contains("Test #3: Slow move", html);          // 1 is "Initial test": countsperunit comes first
+                Assert.Contains("Continuous current limit", html);
+                var csvs = Directory.GetFiles(form.ReportPath, "*.csv", SearchOption.AllDirectories).OrderBy(f => f).ToArray();
+                Assert.Equal(new[] { "003 goto 5 10.csv", "001 timed_goto 20 0.5 0.5.csv" }, csvs.Where(f => f.Contains("goto")).Select(Path.GetFileName));
+                Assert.True(File.Exists(Path.Combine(form.ReportPath, "Test002 Move out", "tracking.png")));
+                using (var analyzer = new AltaNix.DataAnalyzer.DataAnalysisForm(csvs))
+                {
+                    var y = (ListBox)analyzer.Controls.Find("listBoxY", true)[0];
+                    Assert.Contains("PosDegs", y.Items.Cast<string>());
+                }
+            }
+        }
     }
 }

@@ -17,12 +17,12 @@ namespace TalviRen
         }
 
         /// <summary>
-        /// Replaces every character that is not allowed in a file name with '_'.
+        /// Replaces every character that is not allowed in a file name with the replacement ('_').
         /// </summary>
-        public static string CreateValidFilename(string name)
+        public static string CreateValidFilename(string name, string replacement = "_")
         {
             var invalid = Path.GetInvalidFileNameChars().Concat(new[] { '\\', '/', ':', '*', '?', '"', '<', '>', '|' }).ToArray();
-            return new string(name.Select(c => invalid.Contains(c) ? '_' : c).ToArray());
+            return string.Concat(name.Select(c => invalid.Contains(c) ? replacement : c.ToString()));
         }
 
         public static string CombinePaths(params string[] parts)

@@ -33,7 +33,7 @@ namespace AlraDex.ElmoTester
     private ElmoUploadDownloadSettingsForm _uploadDownloadForm;
     private CoggingCompensationForm _coggingCompensationForm;
     private ElmoMotorFaultForm _motorFaultForm;
-    private NotificationForm _notificationForm;
+    private AltaNix.Forms.NotificationForm2 _notificationForm;
     private IndexMarkCheckerForm _indexMarkCheckerForm;
     private ElmoBitControlForm _bitControlForm;
     private ElmoM3ControlForm _m3ControlForm;
@@ -137,7 +137,7 @@ namespace AlraDex.ElmoTester
       _uploadDownloadForm = new ElmoUploadDownloadSettingsForm(_elmo);
       _coggingCompensationForm = new CoggingCompensationForm(_elmo);
       _motorFaultForm = new ElmoMotorFaultForm(_elmo);
-      _notificationForm = new NotificationForm();
+      _notificationForm = new AltaNix.Forms.NotificationForm2();
       _indexMarkCheckerForm = new IndexMarkCheckerForm(_elmo);
       _bitControlForm = new ElmoBitControlForm(_elmo);
       _m3ControlForm = new ElmoM3ControlForm(_elmo);
@@ -1176,7 +1176,7 @@ namespace AlraDex.ElmoTester
       _isAltAxis = false;
 
       // The system tester is limited to the axis just connected.
-      _systemTesterForm.SetAvailableAxes(new TestAxisId[] { TestAxisId.Azm });
+      _systemTesterForm.SetAvailableAxes(new TestAxisId[] { TestAxisId.Azimuth });
     }
 
     /// <summary>
@@ -1193,7 +1193,7 @@ namespace AlraDex.ElmoTester
 
       _isAltAxis = true;
 
-      _systemTesterForm.SetAvailableAxes(new TestAxisId[] { TestAxisId.Alt });
+      _systemTesterForm.SetAvailableAxes(new TestAxisId[] { TestAxisId.Altitude });
     }
     #endregion
 

@@ -1,7 +1,4 @@
 using NLog;
-using TalviRen.InstControl.Mount;
-using TalviRen.InstControl.Serial;
-using SRSLib.Serial;
 using System.Windows.Forms;
 
 namespace AltaNix.SystemTester

@@ -21,6 +21,8 @@ namespace TalviRen.Hardware.Efa
             _build = (data[2] << 8) | data[3];
         }
 
+        public int Build => _build;
+
         public DateTime BuildDateTime => new DateTime(2000 + _build / 1000, 1, 1).AddDays(Math.Max(_build % 1000, 1) - 1);
 
         public override string ToString()
