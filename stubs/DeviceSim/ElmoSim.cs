@@ -35,7 +35,8 @@ namespace DeviceSim {
 		Dictionary<string, double> _flash;
 		readonly Dictionary<int, byte> _memory = new Dictionary<int, byte>();
 		double _pos = 1234567, _vel, _lastUpdate;    // raw encoder counts, counts/s
-		double _jogVel;
+		double _jogVel, _stepZero, _ecamZero;
+		double _m3 = 0;    // the M3 mirror between port 1 (0) and port 2 (1)
 		bool _jogging, _moving;
 		double _target;
 		int _tmpOffset;
@@ -80,18 +81,20 @@ namespace DeviceSim {
 
 		ElmoSim(int axis) {
 			foreach (var kv in new Dictionary<string, double> {
-				{ "CA[18]", 18880000 }, { "UM", 5 }, { "SP", 100000 }, { "AC", 1000000 }, { "DC", 1000000 }, { "SD", 10000000 },
+				{ "CA[18]", 18880000 }, { "UM", 5 }, { "SP", 100000 }, { "AC", 20000000 }, { "DC", 20000000 }, { "SD", 10000000 },
 				{ "TS", 100 + axis }, { "ER[2]", 5000000 }, { "ER[3]", 10000000 }, { "CC", -926251 }, { "PS", -1 }, { "BV", 48 },
 				{ "MC", 20 }, { "PL[1]", 10 }, { "PL[2]", 3 }, { "CL[1]", 5 }, { "CL[2]", 60 }, { "CL[3]", 2000 }, { "CL[4]", 10 },
-				{ "VH[2]", 1000000 }, { "VH[3]", 500000000 }, { "VL[3]", -500000000 }, { "KP[1]", 1.25 }, { "KI[1]", 1500 },
+				{ "VH[2]", 100000000 }, { "VH[3]", 500000000 }, { "VL[3]", -500000000 }, { "KP[1]", 1.25 }, { "KI[1]", 1500 },
 				{ "KP[2]", 400 }, { "KP[3]", 50 }, { "XP[2]", 4 }, { "CA[17]", 1 }, { "CA[20]", 0 }, { "SF", 0 }, { "TI[1]", 35 },
 				{ "TI[2]", 95 }, { "WS[10]", 2 }, { "WS[30]", 1 << 24 }, { "AA[13]", 42330 }, { "AA[14]", 0 }, { "OV[32]", 0 },
 				{ "FF[1]", 0 }, { "CA[91]", 0 }, { "RG", 1 }, { "RL", 1000 }, { "RV[1]", 1 }, { "RV[2]", 0 },
+				{ "AA[4]", 1 }, { "WS[22]", 1000 }, { "OV[62]", 12 }, { "UI[1]", 5000 },
 			})
 				_regs[kv.Key] = kv.Value;
+			for (int i = 1; i <= 256; i++)
+				_regs[$"NT[{i}]"] = Math.Round(80 * Math.Sin(i * 4 * Math.PI / 128));
 			foreach (var kv in new Dictionary<string, string> {
-				{ "SN[4]", "SIM" + (4711 + axis) }, { "VR", "Twitter 01.01.15.00 simulated" }, { "AA[4]", "L600" },
-				{ "AA[10]", "192.168.30." + (42 + axis) }, { "AA[11]", "255.255.255.0" }, { "AA[12]", "192.168.30.1" },
+				{ "SN[4]", "SIM" + (4711 + axis) }, { "VR", "Twitter 01.01.15.00 simulated" }, 				{ "AA[10]", "192.168.30." + (42 + axis) }, { "AA[11]", "255.255.255.0" }, { "AA[12]", "192.168.30.1" },
 				{ "AA[27]", "Sim axis " + axis }, { "AA[29]", "PAL 1.0" },
 			})
 				_strings[kv.Key] = kv.Value;
@@ -188,7 +191,7 @@ namespace DeviceSim {
 			case "HP": if (Reg("PS") == 1) _regs["PS"] = 0; return "";
 			case "XC": if (Reg("PS") != 0) throw new DriveError(6); _regs["PS"] = 1; return "";
 			case "CP": _regs["PS"] = -2; LoadProgram(""); return "";
-			case "EI": return "";
+			case "EI": _ecamZero = _pos; return "";
 			}
 			if (_strings.TryGetValue(Key(command), out string text))
 				return text;
@@ -220,9 +223,10 @@ namespace DeviceSim {
 				throw new DriveError(24);
 			case "UM": case "TS": case "CA":
 				if (Reg("MO") == 1 && name != "CA") throw new DriveError(34);
+				_stepZero = _pos;
 				break;
 			case "MO":
-				if (value == 1 && Reg("MF") != 0) throw new DriveError(59);
+				_regs["MF"] = 0;
 				if (value == 0) { _vel = 0; _jogging = _moving = false; }
 				if (value == 1) { _target = _pos; _regs["PA"] = Px(); }
 				break;
@@ -256,7 +260,7 @@ namespace DeviceSim {
 			double jog = Reg("UM") == 2 ? Reg("JV") : Reg("JP");
 			_jogging = Reg("UM") == 2 || _regs.ContainsKey("JP") && Reg("JP") != 0;
 			_jogVel = jog;
-			_target = Reg("PA") - Reg("CA[91]") - _tmpOffset;
+			_target = Reg("UM") == 3 ? _stepZero + Reg("PA") : Reg("PA") - Reg("CA[91]") - _tmpOffset;
 			_moving = !_jogging;
 			_regs["JP"] = 0;
 		}
@@ -288,9 +292,17 @@ namespace DeviceSim {
 			case "SO": return Reg("MO");
 			case "IP": return Enumerable.Range(0, 4).Sum(i => Read("IB", 17 + i) * (1 << (16 + i)));
 			case "OP": return Enumerable.Range(0, 4).Sum(i => (Reg($"OB[{i + 1}]") != 0 ? 1 : 0) * (1 << i));
-			case "IB[17]": return Px() > 0 ? 1 : 0;    // CW region sensor: high on the positive side of zero
-			case "IB[18]": return Px() < 0 ? 1 : 0;    // CCW region sensor
-			case "UI[3]": return Reg("PS") == 1 ? Reg("UI[2]") : 0;
+			// region sensors: CW high above -0.5 deg, CCW high below +0.5 deg (both in the NoWrap zone between)
+			case "IB[17]": return Px() > -cpr / 720 ? 1 : 0;
+			case "IB[18]": return Px() < cpr / 720 ? 1 : 0;
+			case "IB[19]": return _m3 <= 0 ? 1 : 0;    // M3 at port 1
+			case "IB[20]": return _m3 >= 1 ? 1 : 0;    // M3 at port 2
+			case "UI[3]": return Reg("PS") != 1 || Reg("UI[2]") == 0 ? 0 : Read("IB", 18 + (int)Reg("UI[2]")) == 1 ? 2 : 1;
+			case "DV[8]": return Math.Round(_pos - _stepZero);
+			case "OV[32]": return Math.Round(_target) + (Reg("UM") == 3 ? 0 : Reg("CA[91]") + _tmpOffset);
+			case "EM[8]":
+				int span = (int)(Reg("EM[2]") - Reg("EM[5]") + 1);
+				return Reg("RM") == 1 && span > 0 ? Reg("EM[5]") + (long)Math.Abs(_pos - _ecamZero) % span : 0;
 			case "OV[52]": if (!_crcValid) throw new DriveError(142); return 12345;
 			case "RR": return _recState;
 			case "SR":
@@ -319,6 +331,14 @@ namespace DeviceSim {
 		}
 
 		void Step(double dt) {
+			// M3 mirror: the user program moves it to port UI[2]; outputs 1 (run), 2 (enable) and 3 (to port 2) move it directly
+			int m3Target = Reg("PS") == 1 && Reg("UI[2]") > 0 ? (int)Reg("UI[2]") : Reg("OB[1]") != 0 && Reg("OB[2]") != 0 ? (Reg("OB[3]") != 0 ? 2 : 1) : 0;
+			if (m3Target > 0)
+				_m3 = Math.Max(0, Math.Min(1, _m3 + (m3Target == 2 ? 4 : -4) * dt));
+			if (Reg("MO") == 1 && Math.Abs(_vel) > Reg("VH[2]")) {    // speed limit: motor fault, motor off
+				_regs["MF"] = 1 << 20;
+				_regs["MO"] = 0;
+			}
 			if (Reg("MO") != 1) {
 				_vel = 0;
 				return;

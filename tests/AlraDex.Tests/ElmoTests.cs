@@ -3,7 +3,10 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
+using AlraDex.ElmoTester;
 using TalviRen.Hardware.Elmo;
+using TalviRen.UserControls;
 using Xunit;
 using static AlraDex.Tests.TestUtil;
 
@@ -48,6 +51,37 @@ namespace AlraDex.Tests
         }
 
         static void Click(object form, string handler) => Call(form, handler, null, EventArgs.Empty);
+        static string Text(object form, string field) => Field<Control>(form, field).Text;
+        static void SetText(object form, string field, string text) => Field<Control>(form, field).Text = text;
+        static void SetNumber(object form, string field, double value) => Field<ucDoubleUpDown>(form, field).DoubleValue = value;
+        static void Check(object form, string field, bool value) => Field<CheckBox>(form, field).Checked = value;
+
+        /// <summary>Runs action while closing each message box it shows; returns their texts.</summary>
+        static string ClosingMessageBoxes(Action action)
+        {
+            string texts = "";
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                {
+                    texts += string.Join(" ", GuiUtilControls(box)) + "\n";
+                    box.Close();
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            return texts;
+        }
+
+        static string[] GuiUtilControls(Form box) => AltaNix.GuiUtil.AllControlsOfType<Control>(box).Select(c => c.Text).Append(box.Text).ToArray();
 
         static void WaitFor(Func<bool> done, int msec = 5000)
         {
@@ -94,14 +128,14 @@ namespace AlraDex.Tests
         }
 
         [Fact]
-        public void DriveErrorThrowsAfterAllRepliesCame()
+        public void DriveErrorMarksItsRequestAndSingleCallsThrowIt()
         {
             var elmo = Connected();
             elmo.ClearRequests();
             var bad = elmo.AddRequest("MC=5");
             var px = elmo.AddRequest("PX");
-            var ex = Assert.Throws<ElmoException>(() => elmo.SendReceiveThrow());
-            Assert.Equal(24, ex.ElmoErrorCode);
+            elmo.SendReceiveThrow();
+            Assert.Equal(24, bad.ErrorCode);
             Assert.True(bad.HasError);
             Assert.Equal("Command cannot be assigned", bad.ErrorDescription);
             Assert.False(px.HasError);
@@ -146,6 +180,125 @@ namespace AlraDex.Tests
             {
                 socat.Kill();
             }
+        }
+
+        [Fact]
+        public void CommandWindowSendsEachLineAndShowsRepliesAndErrors()
+        {
+            var form = new ElmoCommandForm(Connected());
+            Field<TextBox>(form, "textBoxCommands").Lines = new[] { "PX # position", "", "SN[4]", "MC=1", "!UM" };
+            Check(form, "checkBoxRepeatSend", true);
+            SetNumber(form, "numericRepeatCount", 3);
+            Click(form, "buttonSend_Click");
+            string replies = Text(form, "textBoxResponses");
+            Assert.Contains("ms per round trip", replies);
+            Assert.Contains("1234567\r\nSIM4711\r\nERROR CODE: 24\r\nError description: Command cannot be assigned\r\n5", replies.Replace(Environment.NewLine, "\r\n"));
+        }
+
+        [Fact]
+        public void GraphPlotsDriveExpressionsAndEcamLinkPlotsTheEcamIndex()
+        {
+            var elmo = Connected();
+            var graph = new ElmoGraphForm(elmo);
+            graph.SelectY1Item("PX*1.0/CA[18]*360");
+            graph.SelectY2Item("((SR>>24)&1)+0");
+            graph.ApplySelectedIndexes();
+            Check(graph, "checkBoxEnabled", true);
+            Call(graph, "timerRefresh_Tick", null, EventArgs.Empty);
+            Call(graph, "timerRefresh_Tick", null, EventArgs.Empty);
+            var y1 = Field<ZedGraph.LineItem>(graph, "_y1Line");
+            Assert.Equal(2, y1.Points.Count);
+            Assert.Equal(1234567 * 360.0 / 18880000, y1.Points[1].Y, 6);
+            Assert.InRange(Field<ZedGraph.LineItem>(graph, "_y2Line").Points[1].Y, 0, 1);
+
+            var ecam = new EcamForm(elmo);
+            Call(ecam, "LinkLabelPlotEcamIndex_LinkClicked", null, null);
+            var ecamGraph = Application.OpenForms.OfType<ElmoGraphForm>().Last();
+            Assert.Equal("EM[8]", Field<string>(ecamGraph, "_y1Command"));
+            ecamGraph.Close();
+            graph.Dispose();
+        }
+
+        [Fact]
+        public void GotoFormMovesToTargetOffsetsJogsAndReadsHere()
+        {
+            var elmo = Connected();
+            elmo.SetValue("MO", 1);
+            var form = new ElmoGotoForm(elmo) { AxisCountsPerRevGetter = () => 18880000 };
+            SetNumber(form, "numericJogVelocityDegsPerSec", 20);
+            SetNumber(form, "numericJogAccelDegsPerSecSqr", 400);
+            SetNumber(form, "numericGotoTargetDegs", 25);
+            Click(form, "buttonGoto_Click");
+            WaitFor(() => elmo.GetInt("MS") == 0);
+            Assert.Equal(25 * 18880000 / 360, elmo.GetInt("PX"));
+            SetNumber(form, "numericOffset", 3600);    // arcsec
+            Click(form, "buttonOffsetNegative_Click");
+            WaitFor(() => elmo.GetInt("MS") == 0);
+            Click(form, "buttonHere_Click");
+            Assert.Equal(24, Field<ucDoubleUpDown>(form, "numericGotoTargetDegs").DoubleValue, 3);
+            Call(form, "buttonMovePositive_MouseDown", null, null);
+            WaitFor(() => elmo.GetInt("VX") > 0);
+            Check(form, "checkBoxStopWhenJogReleased", true);
+            Call(form, "buttonMovePositive_MouseUp", null, null);
+            WaitFor(() => elmo.GetInt("MS") == 0);
+            Assert.True(elmo.GetDouble("360.0/CA[18]*PX") > 24);
+        }
+
+        [Fact]
+        public void DirectPhaseControlStepsToElectricalAngle()
+        {
+            var elmo = Connected();
+            var form = new ElmoDirectPhaseControlForm(elmo);
+            Click(form, "buttonStepperMode_Click");
+            SetNumber(form, "numericTargetElecAngleDegs", 90);
+            SetNumber(form, "numericElecAngleDegsPerSec", 720);
+            SetNumber(form, "numericCurrentAmps", 1.5);
+            Click(form, "buttonGoto_Click");
+            WaitFor(() => elmo.GetInt("MS") == 0);
+            Call(form, "timerRefresh_Tick", null, EventArgs.Empty);
+            Assert.Equal("90 deg [90 mod], 128 steps", Text(form, "labelElecAngle"));
+            Assert.Equal(1.5, elmo.GetDouble("TC"));
+            Assert.DoesNotContain("Error", Text(form, "textBoxLog"));
+        }
+
+        [Fact]
+        public void Dv3TestMovesToDv3AndFindsNoError()
+        {
+            var elmo = Connected();
+            elmo.SetValue("MO", 1);
+            var form = new Dv3ErrorTestForm(elmo);
+            Click(form, "buttonMeasure_Click");
+            WaitFor(() =>
+            {
+                Call(form, "timerRefresh_Tick", null, EventArgs.Empty);
+                return Text(form, "textBoxLog").Contains("Script finished");
+            });
+            Assert.Equal("0", Text(form, "labelLastResult"));
+            Assert.Contains("Move finished", Text(form, "textBoxLog"));
+        }
+
+        [Fact]
+        public void FindNoWrapMovesUntilTheRegionSensorChanges()
+        {
+            var elmo = Connected();
+            elmo.SetValue("MO", 1);
+            var form = new ElmoFindNoWrapForm(elmo);
+            Action feedSensors = () =>
+            {
+                int ip = elmo.GetInt("IP");    // as the tester's status poll feeds them
+                form.SetSensors((ip >> 17 & 1) == 1, (ip >> 16 & 1) == 1);
+            };
+            feedSensors();
+            SetNumber(form, "numericVelocityDegsPerSec", 20);
+            Click(form, "buttonFindCwRegionSensor_Click");
+            WaitFor(() =>
+            {
+                feedSensors();
+                Call(form, "timerRefresh_Tick", null, EventArgs.Empty);
+                return Text(form, "textBoxStatus").Contains("Region sensor found");
+            }, 8000);
+            Assert.Contains("Moving negative towards region sensor transition", Text(form, "textBoxStatus"));
+            Assert.InRange(elmo.GetDouble("360.0/CA[18]*PX"), -3.0, 0);
         }
     }
 }

@@ -20,6 +20,14 @@ namespace TalviRen
         }
 
         /// <summary>
+        /// Up to count bytes from offset as hex pairs.
+        /// </summary>
+        public static string ToHexString(byte[] bytes, int offset, int count)
+        {
+            return ToHexString(bytes.Skip(offset).Take(count));
+        }
+
+        /// <summary>
         /// Reads hex pairs, with or without spaces, commas or a "0x" prefix ("0A FF", "0aff",
         /// "0x0A,0xFF"). Throws FormatException on anything else or an odd digit count.
         /// </summary>

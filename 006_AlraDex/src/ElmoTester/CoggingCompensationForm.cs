@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using TalviRen.Hardware.Elmo;
 using TalviRen.Datastruct;
-using AltaNix.Dialogs;
 using ZedGraph;
 using AltaNix;
 

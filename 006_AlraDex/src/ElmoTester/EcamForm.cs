@@ -301,7 +301,7 @@ public partial class EcamForm : SingleInstanceForm
 		var form = new ElmoGraphForm(_elmo);
 		form.Show();
 		// Sets the plotted item before applying the selection.
-		form.SetY1Item("EM[8] - ECAM Index");
+		form.SetY1Item("EM[8]: ECAM Index");
 		form.ApplySelectedIndexes();
 	}
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices.ComTypes;
 using System.Windows.Forms;
-using TalviRen.MathUtil;
 
 namespace AlraDex.ElmoTester
 {
@@ -49,6 +48,12 @@ namespace AlraDex.ElmoTester
             // The control's range is 1..100, so 0 throws.
             set => numericNumRequestsToBundle.Value = value;
         }
+
+        /// <summary>
+        /// Bundled requests go in one send and one receive; only TCP bundles (the bundle count is
+        /// enabled for TCP alone).
+        /// </summary>
+        public bool DoSingleSendReceive => radioButtonTcp.Checked;
 
         public bool TcpDisableDelayedAck
         {

@@ -2,7 +2,6 @@ using TalviRen.Hardware.Elmo;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using ZalteNo.Utilities;
 
 namespace AlraDex.ElmoTester {
 	public partial class ElmoLimitsProtectionsForm : AltaNix.SingleInstanceForm {

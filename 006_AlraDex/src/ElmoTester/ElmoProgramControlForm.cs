@@ -1,5 +1,5 @@
 using TalviRen.Hardware.Elmo;
-using TalviRen.Forms;
+using AltaNix;
 using System;
 using System.Windows.Forms;
 using static AlraDex.ElmoTester.ElmoUploadDownload;

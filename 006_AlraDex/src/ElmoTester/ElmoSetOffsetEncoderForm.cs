@@ -99,6 +99,7 @@ namespace AlraDex.ElmoTester
             catch (Exception exc)
             {
                 GuiUtil.ErrorDialog(exc.Message);
+                return;
             }
             Log($"Set absolute encoder to read {numericAbsoluteEncoderDegs.DoubleValue} degs using CA[91]");
         }
@@ -112,6 +113,7 @@ namespace AlraDex.ElmoTester
             catch (Exception exc)
             {
                 GuiUtil.ErrorDialog(exc);
+                return;
             }
             Log("Reset transient encoder offsets (those applied via setting PX= or HM[])");
         }
@@ -175,6 +177,7 @@ namespace AlraDex.ElmoTester
             catch (Exception exc)
             {
                 GuiUtil.ErrorDialog(exc);
+                return;
             }
 
             Log($"Set absolute encoder offset (CA[91] to {numericCA91.DoubleValue} counts");

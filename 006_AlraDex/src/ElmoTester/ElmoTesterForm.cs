@@ -799,6 +799,7 @@ namespace AlraDex.ElmoTester
           double velArcsecSec = velDegsSec * 3600;
 
           SetDataGrid(rowMeasuredVelocityCountsPerSec, 1, velCountsSec);
+          _oscillationDetectorForm.AddSample(velCountsSec, 0);
           SetDataGrid(rowMeasuredVelocityDegsPerSec, 1, string.Format("{0:0.00000}", velDegsSec));
           SetDataGrid(rowMeasuredVelocityArcsecPerSec, 1, string.Format("{0:0.000}", velArcsecSec));
         }

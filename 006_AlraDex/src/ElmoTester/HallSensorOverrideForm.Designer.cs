@@ -38,7 +38,7 @@ namespace AlraDex.ElmoTester
             }
             catch (Exception ex)
             {
-                TalviRen.GuiUtil.ErrorDialog(ex);
+                AltaNix.GuiUtil.ErrorDialog(ex);
             }
 
         }
@@ -74,7 +74,7 @@ namespace AlraDex.ElmoTester
             }
             catch (Exception ex)
             {
-                TalviRen.GuiUtil.ErrorDialog(ex);
+                AltaNix.GuiUtil.ErrorDialog(ex);
             }
         }
 
@@ -86,7 +86,7 @@ namespace AlraDex.ElmoTester
             }
             catch (Exception ex)
             {
-                TalviRen.GuiUtil.ErrorDialog(ex);
+                AltaNix.GuiUtil.ErrorDialog(ex);
             }
         }
 
@@ -108,7 +108,7 @@ namespace AlraDex.ElmoTester
             }
             catch (Exception ex)
             {
-                TalviRen.GuiUtil.ErrorDialog(ex);
+                AltaNix.GuiUtil.ErrorDialog(ex);
             }
         }
 
@@ -120,7 +120,7 @@ namespace AlraDex.ElmoTester
             }
             catch (Exception ex)
             {
-                TalviRen.GuiUtil.ErrorDialog(ex);
+                AltaNix.GuiUtil.ErrorDialog(ex);
             }
         }
 
@@ -132,7 +132,7 @@ namespace AlraDex.ElmoTester
             }
             catch (Exception ex)
             {
-                TalviRen.GuiUtil.ErrorDialog(ex);
+                AltaNix.GuiUtil.ErrorDialog(ex);
             }
         }
 
@@ -146,7 +146,7 @@ namespace AlraDex.ElmoTester
             }
             catch (Exception ex)
             {
-                TalviRen.GuiUtil.ErrorDialog(ex);
+                AltaNix.GuiUtil.ErrorDialog(ex);
             }
         }
 
@@ -160,7 +160,7 @@ namespace AlraDex.ElmoTester
             }
             catch (Exception ex)
             {
-                TalviRen.GuiUtil.ErrorDialog(ex);
+                AltaNix.GuiUtil.ErrorDialog(ex);
             }
         }
 
@@ -174,7 +174,7 @@ namespace AlraDex.ElmoTester
             catch (Exception ex)
             {
 
-                TalviRen.GuiUtil.ErrorDialog(ex);
+                AltaNix.GuiUtil.ErrorDialog(ex);
             }
         }
 

@@ -4,7 +4,7 @@ namespace TalviRen.Maths
 {
     public static class MathUtil
     {
-        public static int RoundInt(double value)
+        public static int RoundInt(this double value)
         {
             return (int)Math.Round(value, MidpointRounding.AwayFromZero);
         }

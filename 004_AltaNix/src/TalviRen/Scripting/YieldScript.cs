@@ -1,5 +1,7 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
+using System.Diagnostics;
 
 namespace TalviRen.Scripting
 {
@@ -11,10 +13,18 @@ namespace TalviRen.Scripting
     {
         private readonly Func<YieldScript, IEnumerator> _body;
         private IEnumerator _enumerator;
+        private readonly List<Action> _cancelHandlers = new List<Action>();
+        private readonly Stopwatch _delayTimer = new Stopwatch();
+        private double _delayMsec;
 
         public YieldScript(Func<YieldScript, IEnumerator> body)
         {
             _body = body;
+        }
+
+        public YieldScript(Func<IEnumerator> body)
+            : this(script => body())
+        {
         }
 
         /// <summary>
@@ -40,6 +50,9 @@ namespace TalviRen.Scripting
         {
             if (IsFinished)
                 return false;
+            if (!IsCancelled && _delayTimer.IsRunning && _delayTimer.Elapsed.TotalMilliseconds < _delayMsec)
+                return true;
+            _delayTimer.Reset();
             try
             {
                 if (_enumerator == null)
@@ -65,6 +78,26 @@ namespace TalviRen.Scripting
         public virtual void Cancel()
         {
             IsCancelled = true;
+            foreach (var handler in _cancelHandlers)
+                handler();
+            _cancelHandlers.Clear();
+        }
+
+        /// <summary>
+        /// Called when the script is cancelled (once).
+        /// </summary>
+        public void AddCancelHandler(Action handler)
+        {
+            _cancelHandlers.Add(handler);
+        }
+
+        /// <summary>
+        /// The steps after the script's next yield do nothing until msec have passed.
+        /// </summary>
+        public void Delay(double msec)
+        {
+            _delayMsec = msec;
+            _delayTimer.Restart();
         }
 
         /// <summary>

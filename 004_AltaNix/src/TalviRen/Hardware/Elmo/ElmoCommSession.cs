@@ -16,7 +16,8 @@ namespace TalviRen.Hardware.Elmo
     /// echo "command;" and the response "value;" (empty for a command with no value, "?n;" for
     /// its error n). Requests are queued with AddRequest... and sent in bundles of at most
     /// MaxRequestsToBundle; a bundle that is not fully answered within DefaultTimeoutMsec is sent
-    /// again, up to NumAttempts times.
+    /// again, up to NumAttempts times. A drive's error reply marks its request (HasError); only the
+    /// single calls (GetInt, SendCommand, ...) throw it as an ElmoException.
     /// </summary>
     public class ElmoCommSession
     {
@@ -178,6 +179,8 @@ namespace TalviRen.Hardware.Elmo
             ClearRequests();
             var request = AddRequest(command, type);
             SendReceiveThrow();
+            if (request.HasError)
+                throw new ElmoException(request.ErrorCode, request.Command);
             return request;
         }
         #endregion
@@ -213,9 +216,7 @@ namespace TalviRen.Hardware.Elmo
 
         /// <summary>
         /// Sends the queued requests in bundles and waits for every reply, sending a bundle again
-        /// after a timeout or a garbled reply. Throws TimeoutException when the attempts run out,
-        /// and ElmoException when the drive answered a request with an error (all the other
-        /// requests have their replies then).
+        /// after a timeout or a garbled reply. Throws TimeoutException when the attempts run out.
         /// </summary>
         public void SendReceiveThrow()
         {
@@ -247,7 +248,6 @@ namespace TalviRen.Hardware.Elmo
             }
             _numSent = _requests.Count;
             LastRoundTripTimeMsec = timer.Elapsed.TotalMilliseconds;
-            ThrowOnDriveError();
         }
 
         /// <summary>Sends the queued requests without waiting; CheckResponses collects the replies.</summary>
@@ -260,7 +260,7 @@ namespace TalviRen.Hardware.Elmo
 
         /// <summary>
         /// Waits up to msec for the replies to what SendRequests sent; throws TimeoutException when
-        /// some are missing and ElmoException when the drive answered one with an error.
+        /// some are missing.
         /// </summary>
         public void CheckResponses(int msec)
         {
@@ -271,14 +271,6 @@ namespace TalviRen.Hardware.Elmo
                 Drain();
                 throw new TimeoutException(failure);
             }
-            ThrowOnDriveError();
-        }
-
-        private void ThrowOnDriveError()
-        {
-            var failed = _requests.FirstOrDefault(r => r.HasError);
-            if (failed != null)
-                throw new ElmoException(failed.ErrorCode, failed.Command);
         }
 
         private void CheckConnected()
