@@ -35,7 +35,8 @@ namespace DeviceSim {
 		Dictionary<string, double> _flash;
 		readonly Dictionary<int, byte> _memory = new Dictionary<int, byte>();
 		double _pos = 1234567, _vel, _lastUpdate;    // raw encoder counts, counts/s
-		double _jogVel, _stepZero, _ecamZero;
+		double _jogVel, _stepZero, _ecamZero, _jogSpeed;
+		bool _jogNext;
 		double _m3 = 0;    // the M3 mirror between port 1 (0) and port 2 (1)
 		bool _jogging, _moving;
 		double _target;
@@ -44,7 +45,7 @@ namespace DeviceSim {
 		bool _crcValid;
 		// recorder
 		readonly List<double>[] _recorded = { new List<double>(), new List<double>() };
-		int _recState;    // 0 idle, 2 done, 3 recording
+		int _recState;    // 0 idle, 1 waiting for trigger, 2 done, 3 recording
 		double _nextSample;
 
 		public static int Run(string[] options) {
@@ -234,6 +235,13 @@ namespace DeviceSim {
 				_tmpOffset += (int)value - Px();
 				_regs["PA"] = Reg("PA") + (int)value - Px();
 				return "";
+			case "JV": case "JP":
+				_jogNext = true;
+				_jogSpeed = value;
+				break;
+			case "PA":
+				_jogNext = false;
+				break;
 			case "HM":
 				if (index == 1 && value == 1) _regs["HM[7]"] = 0;
 				break;
@@ -241,8 +249,8 @@ namespace DeviceSim {
 				if (value == 1) {
 					_recorded[0].Clear();
 					_recorded[1].Clear();
-					_recState = 3;
-					_nextSample = _clock.Elapsed.TotalSeconds;
+					_recState = Reg("RP[4]") != 0 ? 1 : 3;
+					_nextSample = _lastUpdate;
 				} else {
 					_recState = 0;
 				}
@@ -257,12 +265,11 @@ namespace DeviceSim {
 		void Begin() {
 			if (Reg("MO") != 1)
 				throw new DriveError(57);
-			double jog = Reg("UM") == 2 ? Reg("JV") : Reg("JP");
-			_jogging = Reg("UM") == 2 || _regs.ContainsKey("JP") && Reg("JP") != 0;
-			_jogVel = jog;
+			// a jog (JV= or JP=, the last assigned) unless PA was assigned after it; velocity mode always jogs
+			_jogging = Reg("UM") == 2 || _jogNext;
+			_jogVel = _jogNext ? _jogSpeed : Reg("JV");
 			_target = Reg("UM") == 3 ? _stepZero + Reg("PA") : Reg("PA") - Reg("CA[91]") - _tmpOffset;
 			_moving = !_jogging;
-			_regs["JP"] = 0;
 		}
 
 		double Reg(string key) => _regs.TryGetValue(key, out double v) ? v : 0;
@@ -324,7 +331,7 @@ namespace DeviceSim {
 			double dt = 0.001;
 			for (double t = Math.Max(_lastUpdate, now - 5); t < now; t += dt) {
 				Step(dt);
-				if (_recState == 3 && t >= _nextSample)
+				while (_recState % 2 == 1 && t >= _nextSample)
 					Record(ref _nextSample);
 			}
 			_lastUpdate = now;
@@ -371,22 +378,35 @@ namespace DeviceSim {
 			// index capture: the index mark is where the raw position crosses a whole revolution
 			double cpr = Reg("CA[18]");
 			if (Reg("HM[1]") == 1 && Math.Floor(before / cpr) != Math.Floor(_pos / cpr)) {
-				_regs["HM[7]"] = Px();
+				_regs["HM[7]"] = Math.Max(Math.Floor(before / cpr), Math.Floor(_pos / cpr)) * cpr + Reg("CA[91]") + _tmpOffset;
 				_regs["HM[1]"] = 0;
 			}
 		}
 		#endregion
 
 		#region Recorder and memory
+		/// <summary>
+		/// Takes one sample of RV[1] and RV[2] every RG * TS microseconds. Waiting for the trigger (RP[1] the variable,
+		/// RP[2]/RP[3] the levels, RP[4] bit 0 rising above, bit 1 falling below), it keeps RP[5] percent of RL as pre-trigger.
+		/// </summary>
 		void Record(ref double next) {
 			for (int ch = 0; ch < 2; ch++) {
 				int variable = (int)Reg($"RV[{ch + 1}]");
 				if (variable > 0)
 					_recorded[ch].Add(RecorderValue(variable));
 			}
-			next += Math.Max(1, Reg("RG")) * 0.0001 * Reg("TS");
-			if (_recorded[0].Count >= Reg("RL"))
+			next += Math.Max(1, Reg("RG")) * Reg("TS") * 1e-6;
+			if (_recState == 1) {
+				int pre = (int)(Reg("RL") * Reg("RP[5]") / 100);
+				foreach (var data in _recorded)
+					if (data.Count > pre)
+						data.RemoveRange(0, data.Count - pre);
+				double trigger = RecorderValue((int)Reg("RP[1]")), mode = Reg("RP[4]");
+				if (((int)mode & 1) != 0 && trigger > Reg("RP[2]") || ((int)mode & 2) != 0 && trigger < Reg("RP[3]"))
+					_recState = 3;
+			} else if (_recorded[0].Count >= Reg("RL")) {
 				_recState = 2;
+			}
 		}
 
 		/// <summary>A recorder variable's value now (the numbers of ElmoRecorderVariable).</summary>
@@ -395,10 +415,11 @@ namespace DeviceSim {
 			case 1: return Read("PX", -1);
 			case 2: case 111: return Read("VX", -1);
 			case 3: case 112: return Read("IQ", -1);
+			case 113: return Read("AN", 6);
 			case 5: return Read("PE", -1);
 			case 6: return Read("DV", 3);
 			case 10: return Read("DV", 2);
-			default: return Read("AN", 6);
+			default: return 0;
 			}
 		}
 

@@ -65,7 +65,8 @@ namespace AlraDex.Tests
             {
                 foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
                 {
-                    texts += string.Join(" ", GuiUtilControls(box)) + "\n";
+                    texts += string.Join(" ", box.GetType().GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(box))) + "\n";
                     box.Close();
                 }
             };
@@ -80,8 +81,6 @@ namespace AlraDex.Tests
             }
             return texts;
         }
-
-        static string[] GuiUtilControls(Form box) => AltaNix.GuiUtil.AllControlsOfType<Control>(box).Select(c => c.Text).Append(box.Text).ToArray();
 
         static void WaitFor(Func<bool> done, int msec = 5000)
         {
@@ -299,6 +298,290 @@ namespace AlraDex.Tests
             }, 8000);
             Assert.Contains("Moving negative towards region sensor transition", Text(form, "textBoxStatus"));
             Assert.InRange(elmo.GetDouble("360.0/CA[18]*PX"), -3.0, 0);
+        }
+
+        [Fact]
+        public void RecorderRecordsPositionAndVelocityAndPlotsTheirSpectrum()
+        {
+            var elmo = Connected();
+            elmo.SetValue("MO", 1);
+            elmo.SendCommand("JP=100000");
+            elmo.SendCommand("BG");
+            var form = new ElmoRecorderForm(elmo);
+            Field<ComboBox>(form, "comboBoxParameter1").SelectedIndex = 6;    // 1: Main position
+            Field<ComboBox>(form, "comboBoxParameter2").SelectedIndex = 2;    // 112: Current command
+            SetNumber(form, "numericSamplingTimeMsec", 2);
+            SetText(form, "comboBoxNumSamples", "128");
+            Click(form, "buttonRecord_Click");
+            WaitFor(() =>
+            {
+                Call(form, "timerRefresh_Tick", null, EventArgs.Empty);
+                return Text(form, "labelRecorderStatus").StartsWith("DataReady");
+            });
+            Assert.Contains("128 samples read", Text(form, "labelRecorderStatus"));
+            var position = Field<ZedGraph.LineItem>(form, "_line1");
+            Assert.Equal(128, position.Points.Count);
+            Assert.Equal(254, position.Points[127].X, 6);
+            double speed = (position.Points[127].Y - position.Points[0].Y) / 0.254;
+            Assert.InRange(speed, 95000, 105000);
+            Assert.Equal(128, Field<ZedGraph.LineItem>(form, "_line2").Points.Count);
+            Assert.Contains("Peak frequency:", Text(form, "textBoxData"));
+            Assert.Equal(65, Field<ZedGraph.LineItem>(form, "_spectrumLine").Points.Count);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void ImpulseKicksTheMotorAndRestoresTheSettings()
+        {
+            var elmo = Connected();
+            var form = new ElmoImpulseForm(elmo);
+            SetNumber(form, "numericDurationMsec", 50);
+            SetNumber(form, "numericAmps", 2);
+            Click(form, "buttonGo_Click");
+            Assert.Contains("Done in", Text(form, "textBoxLog"));
+            Assert.NotEqual(1234567, elmo.GetInt("PX"));
+            Assert.Equal(400, elmo.GetDouble("KP[2]"));
+            Assert.Equal(20000000, elmo.GetInt("AC"));
+            Assert.Equal(0, elmo.GetInt("MO"));
+        }
+
+        [Fact]
+        public void BitControlSetsOutputsAndMovesM3ToAPort()
+        {
+            var elmo = Connected();
+            var form = new ElmoBitControlForm(elmo);
+            form.Show();
+            Check(form, "checkBoxOut4", true);
+            Assert.Equal(8, elmo.GetInt("OP"));
+            Click(form, "buttonPort2_Click");
+            WaitFor(() =>
+            {
+                Call(form, "timerRefresh_Tick", null, EventArgs.Empty);
+                return !Field<CheckBox>(form, "checkBoxOut1").Checked;
+            });
+            Assert.Equal(1, elmo.GetInt("IB[20]"));
+            Assert.Equal(0b1110, elmo.GetInt("OP"));
+            form.Dispose();
+        }
+
+        [Fact]
+        public void M3ControlRunsTheUserProgramToPort2AndSetsTheTimeout()
+        {
+            var elmo = Connected();
+            var form = new ElmoM3ControlForm(elmo);
+            Click(form, "buttonStartUserProgram_Click");
+            Click(form, "buttonGotoPort2_Click");
+            WaitFor(() =>
+            {
+                Call(form, "UpdateStatus");
+                return Text(form, "textBoxStatus").Contains("Complete");
+            });
+            Assert.Contains("At Port 2: yes", Text(form, "textBoxStatus"));
+            SetNumber(form, "numericTimeoutMsec", 1234);
+            Click(form, "buttonSetTimeout_Click");
+            SetNumber(form, "numericTimeoutMsec", 0);
+            Click(form, "buttonGetTimeout_Click");
+            Assert.Equal(1234, Field<ucDoubleUpDown>(form, "numericTimeoutMsec").IntValue);
+            Click(form, "buttonStopUserProgram_Click");
+            Call(form, "UpdateStatus");
+            Assert.Contains("Status: Stopped", Text(form, "textBoxStatus"));
+        }
+
+        [Fact]
+        public void IndexMarkCheckerLogsEachCaptureAndRearms()
+        {
+            var elmo = Connected();
+            elmo.SetValue("MO", 1);
+            var form = new IndexMarkCheckerForm(elmo);
+            Check(form, "checkBoxMonitor", true);
+            elmo.SendCommand("PA=PX+CA[18]");    // crosses one index mark
+            elmo.SendCommand("SP=10000000");
+            elmo.SendCommand("BG");
+            WaitFor(() =>
+            {
+                var sr = new ElmoStatusRegister(elmo.GetInt("SR"));    // as the tester's status poll feeds it
+                form.UpdateStatus(sr.IsHomeCaptureActive, elmo.GetInt("HM[7]"));
+                return Text(form, "textBoxLog").Contains("Capture");
+            });
+            Assert.Contains("Capture 18880000", Text(form, "textBoxLog"));
+            Assert.Equal(1, elmo.GetInt("HM[1]"));
+        }
+
+        [Fact]
+        public void HallOverrideSwitchesCommutationAndHallReading()
+        {
+            var elmo = Connected();
+            var form = new HallSensorOverrideForm(elmo);
+            Click(form, "buttonSetBinarySearch_Click");
+            Click(form, "buttonGetCommutationMethod_Click");
+            Assert.Equal("3 - Binary search", Text(form, "textBoxCommutationMethod"));
+            Click(form, "buttonReadHalls_Click");
+            Click(form, "buttonGetReadHallSetting_Click");
+            Assert.Equal("1 - Read hall sensors", Text(form, "textBoxReadHalls"));
+        }
+
+        [Fact]
+        public void SetOffsetEncoderSetsOffsetsAndAbsoluteEncoderAndLogsOnlySuccess()
+        {
+            var elmo = Connected();
+            var form = new ElmoSetOffsetEncoderForm(elmo);
+            SetNumber(form, "numericSetPosDegs", 10);
+            Click(form, "buttonSetEncoder_Click");
+            Assert.Equal(10 * 18880000 / 360, elmo.GetInt("PX"));
+            SetText(form, "comboBoxOffsetValue", "180");
+            Click(form, "buttonOffsetPositive_Click");
+            Assert.Equal(190, elmo.GetDouble("360.0*PX/CA[18]"), 4);
+            Click(form, "buttonResetEncoderOffsets_Click");
+            Assert.Equal(1234567, elmo.GetInt("PX"));
+            SetNumber(form, "numericAbsoluteEncoderDegs", 45);
+            Click(form, "buttonSetAbsoluteEncoderDegs_Click");
+            Click(form, "buttonResetEncoderOffsets_Click");
+            Assert.Equal(45 * 18880000 / 360, elmo.GetInt("PX"));
+            Click(form, "buttonGetCa91_Click");
+            Assert.Equal(45 * 18880000 / 360 - 1234567, Field<ucDoubleUpDown>(form, "numericCA91").DoubleValue);
+            elmo.Disconnect();
+            string boxes = ClosingMessageBoxes(() => Click(form, "buttonSetAbsoluteEncoderDegs_Click"));
+            Assert.Contains("Not connected", boxes);
+            Assert.Single(Text(form, "textBoxLog").Split('\n').Where(l => l.StartsWith("Set absolute encoder to read 45")));
+        }
+
+        [Fact]
+        public void LimitsPwmAndCoggingFormsReadAndWriteTheirParameters()
+        {
+            var elmo = Connected();
+            var limits = new ElmoLimitsProtectionsForm(elmo);
+            Click(limits, "buttonGetValues_Click");
+            Assert.Equal(10000000, Field<NumericUpDown>(limits, "numericMaxPositionError").Value);
+            Assert.Equal("190.678 degs", Text(limits, "labelMaxPosErrorDegs"));
+            Field<NumericUpDown>(limits, "numericMaxPositionError").Value = 2000000;
+            Click(limits, "buttonSetValues_Click");
+            Assert.Equal(2000000, elmo.GetInt("ER[3]"));
+
+            var pwm = new ElmoPwmParametersForm(elmo);
+            Click(pwm, "buttonCurrentLoopParamsRead_Click");
+            Assert.Contains("Read KP[1]=1.25  KI[1]=1500", Text(pwm, "textBoxMotorLoopHistory"));
+            SetNumber(pwm, "numericKp1", 2.5);
+            Click(pwm, "buttonCurrentLoopParamsSend_Click");
+            Assert.Equal(2.5, elmo.GetDouble("KP[1]"));
+            Click(pwm, "buttonReadPwm_Click");
+            Assert.Equal("20000.0 hz", Text(pwm, "labelPwmFreq"));
+            SetNumber(pwm, "numericXp2", 2);
+            Click(pwm, "buttonSendPwm_Click");
+            Assert.Equal(2, elmo.GetInt("XP[2]"));
+
+            var cogging = new CoggingCompensationForm(elmo);
+            Click(cogging, "buttonReadTable_Click");
+            var table = Field<ZedGraph.ZedGraphControl>(cogging, "graphCoggingTable").GraphPane.CurveList[0];
+            Assert.Equal(256, table.Points.Count);
+            Assert.Equal(0.057, table.Points[7].Y, 6);
+            Click(cogging, "buttonEnableTable_Click");
+            Click(cogging, "buttonReadStatus_Click");
+            Assert.Equal("Cogging compensation status: Enabled via cogging table", Text(cogging, "labelStatus"));
+        }
+
+        [Fact]
+        public void EcamTableIsNormalizedSentReadBackAndPlayed()
+        {
+            var elmo = Connected();
+            elmo.SetValue("MO", 1);
+            var form = new EcamForm(elmo);
+            typeof(EcamForm).GetField("_loadedTableRaw", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .SetValue(form, new System.Collections.Generic.List<double> { 10, 20, 30, 20 });    // as read from a .ecam file
+            SetNumber(form, "numericNormalizeMax", 1000);
+            Click(form, "ButtonNormalize_Click");
+            Click(form, "ButtonSendTable_Click");
+            SetNumber(form, "numericStartIndex", 1);
+            SetNumber(form, "numericEndIndex", 4);
+            Click(form, "ButtonRead_Click");
+            var table = Field<ZedGraph.LineItem>(form, "_ecamLine").Points;
+            Assert.Equal(new double[] { -1000, 0, 1000, 0 }, Enumerable.Range(0, table.Count).Select(i => table[i].Y));
+            SetNumber(form, "numericPlaybackStartIndex", 1);
+            SetNumber(form, "numericPlaybackEndIndex", 4);
+            Click(form, "ButtonStartPlayback_Click");
+            Thread.Sleep(100);
+            Assert.InRange(elmo.GetInt("EM[8]"), 1, 4);
+            Click(form, "ButtonStopPlayback_Click");
+            Assert.Equal(0, elmo.GetInt("RM"));
+        }
+
+        [Fact]
+        public void ProgramControlRunsKillsAndUploadsTheProgramWithChecksums()
+        {
+            var elmo = Connected();
+            var form = new ElmoProgramControlForm(elmo);
+            SetText(form, "textBoxFuncName", "main");
+            Click(form, "buttonRunFunc_Click");
+            Assert.StartsWith("Program running", Text(form, "textBoxProgramStatus"));
+            Click(form, "buttonKill_Click");
+            Assert.StartsWith("Program not running", Text(form, "textBoxProgramStatus"));
+            Click(form, "buttonReadTOC_Click");
+            Assert.Contains("startUserProgPart=0x20000", Text(form, "textBoxLog"));
+            Click(form, "buttonReadProgram_Click");
+            Click(form, "buttonReadProgFast_Click");
+            string log = Text(form, "textBoxLog");
+            Assert.Equal(2, log.Split(new[] { "##main\r\nUI[3]=0\r\nwhile(1)" }, StringSplitOptions.None).Length - 1);
+            Assert.DoesNotContain("Error", log);
+            Assert.Equal(0xFBFA, ElmoUploadDownload.CalcChecksum(new byte[] { 0x02, 0x01, 0x04, 0x03 }, 0));
+        }
+
+        [Fact]
+        public void EthernetDialogsConnectByPresetAndReadAndWriteTheDriveAddress()
+        {
+            StartSim();
+            var dialog = new ElmoEthernetConnectionForm();
+            dialog.ConnectClicked += () =>
+            {
+                _elmo.DoSingleSendReceiveForRequests = dialog.DoSingleSendReceive;
+                _elmo.ConnectTcp("127.0.0.1", _tcpPort, dialog.TcpDisableDelayedAck, dialog.TcpNoDelay);    // the preset's own address is not called
+                return dialog.Port == 2142;
+            };
+            Click(dialog, "buttonConnectAltitudeTcp_Click");
+            Assert.Equal("192.168.30.42", dialog.IpAddress);
+            Assert.True(dialog.DoSingleSendReceive);
+            Assert.True(_elmo.IsConnected);
+            dialog.UseUdp = true;
+            Assert.Equal(5001, dialog.Port);
+            Assert.False(dialog.DoSingleSendReceive);
+
+            var settings = new ElmoEthernetSettingsForm(_elmo);
+            Click(settings, "buttonGetSettings_Click");
+            Assert.Equal("Ethernet and EtherCAT", Text(settings, "textBoxEthernetStatus"));
+            Assert.Equal("192.168.30.42", Text(settings, "textBoxIpAddress"));
+            SetText(settings, "textBoxIpAddress", "192.168.30.77");
+            Field<RadioButton>(settings, "radioDhcpEnabled").Checked = true;
+            Assert.Contains("Power cycle", ClosingMessageBoxes(() => Click(settings, "buttonApply_Click")));
+            Assert.Equal("192.168.30.77", _elmo.GetString("AA[10]"));
+            Assert.Equal(1, _elmo.GetInt("AA[14]"));
+        }
+
+        [Fact]
+        public void OperationalModeMotorFaultAndOscillationForms()
+        {
+            var elmo = Connected();
+            var mode = new ElmoOperationalModeForm(elmo);
+            Click(mode, "buttonMaestroCheckOpMode_Click");
+            Assert.Contains("In pre-operational mode", Text(mode, "textBoxLog"));
+
+            var fault = new ElmoMotorFaultForm(elmo);
+            Click(fault, "buttonReadFaultStatus_Click");
+            Assert.Equal("No faults detected", Text(fault, "textBoxInfo"));
+            elmo.SendCommand("VH[2]=1000");
+            elmo.SendCommand("MO=1");
+            elmo.SendCommand("JP=5000");
+            elmo.SendCommand("BG");
+            WaitFor(() => elmo.GetInt("MO") == 0);
+            Click(fault, "buttonReadFaultStatus_Click");
+            Assert.Contains("Speed limit exceeded", Text(fault, "textBoxInfo"));
+            Click(fault, "buttonReadStoDiagnostics_Click");
+            Assert.Contains("Error state: 0 (No error), STO1: high, STO2: high", Text(fault, "textBoxSTODiagnostics"));
+
+            var oscillation = new ElmoOscillationDetectorForm();
+            foreach (int vx in new[] { 10, 7, 12 })
+                oscillation.AddSample(vx, 0);
+            var line = Field<ZedGraph.LineItem>(oscillation, "_valueLine");
+            Assert.Equal(4, line.Points[1].Y);
+            Click(oscillation, "buttonClear_Click");
+            Assert.Equal(0, line.Points.Count);
         }
     }
 }

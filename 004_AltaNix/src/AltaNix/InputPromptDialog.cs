@@ -57,6 +57,25 @@ namespace AltaNix
         }
 
         /// <summary>
+        /// Asks for each value in turn, each of its default's type. Returns null when the user
+        /// cancels one.
+        /// </summary>
+        public static object[] GetMultipleInputs(string[] prompts, object[] defaultValues)
+        {
+            var values = (object[])defaultValues.Clone();
+            for (int i = 0; i < prompts.Length; i++)
+            {
+                object value = values[i];
+                var populate = typeof(InputPromptDialog).GetMethod(nameof(PopulateSingleInput)).MakeGenericMethod(value.GetType());
+                var args = new[] { prompts[i], value };
+                if (!(bool)populate.Invoke(null, args))
+                    return null;
+                values[i] = args[1];
+            }
+            return values;
+        }
+
+        /// <summary>
         /// Asks for a value of type T, starting from value. Returns true and sets value on OK.
         /// </summary>
         public static bool PopulateSingleInput<T>(string prompt, ref T value)

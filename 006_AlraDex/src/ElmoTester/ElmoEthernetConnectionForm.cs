@@ -50,10 +50,10 @@ namespace AlraDex.ElmoTester
         }
 
         /// <summary>
-        /// Bundled requests go in one send and one receive; only TCP bundles (the bundle count is
+        /// Bundled requests go in one send and one receive, except over UDP (the bundle count is
         /// enabled for TCP alone).
         /// </summary>
-        public bool DoSingleSendReceive => radioButtonTcp.Checked;
+        public bool DoSingleSendReceive => !radioButtonUdp.Checked;
 
         public bool TcpDisableDelayedAck
         {
