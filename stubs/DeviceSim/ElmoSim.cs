@@ -35,7 +35,7 @@ namespace DeviceSim {
 		Dictionary<string, double> _flash;
 		readonly Dictionary<int, byte> _memory = new Dictionary<int, byte>();
 		double _pos = 1234567, _vel, _lastUpdate;    // raw encoder counts, counts/s
-		double _jogVel, _stepZero, _ecamZero, _jogSpeed;
+		double _jogVel, _stepZero, _ecamZero, _jogSpeed, _t, _sgStart;
 		bool _jogNext;
 		double _m3 = 0;    // the M3 mirror between port 1 (0) and port 2 (1)
 		bool _jogging, _moving;
@@ -242,6 +242,10 @@ namespace DeviceSim {
 			case "PA":
 				_jogNext = false;
 				break;
+			case "SG":
+				if (index == 13 && value == 1 && Reg("SG[13]") != 1)
+					_sgStart = _t;
+				break;
 			case "HM":
 				if (index == 1 && value == 1) _regs["HM[7]"] = 0;
 				break;
@@ -284,13 +288,13 @@ namespace DeviceSim {
 			double cpr = Reg("CA[18]");
 			double elec = (_pos % (cpr / 4)) / (cpr / 4) * 2 * Math.PI;
 			switch (key) {
-			case "PX": return Px();
-			case "VX": return Math.Round(_vel);
+			case "PX": return Px() + Math.Round(Inject(3));
+			case "VX": return Math.Round(_vel + Inject(2));
 			case "PE": return Math.Round(_vel * 0.0005);
-			case "DV[3]": return Px() + Math.Round(_vel * 0.0005);
+			case "DV[3]": return Px() + Math.Round(_vel * 0.0005 + Inject(3));
 			case "DV[2]": case "DV[5]": return Math.Round(_vel);
 			case "VE": return 0;
-			case "IQ": return Reg("MO") == 1 ? Math.Round(0.2 + _vel / 2e6, 3) : 0;
+			case "IQ": return Reg("MO") == 1 ? Math.Round(0.2 + _vel / 2e6 + Inject(1), 3) : 0;
 			case "AN[3]": case "AN[4]": case "AN[5]": return Math.Round(Read("IQ", -1) * Math.Sin(elec + (index - 3) * 2 * Math.PI / 3), 3);
 			case "AN[1]": return 1.147;
 			case "AN[6]": return 48.2;
@@ -330,11 +334,31 @@ namespace DeviceSim {
 			double now = _clock.Elapsed.TotalSeconds;
 			double dt = 0.001;
 			for (double t = Math.Max(_lastUpdate, now - 5); t < now; t += dt) {
+				_t = t;
 				Step(dt);
 				while (_recState % 2 == 1 && t >= _nextSample)
 					Record(ref _nextSample);
 			}
-			_lastUpdate = now;
+			_lastUpdate = _t = now;
+		}
+
+		/// <summary>
+		/// The signal generator's output for units 1 (current), 2 (velocity) or 3 (position) now: SG[1] wave (0 sine,
+		/// 1 square), SG[2] units, SG[3]/SG[4] amplitude and frequency A, SG[5]/SG[6] B, SG[7] DC, SG[8] DC slope per
+		/// second, SG[9..11] a chirp from SG[9] Hz to SG[10] Hz over SG[11] s (when SG[11] > 0), SG[13]=1 on.
+		/// </summary>
+		double Inject(int units) {
+			if (Reg("SG[13]") != 1 || Reg("SG[2]") != units)
+				return 0;
+			double t = _t - _sgStart;
+			Func<double, double> wave = x => Reg("SG[1]") == 1 ? Math.Sign(Math.Sin(x)) : Math.Sin(x);
+			if (Reg("SG[11]") > 0) {
+				if (t > Reg("SG[11]"))
+					return 0;
+				double f0 = Reg("SG[9]"), f1 = Reg("SG[10]");
+				return Reg("SG[3]") * wave(2 * Math.PI * (f0 * t + (f1 - f0) * t * t / (2 * Reg("SG[11]"))));
+			}
+			return Reg("SG[3]") * wave(2 * Math.PI * Reg("SG[4]") * t) + Reg("SG[5]") * wave(2 * Math.PI * Reg("SG[6]") * t) + Reg("SG[7]") + Reg("SG[8]") * t;
 		}
 
 		void Step(double dt) {

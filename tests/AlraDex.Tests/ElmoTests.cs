@@ -56,7 +56,7 @@ namespace AlraDex.Tests
         static void SetNumber(object form, string field, double value) => Field<ucDoubleUpDown>(form, field).DoubleValue = value;
         static void Check(object form, string field, bool value) => Field<CheckBox>(form, field).Checked = value;
 
-        /// <summary>Runs action while closing each message box it shows; returns their texts.</summary>
+        /// <summary>Runs action while answering OK to each message box it shows; returns their texts.</summary>
         static string ClosingMessageBoxes(Action action)
         {
             string texts = "";
@@ -67,7 +67,11 @@ namespace AlraDex.Tests
                 {
                     texts += string.Join(" ", box.GetType().GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                         .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(box))) + "\n";
-                    box.Close();
+                    var ok = AltaNix.GuiUtil.AllControlsOfType<Button>(box).FirstOrDefault(b => b.Text.Replace("&", "") == "OK");
+                    if (ok != null)
+                        ok.PerformClick();
+                    else
+                        box.Close();
                 }
             };
             timer.Start();
@@ -582,6 +586,71 @@ namespace AlraDex.Tests
             Assert.Equal(4, line.Points[1].Y);
             Click(oscillation, "buttonClear_Click");
             Assert.Equal(0, line.Points.Count);
+        }
+
+        [Fact]
+        public void SignalGeneratorSineIsRecordedAndFitted()
+        {
+            var elmo = Connected();
+            var generator = new ElmoWaveGeneratorForm(elmo);
+            Field<ComboBox>(generator, "comboBoxInjectionPoint").SelectedIndex = 2;    // position (counts)
+            SetNumber(generator, "numericAmplitudeA", 1000);
+            SetNumber(generator, "numericFrequencyA", 31.25);
+            Click(generator, "buttonStart_Click");
+            Assert.Equal(1, elmo.GetInt("MO"));
+
+            var recorder = new ElmoRecorderForm(elmo);
+            Field<ComboBox>(recorder, "comboBoxParameter1").SelectedIndex = 6;    // 1: Main position
+            Field<ComboBox>(recorder, "comboBoxParameter2").SelectedIndex = 4;    // 6: Position command
+            Field<ToolStripMenuItem>(recorder, "analyzeSineWaveToolStripMenuItem").Checked = true;
+            SetNumber(recorder, "numericSamplingTimeMsec", 1);
+            SetText(recorder, "comboBoxNumSamples", "512");
+            Click(recorder, "buttonRecord_Click");
+            WaitFor(() =>
+            {
+                Call(recorder, "timerRefresh_Tick", null, EventArgs.Empty);
+                return Text(recorder, "labelRecorderStatus").StartsWith("DataReady");
+            });
+            var fit = System.Text.RegularExpressions.Regex.Match(Text(recorder, "textBoxData"), @"Amp1: ([\d.]+), phase1: [-\d.]+ degs, quality1: ([\d.]+)");
+            Assert.InRange(double.Parse(fit.Groups[1].Value), 990, 1010);
+            Assert.InRange(double.Parse(fit.Groups[2].Value), 0.99, 1);
+            Assert.Contains("Gain: 0", Text(recorder, "textBoxData"));
+            Assert.Contains("Peak frequency: 31.25", Text(recorder, "textBoxData"));
+            recorder.Dispose();
+
+            Check(generator, "checkBoxAutoSendAmpFreq", true);
+            SetNumber(generator, "numericAmplitudeA", 500);
+            Assert.Equal(500, elmo.GetDouble("SG[3]"));
+            Click(generator, "buttonStop_Click");
+            Assert.Equal(0, elmo.GetInt("SG[13]"));
+        }
+
+        [Fact]
+        public void UnwindEncoderFindsTheRevolutionAndOffsetsTheEncoder()
+        {
+            var elmo = Connected();
+            var form = new ElmoUnwindEncoderForm(elmo) { IsConnected = true };
+            form.Show();
+            Action feed = () =>
+            {
+                int ip = elmo.GetInt("IP");    // as the tester's status poll feeds it
+                form.SetPos(elmo.GetDouble("PX*1.0/CA[18]*360"));
+                form.SetSensors((ip >> 17 & 1) == 1, (ip >> 16 & 1) == 1);
+            };
+            Field<ComboBox>(form, "comboBoxAxisProfile").SelectedIndex = 2;    // PW1000 Azimuth
+            Click(form, "buttonPlus360_Click");
+            feed();
+            Call(form, "timerRefresh_Tick", null, EventArgs.Empty);
+            Assert.Contains("Offset encoder by -1 revs", Text(form, "textBoxStatus"));
+            Assert.Contains("Unwinding encoder by -1 revs", ClosingMessageBoxes(() => Click(form, "buttonUnwind_Click")));
+            Assert.Equal(1234567, elmo.GetInt("PX"));
+            Assert.Equal(1234567, elmo.GetInt("HF[1]"));
+            Click(form, "buttonGetInitialized_Click");
+            feed();
+            Call(form, "timerRefresh_Tick", null, EventArgs.Empty);
+            Assert.Contains("HF[2] (IsInitialized) = 1", Text(form, "textBoxStatus"));
+            Assert.Contains("Offset encoder by 0 revs", Text(form, "textBoxStatus"));
+            form.Dispose();
         }
     }
 }

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using AltaNix;
 using TalviRen.Hardware.Elmo;
 using TalviRen.MotionControl;
+using ComboBoxItems = TalviRen.ComboBoxItems;
 using TalviRen;
 
 namespace AlraDex.ElmoTester

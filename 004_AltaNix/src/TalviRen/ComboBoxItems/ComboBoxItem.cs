@@ -6,12 +6,17 @@ namespace TalviRen.ComboBoxItems
     public class ComboBoxItem<T>
     {
         public string Name { get; }
-        public T Value { get; }
+        public T Value { get; set; }
 
         public ComboBoxItem(string name, T value)
         {
             Name = name;
             Value = value;
+        }
+
+        public ComboBoxItem(string name)
+            : this(name, default(T))
+        {
         }
 
         public override string ToString()
