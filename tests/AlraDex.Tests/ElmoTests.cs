@@ -56,6 +56,33 @@ namespace AlraDex.Tests
         static void SetNumber(object form, string field, double value) => Field<ucDoubleUpDown>(form, field).DoubleValue = value;
         static void Check(object form, string field, bool value) => Field<CheckBox>(form, field).Checked = value;
 
+        /// <summary>Runs action while a file dialog it shows gets path and Open or Save.</summary>
+        static void AnsweringFileDialog(string path, Action action)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.GetType().FullName.Contains("DialogForm")).ToList())
+                {
+                    var controls = AltaNix.GuiUtil.AllControlsOfType<Control>(dialog).ToList();
+                    var button = controls.OfType<Button>().FirstOrDefault(b => new[] { "Open", "Save" }.Contains(b.Text.Replace("&", "")));
+                    if (button == null)
+                        continue;
+                    controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;    // the file name
+                    button.PerformClick();
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+        }
+
         /// <summary>Runs action while answering OK to each message box it shows; returns their texts.</summary>
         static string ClosingMessageBoxes(Action action)
         {
@@ -651,6 +678,30 @@ namespace AlraDex.Tests
             Assert.Contains("HF[2] (IsInitialized) = 1", Text(form, "textBoxStatus"));
             Assert.Contains("Offset encoder by 0 revs", Text(form, "textBoxStatus"));
             form.Dispose();
+        }
+
+        [Fact]
+        public void SettingsAreReadToAGprmFileAndSentBack()
+        {
+            var elmo = Connected();
+            var form = new ElmoUploadDownloadSettingsForm(elmo);
+            Click(form, "buttonReadParamsFromController_Click");
+            Assert.Contains("WARNING: CRC data is not yet valid", Text(form, "textBoxLog"));
+            Assert.Contains(ElmoParameterList.Twitter_01_01_15_Params.Length + " parameters uploaded", Text(form, "textBoxLog"));
+            string path = Path.Combine(Path.GetTempPath(), "elmo-" + Guid.NewGuid().ToString("N") + ".gprm");
+            AnsweringFileDialog(path, () => Click(form, "buttonSaveAs_Click"));
+            Assert.Equal("57", GprmFile.Read(path).GetString("NT", 8));
+
+            elmo.SendCommand("AC=5");
+            elmo.SendCommand("NT[8]=0");
+            elmo.SendCommand("XQ##main");
+            Assert.Contains("user program is running", ClosingMessageBoxes(() => AnsweringFileDialog(path, () => Click(form, "buttonSendParamsToController_Click"))));
+            Assert.Contains("Finished", Text(form, "textBoxLog"));
+            Assert.Contains("WARNING: Drive error 24 (Command cannot be assigned) for BV=48", Text(form, "textBoxLog"));
+            Assert.Equal(20000000, elmo.GetInt("AC"));
+            Assert.Equal(57, elmo.GetInt("NT[8]"));
+            Assert.Equal(1, elmo.GetInt("PS"));
+            File.Delete(path);
         }
     }
 }
