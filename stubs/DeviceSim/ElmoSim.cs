@@ -105,23 +105,32 @@ namespace DeviceSim {
 		#region Transport
 		void Serve(Stream stream) {
 			var line = new StringBuilder();
+			var aux = new List<byte>();
+			bool auxMode = false;
 			var chunk = new byte[512];
 			try {
 				int n;
 				while ((n = stream.Read(chunk, 0, chunk.Length)) > 0) {
-					var reply = new StringBuilder();
+					var reply = new List<byte>();
 					for (int i = 0; i < n; i++) {
+						if (auxMode) {
+							aux.Add(chunk[i]);
+							reply.AddRange(AuxAnswer(aux, ref auxMode));
+							continue;
+						}
 						char c = (char)chunk[i];
 						if (c == '\r') {
-							reply.Append(Answer(line.ToString()));
+							if (line.ToString() == AuxModeCommand)
+								auxMode = true;
+							else
+								reply.AddRange(Encoding.ASCII.GetBytes(Answer(line.ToString())));
 							line.Clear();
 						} else if (c != '\n') {
 							line.Append(c);
 						}
 					}
-					if (reply.Length > 0) {
-						var bytes = Encoding.ASCII.GetBytes(reply.ToString());
-						stream.Write(bytes, 0, bytes.Length);
+					if (reply.Count > 0) {
+						stream.Write(reply.ToArray(), 0, reply.Count);
 						stream.Flush();
 					}
 				}
@@ -129,6 +138,52 @@ namespace DeviceSim {
 			} catch (ObjectDisposedException) {
 			}
 		}
+
+		#region L-Mount aux board
+		// The L-Mount board between the port and the drive: after the line "~AUX" it takes AUX packets
+		// (3B, len, src, dst, cmd, data, chk) to its address 0x01 until the command 0x82 returns it to the drive.
+		const string AuxModeCommand = "~AUX";
+		byte _auxNetMode = 1;
+		byte[] _auxStaticIp = { 192, 168, 30, 40, 255, 255, 255, 0, 192, 168, 30, 1 };
+		byte[] _auxSerial = { 0, 0, 0x56, 0x78 };
+		readonly byte[] _auxMac = { 0x00, 0x1A, 0xB6, 0x03, 0x2D, 0x42 };
+
+		/// <summary>The reply to a complete packet at the start of buf (removed from it), or nothing yet.</summary>
+		byte[] AuxAnswer(List<byte> buf, ref bool auxMode) {
+			int start = buf.IndexOf(0x3B);
+			if (start < 0) {
+				buf.Clear();
+				return new byte[0];
+			}
+			buf.RemoveRange(0, start);
+			if (buf.Count < 2 || buf.Count < buf[1] + 3)
+				return new byte[0];
+			var frame = buf.Take(buf[1] + 3).ToArray();
+			buf.Clear();
+			if (frame.Skip(1).Sum(b => b) % 256 != 0 || frame[1] < 3 || frame[3] != 0x01)
+				return new byte[0];
+			var d = frame.Skip(5).Take(frame[1] - 3).ToArray();
+			byte[] data;
+			switch (frame[4]) {
+			case 0xFE: data = new byte[] { 1, 4, 0x4F, 0x2C }; break;    // version 1.4, build 20268
+			case 0xC0: data = new[] { _auxNetMode }; break;
+			case 0xC1: _auxNetMode = d[0]; data = new byte[0]; break;
+			case 0xC2: data = _auxStaticIp; break;
+			case 0xC3: Array.Copy(d, _auxStaticIp, 4); data = new byte[0]; break;
+			case 0xC4: data = _auxNetMode == 1 ? _auxStaticIp.Take(4).ToArray() : new byte[] { 192, 168, 30, 99 }; break;
+			case 0xC5: data = d[0] == 0 ? new byte[] { 2242 >> 8, 2242 & 0xFF } : new byte[] { 2142 >> 8, 2142 & 0xFF }; break;
+			case 0xC6: data = _auxMac; break;
+			case 0xC7: data = _auxSerial; break;
+			case 0xC8: _auxSerial = d.Take(4).ToArray(); data = _auxSerial; break;
+			case 0x82: auxMode = false; data = new byte[0]; break;
+			default: return new byte[0];
+			}
+			var reply = new List<byte> { 0x3B, (byte)(3 + data.Length), 0x01, frame[2], frame[4] };
+			reply.AddRange(data);
+			reply.Add((byte)-reply.Skip(1).Sum(b => b));
+			return reply.ToArray();
+		}
+		#endregion
 
 		void ServeUdp(UdpClient udp) {
 			while (true) {

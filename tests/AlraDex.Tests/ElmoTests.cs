@@ -19,7 +19,7 @@ namespace AlraDex.Tests
     /// </summary>
     public class ElmoTests : IDisposable
     {
-        Process _sim;
+        Process _sim, _socat;
         int _udpPort, _tcpPort, _tcpPort2;
         readonly ElmoCommSession _elmo = new ElmoCommSession(null);
 
@@ -123,6 +123,7 @@ namespace AlraDex.Tests
         public void Dispose()
         {
             _elmo.Disconnect();
+            _socat?.Kill();
             if (_sim != null)
             {
                 _sim.Kill();
@@ -188,28 +189,47 @@ namespace AlraDex.Tests
             Assert.Equal(5, _elmo.GetInt("UM"));                          // reply 4 dropped, 5 answers the resend
         }
 
-        [Fact]
-        public void ConnectsOverPtyAndSyncsTheStream()
+        /// <summary>Starts the drive on one end of a socat pty pair; returns the other end.</summary>
+        string StartSimOnPty()
         {
             Assert.True(File.ReadAllText("/proc/self/maps").Contains("libptyshim"),
                 "Run the tests with LD_PRELOAD=<repo>/stubs/ptyshim/libptyshim.so (the pty shim)");
             var dir = Path.Combine(Path.GetTempPath(), "elmo-pty-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
-            var socat = Process.Start(new ProcessStartInfo("socat", $"pty,raw,echo=0,link={dir}/A pty,raw,echo=0,link={dir}/B") { UseShellExecute = false });
-            try
-            {
-                WaitFor(() => File.Exists(dir + "/B"), 3000);
-                StartSim($"--pty {dir}/A");
-                _elmo.ConnectSerial(dir + "/B", true);
-                _elmo.SyncCommStream();
-                Assert.False(_elmo.HasNativeUsb());
-                Assert.Equal("SIM4711", _elmo.GetString("SN[4]"));
-                Assert.Equal(18880000, _elmo.GetInt("CA[18]"));
-            }
-            finally
-            {
-                socat.Kill();
-            }
+            _socat = Process.Start(new ProcessStartInfo("socat", $"pty,raw,echo=0,link={dir}/A pty,raw,echo=0,link={dir}/B") { UseShellExecute = false });
+            WaitFor(() => File.Exists(dir + "/B"), 3000);
+            StartSim($"--pty {dir}/A");
+            return dir + "/B";
+        }
+
+        [Fact]
+        public void ConnectsOverPtyAndSyncsTheStream()
+        {
+            _elmo.ConnectSerial(StartSimOnPty(), true);
+            _elmo.SyncCommStream();
+            Assert.False(_elmo.HasNativeUsb());
+            Assert.Equal("SIM4711", _elmo.GetString("SN[4]"));
+            Assert.Equal(18880000, _elmo.GetInt("CA[18]"));
+        }
+
+        [Fact]
+        public void AuxCommandsReachTheLMountBoardOnTheDrivePort()
+        {
+            string port = StartSimOnPty();
+            var form = new AuxCommandForm();
+            Check(form, "checkBoxAutoDetectPort", false);
+            Field<ucComPortSelector>(form, "comPortSelectorAxis0").SelectedPort = port;
+            Click(form, "ButtonConnect_Click");
+            Click(form, "ButtonEnterAux_Click");
+            var board = Field<AltaNix.Controls.ucWelteRiaBaseControllerInterface>(form, "ucWelteRiaBaseControllerInterface");
+            Click(board, "buttonGetVersion_Click");
+            Assert.StartsWith("1.4", Text(board, "textBoxVersion"));
+            Click(board, "buttonGetStaticIp_Click");
+            Assert.Equal("192.168.30.40", Text(board, "textBoxStaticIp"));
+            Click(form, "ButtonExitAux_Click");
+            Click(form, "ButtonDisconnect_Click");
+            _elmo.ConnectSerial(port, false);
+            Assert.Equal("SIM4711", _elmo.GetString("SN[4]"));
         }
 
         [Fact]
