@@ -151,6 +151,12 @@ namespace AlraDex.Tests
             Assert.Equal(px.ResponseAsInt + 100, pa.ResponseAsInt);
             Assert.Equal(360.0, expr.ResponseAsDouble);
             Assert.True(elmo.LastRoundTripTimeMsec > 0);
+            elmo.ClearRequests();
+            var brake = elmo.AddRequest("VH[1]=99999999");    // sent now, answered later
+            elmo.SendRequests();
+            elmo.CheckResponses(200);
+            Assert.True(brake.HasReceivedResponse);
+            Assert.Equal(99999999, elmo.GetInt("VH[1]"));
 
             elmo.ConnectUdp("127.0.0.1", _udpPort);
             Assert.Equal(pa.ResponseAsInt, elmo.GetInt("PA"));
