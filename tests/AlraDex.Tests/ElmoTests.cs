@@ -219,6 +219,20 @@ namespace AlraDex.Tests
         }
 
         [Fact]
+        public void EncoderMonitorFollowsTheEncoderAndSetsItOnItsThread()
+        {
+            var monitor = new ElmoEncoderMonitorThread();
+            monitor.Connect(StartSimOnPty());
+            Assert.Equal(1234567, monitor.LastEncoderValue);
+            monitor.RunOnThread(elmo => ElmoController.SetEncoderCounts(elmo, 8000000));
+            WaitFor(() => monitor.LastEncoderValue == 8000000);
+            Assert.Equal(8000000, monitor.LastEncoderValue);
+            monitor.Disconnect();
+            Assert.False(monitor.IsConnected);
+            Assert.Null(monitor.LastException);
+        }
+
+        [Fact]
         public void AuxCommandsReachTheLMountBoardOnTheDrivePort()
         {
             string port = StartSimOnPty();
