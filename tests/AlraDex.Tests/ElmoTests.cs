@@ -398,6 +398,8 @@ namespace AlraDex.Tests
             Assert.Equal(128, Field<ZedGraph.LineItem>(form, "_line2").Points.Count);
             Assert.Contains("Peak frequency:", Text(form, "textBoxData"));
             Assert.Equal(65, Field<ZedGraph.LineItem>(form, "_spectrumLine").Points.Count);
+            var analyzer = Field<AltaNix.Controls.ucSpectrumAnalyzer>(Field<AltaNix.Forms.SpectrumAnalyzerForm>(form, "_spectrumForm"), "ucSpectrumAnalyzer");
+            Assert.Equal(128, analyzer.Samples.Count);
             form.Dispose();
         }
 

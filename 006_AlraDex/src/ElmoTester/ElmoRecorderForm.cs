@@ -209,6 +209,7 @@ namespace AlraDex.ElmoTester
                 _line1.AddPoint(tMsecSample, val);
                 _y1MinValue = Math.Min(_y1MinValue, val);
                 valueDataSamples.Add(new SpectrumAnalyzer.DataSample() { TimeSeconds = tMsecSample / 1000.0, Value = val });
+                _spectrumForm.AddSample(tMsecSample / 1000.0, val);
             }
             _spectrumForm.Plot();
 
