@@ -116,14 +116,12 @@ namespace AlraDex.ElmoTester
 
             _elmo.SendCommand("ST");
             int captured = _elmo.GetInt("HM[7]");
-            while (_elmo.GetInt("MS") >= 2)
-                yield return ctx.Delay(50);
-
             int indexCounts = MathUtil.RoundInt(numericIndexPositionDegs.DoubleValue / 360.0 * countsPerRev);
-            int newPosition = _elmo.GetInt("PX") - captured + indexCounts;
-            ElmoController.SetEncoderCounts(_elmo, newPosition);
+            // The drive shifts the encoder in one step, so the axis may still be coming to rest.
+            _elmo.SendCommand(string.Format("PX=PX-({0})+({1})", captured, indexCounts));
             ElmoController.RecordEncoderInitValue(_elmo, indexCounts);
-            Log(string.Format("Index mark captured at {0} counts; position set to {1} counts ({2:0.0000} degs)",
+            int newPosition = _elmo.GetInt("PX");
+            Log(string.Format("Index mark captured at {0} counts; position now {1} counts ({2:0.0000} degs)",
                 captured, newPosition, 360.0 * newPosition / countsPerRev));
         }
 

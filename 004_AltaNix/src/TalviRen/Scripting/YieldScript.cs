@@ -22,6 +22,11 @@ namespace TalviRen.Scripting
             _body = body;
         }
 
+        public YieldScript(Func<IEnumerator> body)
+            : this(script => body())
+        {
+        }
+
         /// <summary>
         /// For scripts that override Run instead of passing a body.
         /// </summary>
