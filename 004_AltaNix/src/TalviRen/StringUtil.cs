@@ -70,6 +70,11 @@ namespace TalviRen
             return value.ToString("R", CultureInfo.InvariantCulture);
         }
 
+        public static string FormatDoubleStrict(double value, string format)
+        {
+            return value.ToString(format, CultureInfo.InvariantCulture);
+        }
+
         /// <summary>
         /// The low <paramref name="bits"/> bits of value, most significant first, in groups of
         /// <paramref name="group"/> separated by spaces. bits = 0 uses as many groups as the value needs.
