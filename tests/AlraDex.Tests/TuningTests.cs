@@ -156,7 +156,9 @@ namespace AlraDex.Tests
         {
             List<PlantSample> samples = ResonantPlant().Samples;
             var p = new ElmoTuningParameters { VelocityIntegral = 1 };
-            double plainGain = TuningOptimizer.CalculateGainThatTouchesInstabilityRegion(false, p, samples, 45, 6, 0);
+            // This gain margin puts the circle's bottom exactly at -gainMarginDb.
+            double r = NicholsStabilityBoundary.PhaseMarginToMCircleRadius(45), gm = -TransferFunction.RatioToDb(1 - r);
+            double plainGain = TuningOptimizer.CalculateGainThatTouchesInstabilityRegion(false, p, samples, 45, gm, 0);
             Assert.True(plainGain > 0 && plainGain < 1);
 
             // At that gain the open loop touches the phase margin's circle around -1 and stays out of it.
@@ -164,7 +166,7 @@ namespace AlraDex.Tests
             var ev = new TransferFuncEvaluator { Parameters = p, PlantSamples = samples };
             ev.Evaluate();
             double closest = ev.EvaluatedSamples.Min(e => (1 + e.VelOpenLoop).Magnitude);
-            Assert.Equal(NicholsStabilityBoundary.PhaseMarginToMCircleRadius(45), closest, 2);
+            Assert.Equal(r, closest, 2);
 
             // A low-pass over the resonance allows more gain (a lower cost, 1 / gain).
             p.VelFilter[0].FilterType = ElmoFilterType.LowPass;
@@ -173,7 +175,7 @@ namespace AlraDex.Tests
             for (int i = 0; i < 50; i++)
             {
                 TuningOptimizer.RandomizeFilterParameters(FreqSpacing.GetFreqs(100, 10, 1000), random, p.VelFilter[0]);
-                best = Math.Max(best, TuningOptimizer.CalculateGainThatTouchesInstabilityRegion(false, p, samples, 45, 6, best));
+                best = Math.Max(best, TuningOptimizer.CalculateGainThatTouchesInstabilityRegion(false, p, samples, 45, gm, best));
             }
             Assert.True(best > 1.5 * plainGain, $"{best} vs {plainGain}");
             Assert.Equal(plainGain, p.VelocityGain);

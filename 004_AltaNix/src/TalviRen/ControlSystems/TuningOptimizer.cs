@@ -14,8 +14,10 @@ namespace TalviRen.ControlSystems
         /// <summary>
         /// The largest velocity (isPosLoop false) or position loop gain at which no sample's open
         /// loop point has reached the margin region from below: per sample, the gain that lifts it
-        /// onto the region's lower edge (the M-circle of the phase margin, lowered by the gain
-        /// margin's offset), the least of them; +infinity if no sample's phase meets the region.
+        /// onto the region's lower edge, the least of them; +infinity if no sample's phase meets
+        /// the region. Along a sample's phase the region is the part of the phase margin's circle
+        /// around -1 (shifted by the gain margin's offsets) that lies above -gainMarginDb, so a
+        /// circle that reaches the origin (60 degrees and more) still has a bottom.
         /// The loop scales with its gain, so one evaluation at unit gain serves every gain. Once
         /// the answer is at or below startGain the search stops (a caller only keeps gains above
         /// it).
@@ -24,8 +26,9 @@ namespace TalviRen.ControlSystems
             List<PlantSample> plantSamples, double phaseMarginDegs, double gainMarginDb, double startGain)
         {
             double r = NicholsStabilityBoundary.PhaseMarginToMCircleRadius(phaseMarginDegs);
-            NicholsStabilityBoundary.GetUpperAndLowerOffsetsDb(gainMarginDb, r, out _, out double lowerOffsetDb);
-            double lowerOffset = TransferFunction.DbToRatio(lowerOffsetDb);
+            NicholsStabilityBoundary.GetUpperAndLowerOffsetsDb(gainMarginDb, r, out double upperOffsetDb, out double lowerOffsetDb);
+            double lowerOffset = TransferFunction.DbToRatio(lowerOffsetDb), upperOffset = TransferFunction.DbToRatio(upperOffsetDb);
+            double floor = TransferFunction.DbToRatio(-gainMarginDb);
 
             double oldGain = isPosLoop ? parameters.PositionGain : parameters.VelocityGain;
             SetGain(isPosLoop, parameters, 1);
@@ -43,10 +46,11 @@ namespace TalviRen.ControlSystems
                     // t = -cos(phase) -+ sqrt(cos^2(phase) - 1 + r^2).
                     double cos = Math.Cos(loop.Phase);
                     double disc = cos * cos - 1 + r * r;
-                    if (disc < 0 || -cos + Math.Sqrt(disc) <= 0 || loop.Magnitude == 0)
+                    if (disc < 0 || loop.Magnitude == 0)
                         continue;
-                    double entry = Math.Max(0, -cos - Math.Sqrt(disc)) * lowerOffset;
-                    maxGain = Math.Min(maxGain, entry / loop.Magnitude);
+                    double entry = Math.Max((-cos - Math.Sqrt(disc)) * lowerOffset, floor);
+                    if ((-cos + Math.Sqrt(disc)) * upperOffset > entry)
+                        maxGain = Math.Min(maxGain, entry / loop.Magnitude);
                 }
             }
             finally
