@@ -19,7 +19,7 @@ namespace AlraDex.Tests
     /// </summary>
     public class ElmoTests : IDisposable
     {
-        Process _sim;
+        Process _sim, _socat;
         int _udpPort, _tcpPort, _tcpPort2;
         readonly ElmoCommSession _elmo = new ElmoCommSession(null);
 
@@ -55,6 +55,33 @@ namespace AlraDex.Tests
         static void SetText(object form, string field, string text) => Field<Control>(form, field).Text = text;
         static void SetNumber(object form, string field, double value) => Field<ucDoubleUpDown>(form, field).DoubleValue = value;
         static void Check(object form, string field, bool value) => Field<CheckBox>(form, field).Checked = value;
+
+        /// <summary>Runs action while a file dialog it shows gets path and Open or Save.</summary>
+        static void AnsweringFileDialog(string path, Action action)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.GetType().FullName.Contains("DialogForm")).ToList())
+                {
+                    var controls = AltaNix.GuiUtil.AllControlsOfType<Control>(dialog).ToList();
+                    var button = controls.OfType<Button>().FirstOrDefault(b => new[] { "Open", "Save" }.Contains(b.Text.Replace("&", "")));
+                    if (button == null)
+                        continue;
+                    controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;    // the file name
+                    button.PerformClick();
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+        }
 
         /// <summary>Runs action while answering OK to each message box it shows; returns their texts.</summary>
         static string ClosingMessageBoxes(Action action)
@@ -96,6 +123,7 @@ namespace AlraDex.Tests
         public void Dispose()
         {
             _elmo.Disconnect();
+            _socat?.Kill();
             if (_sim != null)
             {
                 _sim.Kill();
@@ -123,6 +151,12 @@ namespace AlraDex.Tests
             Assert.Equal(px.ResponseAsInt + 100, pa.ResponseAsInt);
             Assert.Equal(360.0, expr.ResponseAsDouble);
             Assert.True(elmo.LastRoundTripTimeMsec > 0);
+            elmo.ClearRequests();
+            var brake = elmo.AddRequest("VH[1]=99999999");    // sent now, answered later
+            elmo.SendRequests();
+            elmo.CheckResponses(200);
+            Assert.True(brake.HasReceivedResponse);
+            Assert.Equal(99999999, elmo.GetInt("VH[1]"));
 
             elmo.ConnectUdp("127.0.0.1", _udpPort);
             Assert.Equal(pa.ResponseAsInt, elmo.GetInt("PA"));
@@ -161,28 +195,61 @@ namespace AlraDex.Tests
             Assert.Equal(5, _elmo.GetInt("UM"));                          // reply 4 dropped, 5 answers the resend
         }
 
-        [Fact]
-        public void ConnectsOverPtyAndSyncsTheStream()
+        /// <summary>Starts the drive on one end of a socat pty pair; returns the other end.</summary>
+        string StartSimOnPty()
         {
             Assert.True(File.ReadAllText("/proc/self/maps").Contains("libptyshim"),
                 "Run the tests with LD_PRELOAD=<repo>/stubs/ptyshim/libptyshim.so (the pty shim)");
             var dir = Path.Combine(Path.GetTempPath(), "elmo-pty-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
-            var socat = Process.Start(new ProcessStartInfo("socat", $"pty,raw,echo=0,link={dir}/A pty,raw,echo=0,link={dir}/B") { UseShellExecute = false });
-            try
-            {
-                WaitFor(() => File.Exists(dir + "/B"), 3000);
-                StartSim($"--pty {dir}/A");
-                _elmo.ConnectSerial(dir + "/B", true);
-                _elmo.SyncCommStream();
-                Assert.False(_elmo.HasNativeUsb());
-                Assert.Equal("SIM4711", _elmo.GetString("SN[4]"));
-                Assert.Equal(18880000, _elmo.GetInt("CA[18]"));
-            }
-            finally
-            {
-                socat.Kill();
-            }
+            _socat = Process.Start(new ProcessStartInfo("socat", $"pty,raw,echo=0,link={dir}/A pty,raw,echo=0,link={dir}/B") { UseShellExecute = false });
+            WaitFor(() => File.Exists(dir + "/B"), 3000);
+            StartSim($"--pty {dir}/A");
+            return dir + "/B";
+        }
+
+        [Fact]
+        public void ConnectsOverPtyAndSyncsTheStream()
+        {
+            _elmo.ConnectSerial(StartSimOnPty(), true);
+            _elmo.SyncCommStream();
+            Assert.False(_elmo.HasNativeUsb());
+            Assert.Equal("SIM4711", _elmo.GetString("SN[4]"));
+            Assert.Equal(18880000, _elmo.GetInt("CA[18]"));
+        }
+
+        [Fact]
+        public void EncoderMonitorFollowsTheEncoderAndSetsItOnItsThread()
+        {
+            var monitor = new ElmoEncoderMonitorThread();
+            monitor.Connect(StartSimOnPty());
+            Assert.Equal(1234567, monitor.LastEncoderValue);
+            monitor.RunOnThread(elmo => ElmoController.SetEncoderCounts(elmo, 8000000));
+            WaitFor(() => monitor.LastEncoderValue == 8000000);
+            Assert.Equal(8000000, monitor.LastEncoderValue);
+            monitor.Disconnect();
+            Assert.False(monitor.IsConnected);
+            Assert.Null(monitor.LastException);
+        }
+
+        [Fact]
+        public void AuxCommandsReachTheLMountBoardOnTheDrivePort()
+        {
+            string port = StartSimOnPty();
+            var form = new AuxCommandForm();
+            Check(form, "checkBoxAutoDetectPort", false);
+            Field<ucComPortSelector>(form, "comPortSelectorAxis0").SelectedPort = port;
+            Click(form, "ButtonConnect_Click");
+            Click(form, "ButtonEnterAux_Click");
+            var board = Field<AltaNix.Controls.ucWelteRiaBaseControllerInterface>(form, "ucWelteRiaBaseControllerInterface");
+            Click(board, "buttonGetVersion_Click");
+            Assert.StartsWith("1.4", Text(board, "textBoxVersion"));
+            Click(board, "buttonGetStaticIp_Click");
+            Assert.Equal("192.168.30.40", Text(board, "textBoxStaticIp"));
+            Click(form, "ButtonExitAux_Click");
+            Click(form, "ButtonDisconnect_Click");
+            _elmo.ConnectSerial(port, false);
+            Assert.Equal("SIM4711", _elmo.GetString("SN[4]"));
         }
 
         [Fact]
@@ -651,6 +718,30 @@ namespace AlraDex.Tests
             Assert.Contains("HF[2] (IsInitialized) = 1", Text(form, "textBoxStatus"));
             Assert.Contains("Offset encoder by 0 revs", Text(form, "textBoxStatus"));
             form.Dispose();
+        }
+
+        [Fact]
+        public void SettingsAreReadToAGprmFileAndSentBack()
+        {
+            var elmo = Connected();
+            var form = new ElmoUploadDownloadSettingsForm(elmo);
+            Click(form, "buttonReadParamsFromController_Click");
+            Assert.Contains("WARNING: CRC data is not yet valid", Text(form, "textBoxLog"));
+            Assert.Contains(ElmoParameterList.Twitter_01_01_15_Params.Length + " parameters uploaded", Text(form, "textBoxLog"));
+            string path = Path.Combine(Path.GetTempPath(), "elmo-" + Guid.NewGuid().ToString("N") + ".gprm");
+            AnsweringFileDialog(path, () => Click(form, "buttonSaveAs_Click"));
+            Assert.Equal("57", GprmFile.Read(path).GetString("NT", 8));
+
+            elmo.SendCommand("AC=5");
+            elmo.SendCommand("NT[8]=0");
+            elmo.SendCommand("XQ##main");
+            Assert.Contains("user program is running", ClosingMessageBoxes(() => AnsweringFileDialog(path, () => Click(form, "buttonSendParamsToController_Click"))));
+            Assert.Contains("Finished", Text(form, "textBoxLog"));
+            Assert.Contains("WARNING: Drive error 24 (Command cannot be assigned) for BV=48", Text(form, "textBoxLog"));
+            Assert.Equal(20000000, elmo.GetInt("AC"));
+            Assert.Equal(57, elmo.GetInt("NT[8]"));
+            Assert.Equal(1, elmo.GetInt("PS"));
+            File.Delete(path);
         }
     }
 }
