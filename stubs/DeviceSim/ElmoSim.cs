@@ -298,8 +298,12 @@ namespace DeviceSim {
 				_jogNext = false;
 				break;
 			case "SG":
-				if (index == 13 && value == 1 && Reg("SG[13]") != 1)
+				if (index == 13 && value == 1 && Reg("SG[13]") != 1) {
 					_sgStart = _t;
+					_loadVel = _vel;
+					_twist = _velIntegral = 0;
+					_target = _pos;
+				}
 				break;
 			case "HM":
 				if (index == 1 && value == 1) _regs["HM[7]"] = 0;
@@ -349,7 +353,7 @@ namespace DeviceSim {
 			case "DV[3]": return Px() + Math.Round(_vel * 0.0005 + Inject(3));
 			case "DV[2]": case "DV[5]": return Math.Round(_vel);
 			case "VE": return 0;
-			case "IQ": return Reg("MO") == 1 ? Math.Round(0.2 + _vel / 2e6 + Inject(1), 3) : 0;
+			case "IQ": return Reg("MO") == 1 ? Math.Round(PlantDriven ? _current : 0.2 + _vel / 2e6 + Inject(1), 4) : 0;
 			case "AN[3]": case "AN[4]": case "AN[5]": return Math.Round(Read("IQ", -1) * Math.Sin(elec + (index - 3) * 2 * Math.PI / 3), 3);
 			case "AN[1]": return 1.147;
 			case "AN[6]": return 48.2;
@@ -416,6 +420,34 @@ namespace DeviceSim {
 			return Reg("SG[3]") * wave(2 * Math.PI * Reg("SG[4]") * t) + Reg("SG[5]") * wave(2 * Math.PI * Reg("SG[6]") * t) + Reg("SG[7]") + Reg("SG[8]") * t;
 		}
 
+		#region Plant
+		// While the generator adds a sine to the current, the motor is a plant: a motor inertia (0.3) on a spring to a
+		// load inertia (0.7, viscous friction), resonant near 40 Hz, driven by the current at 6e6 counts/s^2 per amp;
+		// in velocity mode (UM=2) a PI velocity loop, current = KP[2] (e + KI[2] integral of e), e = -velocity, closes
+		// around it, and in position mode (UM=5) the velocity command is KP[3] times the position error. The filters
+		// (KV[]) are left out.
+		const double Kt = 6e6, MotorInertia = 0.3, LoadInertia = 0.7, Spring = 13265, SpringDamping = 20, Friction = 0.5;
+		double _loadVel, _twist, _velIntegral, _current;
+
+		bool PlantDriven => Reg("SG[13]") == 1 && Reg("SG[2]") == 1;
+
+		void Plant(double dt) {
+			double t = _t;
+			for (int i = 0; i < 10; i++, _t += dt / 10) {    // in 0.1 ms steps
+				double um = Reg("UM"), velError = (um == 5 ? Reg("KP[3]") * (_target - _pos) : 0) - _vel;
+				_velIntegral += velError * dt / 10;
+				double loop = um == 2 || um == 5 ? Reg("KP[2]") * (velError + Reg("KI[2]") * _velIntegral) : 0;
+				_current = Math.Max(-Reg("MC"), Math.Min(Reg("MC"), loop + Inject(1)));
+				double coupling = Spring * _twist + SpringDamping * (_vel - _loadVel);
+				_vel += (Kt * _current - coupling) / MotorInertia * dt / 10;
+				_loadVel += (coupling - Friction * _loadVel) / LoadInertia * dt / 10;
+				_twist += (_vel - _loadVel) * dt / 10;
+				_pos += _vel * dt / 10;
+			}
+			_t = t;
+		}
+		#endregion
+
 		void Step(double dt) {
 			// M3 mirror: the user program moves it to port UI[2]; outputs 1 (run), 2 (enable) and 3 (to port 2) move it directly
 			int m3Target = Reg("PS") == 1 && Reg("UI[2]") > 0 ? (int)Reg("UI[2]") : Reg("OB[1]") != 0 && Reg("OB[2]") != 0 ? (Reg("OB[3]") != 0 ? 2 : 1) : 0;
@@ -427,6 +459,10 @@ namespace DeviceSim {
 			}
 			if (Reg("MO") != 1) {
 				_vel = 0;
+				return;
+			}
+			if (PlantDriven) {
+				Plant(dt);
 				return;
 			}
 			double acc = Math.Max(1, Reg("AC")), dec = Math.Max(1, Reg("DC"));

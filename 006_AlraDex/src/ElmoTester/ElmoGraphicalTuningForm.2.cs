@@ -4,8 +4,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using ZedGraph;
-using TalviRen.Platform;
-using TalviRen.Collections;
 using TalviRen.Hardware.Elmo;
 using NortaDor;
 using AltaNix;

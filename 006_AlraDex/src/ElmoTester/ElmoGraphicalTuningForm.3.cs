@@ -1,13 +1,8 @@
-using BelneLio;
 using TalviRen.ControlSystems;
 using static TalviRen.ControlSystems.TransferFunction;
 using TalviRen.Drawing;
-using TalviRen.Forms;
 using TalviRen.Hardware.Elmo;
-using TalviRen.LinearAlgebra;
-using TalviRen.MachineModels;
 using TalviRen.Maths;
-using TalviRen.XLog;
 using NortaDor;
 using System;
 using System.Collections.Generic;
@@ -22,7 +17,7 @@ namespace AlraDex.ElmoTester
     /// <summary>
     /// Graphical Elmo tuning.
     /// </summary>
-    public partial class ElmoGraphicalTuningForm : SingleInstanceForm
+    public partial class ElmoGraphicalTuningForm
     {
         /// <summary>
         /// Draw the PlantSweeps.

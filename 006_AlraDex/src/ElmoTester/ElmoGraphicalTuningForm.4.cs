@@ -68,7 +68,7 @@ namespace AlraDex.ElmoTester
             }
 
             // Filters are also applied from a loaded file, not only from the controller.
-            TuningParametersToDataGrid(parameters, applyFiltersFromController: true);
+            TuningParametersToDataGrid(parameters, replotAfterSetting: true);
         }
 
         private void readFromControllerToolStripMenuItem_Click(object sender, System.EventArgs e2)
@@ -76,7 +76,7 @@ namespace AlraDex.ElmoTester
             try
             {
                 var parameters = ElmoTuningParameters.FromController(_elmo);
-                TuningParametersToDataGrid(parameters, applyFiltersFromController: true);
+                TuningParametersToDataGrid(parameters, replotAfterSetting: true);
             }
             catch (Exception e)
             {
@@ -129,7 +129,7 @@ namespace AlraDex.ElmoTester
             p.VelFilter[0].FilterType = ElmoFilterType.LowPass;
             p.VelFilter[0].Param[0] = 150;
             p.VelFilter[0].Param[1] = 0.3;
-            TuningParametersToDataGrid(p, applyFiltersFromController: true);
+            TuningParametersToDataGrid(p, replotAfterSetting: true);
         }
 
         private void loadUniversalAltitudeParametersToolStripMenuItem_Click(object sender, System.EventArgs e)
@@ -141,7 +141,7 @@ namespace AlraDex.ElmoTester
             p.VelFilter[0].FilterType = ElmoFilterType.LowPass;
             p.VelFilter[0].Param[0] = 200;
             p.VelFilter[0].Param[1] = 0.6;
-            TuningParametersToDataGrid(p, applyFiltersFromController: true);
+            TuningParametersToDataGrid(p, replotAfterSetting: true);
         }
 
         private void loadUniversalL500L600ParametersToolStripMenuItem_Click(object sender, System.EventArgs e)
@@ -153,7 +153,7 @@ namespace AlraDex.ElmoTester
             p.VelFilter[0].FilterType = ElmoFilterType.LowPass;
             p.VelFilter[0].Param[0] = 340;
             p.VelFilter[0].Param[1] = 0.42;
-            TuningParametersToDataGrid(p, applyFiltersFromController: true);
+            TuningParametersToDataGrid(p, replotAfterSetting: true);
         }
 
         private void dataGridTuningParameters_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)

@@ -5,17 +5,11 @@ using System.Text;
 using System.Windows.Forms;
 using System.IO;
 
-using TalviRen.Platform;
-using TalviRen.Controls.Zed;
 using TalviRen.Hardware.Elmo;
-using TalviRen.Controls;
 using TalviRen.ControlSystems;
 using ZedGraph;
-using TalviRen.Filters;
-using TalviRen.Math;
 using AltaNix;
 using TalviRen;
-using TalviRen.Exceptions;
 
 namespace AlraDex.ElmoTester
 {

@@ -7,24 +7,11 @@ using AltaNix;
 using ZedGraph;
 using ZalteNo;
 using System.IO;
-using TalviRen.Util;
 using System.Collections.Generic;
-using static AlraDex.ElmoTester.MatfileParser;
 
 
 namespace AlraDex.ElmoTester
 {
-	using StabilityResultFunc = Func<double[], int[],
-		double,
-		double,
-		double,
-		double, double,
-		double, double,
-		double, double,
-		double, double,
-		int,
-		SimulationResult>;
-	using RepeatedPoleContainer = System.Collections.Generic.Dictionary<double, RepeatedPole>;
 
 	/// <summary>
 	/// Which loop response a plant's data describes, open or closed, velocity or position.

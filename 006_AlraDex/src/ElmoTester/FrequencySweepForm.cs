@@ -5,9 +5,7 @@ using System.Windows.Forms;
 using System.IO;
 
 using TalviRen;
-using TalviRen.Controls.Zed;
 using TalviRen.ControlSystems;
-using TalviRen.Software;
 using AltaNix;
 using TalviRen.ComboBoxItems;
 using TalviRen.Hardware.Elmo;
@@ -319,6 +317,7 @@ namespace AlraDex.ElmoTester
             } catch (Exception exc)
             {
                 MessageBox.Show("Error parsing frequency list: " + exc.ToString());
+                _freqSweepScript = null;
                 return;
             }
 

@@ -33,6 +33,13 @@ namespace TalviRen.Hardware.Elmo
             return type >= 0 && type < ParamNames.Length ? ParamNames[type].Length : 4;
         }
 
+        /// <summary>The name and range of parameter i (0-3) of a filter type; null if it has none.</summary>
+        public static ElmoFilterParamInfo GetFilterParamInfo(ElmoFilterType type, int i)
+        {
+            ElmoFilterParamInfo[] infos = ElmoFilterParamInfo.ByType[(int)type];
+            return i < infos.Length ? infos[i] : null;
+        }
+
         /// <summary>The name of parameter i (1-based) of a filter type.</summary>
         public static string ParamName(int type, int i)
         {
