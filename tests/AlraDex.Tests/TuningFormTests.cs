@@ -52,15 +52,19 @@ namespace AlraDex.Tests
         T F<T>(string name) => Field<T>(_form, name);
 
         /// <summary>Clicks a menu item or button; returns the texts of the message boxes it showed.</summary>
-        string Click(string handler, object sender = null) => Answering(() => Call(_form, handler, sender, EventArgs.Empty));
+        string Click(string handler, string fileName = null) => Answering(() => Call(_form, handler, null, EventArgs.Empty), fileName);
 
         CurveList GainCurves => F<ZedGraphControl>("graphGain").GraphPane.CurveList;
 
         ListView Sweeps => F<ListView>("listViewCurves");
 
-        /// <summary>Runs a handler, answering the message boxes it shows with their default button; returns their texts.</summary>
-        static string Answering(Action handler)
+        /// <summary>
+        /// Runs a handler, answering its message boxes with OK ("Continue without saving" for the sweep's) and its
+        /// file dialogs with fileName; returns the message boxes' texts.
+        /// </summary>
+        static string Answering(Action handler, string fileName = null)
         {
+            const System.Reflection.BindingFlags any = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
             string texts = "";
             using (var timer = new Timer { Interval = 50 })
             {
@@ -68,8 +72,14 @@ namespace AlraDex.Tests
                 {
                     foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
                     {
-                        texts += box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(box) + "\n";
-                        box.Close();
+                        texts += box.GetType().GetField("msgbox_text", any).GetValue(box) + "\n";
+                        box.DialogResult = DialogResult.OK;
+                    }
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DialogForm").ToList())
+                    {
+                        object dialog = box.GetType().GetField("owner", any).GetValue(box);
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", any).GetValue(dialog)).Text = fileName;
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", any).GetValue(dialog)).PerformClick();
                     }
                     foreach (var box in Application.OpenForms.OfType<AltaNix.Forms.ThemedMessageBox>().ToList())
                     {
@@ -93,6 +103,16 @@ namespace AlraDex.Tests
         {
             string fswp = Path.Combine(_dir, "plant.fswp"), tprm = Path.Combine(_dir, "p.tprm");
             File.WriteAllText(fswp, TuningTests.ResonantPlant().ToCsvString());
+            Click("openFreqSweepsToolStripMenuItem_Click", fswp);
+            Assert.Equal(fswp, Sweeps.Items.Cast<ListViewItem>().Single().Text);
+            Sweeps.Items[0].Selected = true;
+            Click("SaveSelectedPlantAsToolStripMenuItem_Click", Path.Combine(_dir, "copy.fswp"));
+            Assert.Equal(File.ReadAllText(fswp), File.ReadAllText(Path.Combine(_dir, "copy.fswp")));
+            Click("removeSweepsToolStripMenuItem_Click");
+            TuningTests.WriteMatWV(Path.Combine(_dir, "two.MatWV"));
+            Click("openFreqSweepsToolStripMenuItem_Click", Path.Combine(_dir, "two.MatWV"));
+            Assert.Equal(2, _form.NumPlants);
+            Click("removeSweepsToolStripMenuItem_Click");
             new ElmoTuningParameters { VelocityGain = 3e-6, PositionGain = 7 }.Save(tprm);
             Drop(fswp, tprm);
             Assert.Equal(fswp, Sweeps.Items.Cast<ListViewItem>().Single().Text);
@@ -126,7 +146,7 @@ namespace AlraDex.Tests
             {
                 var item = F<ToolStripMenuItem>(view + "ToolStripMenuItem");
                 item.Checked = true;
-                Click(view == "velocityLoadSensitivityGainAndPhase" ? "velocitySensitivityGainAndPhaseToolStripMenuItem_Click" : view + "ToolStripMenuItem_Click", item);
+                Call(_form, view == "velocityLoadSensitivityGainAndPhase" ? "velocitySensitivityGainAndPhaseToolStripMenuItem_Click" : view + "ToolStripMenuItem_Click", item, EventArgs.Empty);
                 Assert.Equal(1, F<ToolStripMenuItem[]>("_mututallyExclusiveViewCheckboxes").Count(i => i.Checked));
                 return F<ZedGraphControl>("graphGain").GraphPane.Title.Text;
             }).ToList();
@@ -200,6 +220,13 @@ namespace AlraDex.Tests
             Assert.Equal(10.0, _form.DataGridToTuningParameters().PositionGain);
             Click("loadUniversalL500L600ParametersToolStripMenuItem_Click");
             Assert.Equal(340.0, _form.DataGridToTuningParameters().VelFilter[0].Param[0]);
+            Assert.Contains("Saved to flash in", Click("saveParametersToFlashToolStripMenuItem_Click"));
+            string tprm = Path.Combine(_dir, "l500.tprm");
+            Click("saveParametersToFileToolStripMenuItem_Click", tprm);
+            Click("loadUniversalAzimuthParametrsToolStripMenuItem_Click");
+            Click("readFromGPRMFileToolStripMenuItem_Click", tprm);
+            Assert.Equal(0.54, _form.DataGridToTuningParameters().PositionGain);
+            Assert.Equal(12345, _elmo.GetInt("OV[52]"));
         }
 
         ElmoFilterType GetFilter(int i) => _form.DataGridToTuningParameters().VelFilter[i].FilterType;
@@ -258,7 +285,8 @@ namespace AlraDex.Tests
             {
                 sweep.Show();
                 Field<RadioButton>(sweep, "radioButtonUseCustomFreqList").Checked = true;
-                Field<TextBox>(sweep, "textBoxCustomFreqList").Text = "5\n10\n50\n";
+                File.WriteAllText(Path.Combine(_dir, "freqs.txt"), "5\n10\n50\n");
+                Answering(() => Call(sweep, "ButtonLoadFreqList_Click", null, EventArgs.Empty), Path.Combine(_dir, "freqs.txt"));
                 Assert.Contains("0.", Field<System.Windows.Forms.Label>(sweep, "labelEstimatedRunningTime").Text);
                 Field<RadioButton>(sweep, "radioButtonFixedCurrent").Checked = true;
                 Field<TalviRen.UserControls.ucDoubleUpDown>(sweep, "numericCurrentLevelAmps").DoubleValue = 0.5;
@@ -281,6 +309,10 @@ namespace AlraDex.Tests
 
                 Assert.Contains("not yet been saved", Answering(() => Call(sweep, "buttonAnalyze_Click", null, EventArgs.Empty)));
                 Assert.True(_form.HasPlant(Field<PlantSweep>(sweep, "_plantSweep")));
+                string saved = Path.Combine(_dir, "sweep.fswp");
+                Answering(() => Call(sweep, "buttonSave_Click", null, EventArgs.Empty), saved);
+                Assert.Equal(3, PlantSweep.FromCsv(saved).Samples.Count);
+                Assert.Equal(saved, Field<PlantSweep>(sweep, "_plantSweep").Name);
 
                 // Stop ends a sweep at its next step, with the generator off.
                 Call(sweep, "buttonStart_Click", null, EventArgs.Empty);

@@ -108,10 +108,9 @@ namespace AlraDex.Tests
             return Matrix("", 6, new[] { 1, values.Length }, Element(9, values.SelectMany(BitConverter.GetBytes).ToArray()));
         }
 
-        [Fact]
-        public void ReadsMatWVFile()
+        /// <summary>A MAT 5 file as MATLAB writes it: the plant count compressed, the plants a struct.</summary>
+        internal static void WriteMatWV(string path)
         {
-            // A MAT 5 file as MATLAB writes it: the plant count compressed, the plants a struct.
             string[] fields = { "Freqs", "Magnitude", "Phase", "PlantSize" };
             byte[] names = fields.SelectMany(f => Encoding.ASCII.GetBytes(f.PadRight(32, '\0'))).ToArray();
             byte[] plants = Matrix("VelPosPlants", 2, new[] { 1, 2 }, Element(5, BitConverter.GetBytes(32)), Element(1, names),
@@ -134,10 +133,16 @@ namespace AlraDex.Tests
             file.AddRange(compressed);
             file.AddRange(plants);
 
+            File.WriteAllBytes(path, file.ToArray());
+        }
+
+        [Fact]
+        public void ReadsMatWVFile()
+        {
             string path = Path.GetTempFileName();
             try
             {
-                File.WriteAllBytes(path, file.ToArray());
+                WriteMatWV(path);
                 PlantSweep[] sweeps = MatWVFileReader.ReadFile(path);
                 Assert.Equal(2, sweeps.Length);
                 Assert.Equal(path + " #2", sweeps[1].Name);
