@@ -1,17 +1,19 @@
 namespace TalviRen.Hardware.Elmo
 {
     /// <summary>
-    /// A drive loop filter's type, as the drive stores it in KV[5n] (0-5). The tuning code names
+    /// A drive loop filter's type, as the drive stores it in KV[5n] (0-6). The tuning code names
     /// the types three ways (the parameter grid, the optimizers, the older plot), so each type has
     /// an alias per vocabulary, all of equal value.
     /// </summary>
     public enum ElmoFilterType
     {
-        Disabled = 0,
+        // Enum.ToString picks one name of equal values by a binary search over them; in this
+        // order it picks the grid's names, which the grid shows.
         None = 0,
+        Disabled = 0,
         Pass = 0,
-        Biquad2LowPass = 1,
         LowPass = 1,
+        Biquad2LowPass = 1,
         LPF = 1,
         Biquad3Notch = 2,
         Notch = 2,
@@ -19,11 +21,11 @@ namespace TalviRen.Hardware.Elmo
         Biquad1HighPass = 3,
         LeadLag = 3,
         LL = 3,
-        Biquad6LowPass = 4,
         BiQuad = 4,
         Biquad = 4,
-        Biquad5PowerStageLowPass = 5,
+        Biquad6LowPass = 4,
         DLL = 5,
+        Biquad5PowerStageLowPass = 5,
         WideBiquad4Notch = 6,
         ANTINOTCH = 6,
     }
