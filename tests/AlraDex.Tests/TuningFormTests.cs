@@ -253,6 +253,10 @@ namespace AlraDex.Tests
             Assert.StartsWith("DONE", auto.Progress);
             Assert.Equal(ElmoFilterType.Notch, GetFilter(1));
             Assert.True(_form.DataGridToTuningParameters().VelocityGain > fitted.VelocityGain);
+            Field<CheckBox>(auto, "checkBoxOptimizePositionFiltersOnly").Checked = true;
+            Call(auto, "buttonStart_Click", null, EventArgs.Empty);
+            Assert.StartsWith("DONE", auto.Progress);
+            Assert.Equal(ElmoFilterType.LeadLag, _form.DataGridToTuningParameters().PosFilter[0].FilterType);
         }
 
         [Fact]
