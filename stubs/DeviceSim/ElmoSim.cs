@@ -303,6 +303,7 @@ namespace DeviceSim {
 					_loadVel = _vel;
 					_twist = _velIntegral = 0;
 					_target = _pos;
+					_plantTime = _t;
 				}
 				break;
 			case "HM":
@@ -348,10 +349,10 @@ namespace DeviceSim {
 			double elec = (_pos % (cpr / 4)) / (cpr / 4) * 2 * Math.PI;
 			switch (key) {
 			case "PX": return Px() + Math.Round(Inject(3));
-			case "VX": return Math.Round(_vel + Inject(2));
+			case "VX": return Math.Round(_vel + (PlantDriven ? 0 : Inject(2)));
 			case "PE": return Math.Round(_vel * 0.0005);
 			case "DV[3]": return Px() + Math.Round(_vel * 0.0005 + Inject(3));
-			case "DV[2]": case "DV[5]": return Math.Round(_vel);
+			case "DV[2]": case "DV[5]": return Math.Round(PlantDriven ? _velCommand : _vel);
 			case "VE": return 0;
 			case "IQ": return Reg("MO") == 1 ? Math.Round(PlantDriven ? _current : 0.2 + _vel / 2e6 + Inject(1), 4) : 0;
 			case "AN[3]": case "AN[4]": case "AN[5]": return Math.Round(Read("IQ", -1) * Math.Sin(elec + (index - 3) * 2 * Math.PI / 3), 3);
@@ -421,20 +422,24 @@ namespace DeviceSim {
 		}
 
 		#region Plant
-		// While the generator adds a sine to the current, the motor is a plant: a motor inertia (0.3) on a spring to a
-		// load inertia (0.7, viscous friction), resonant near 40 Hz, driven by the current at 6e6 counts/s^2 per amp;
-		// in velocity mode (UM=2) a PI velocity loop, current = KP[2] (e + KI[2] integral of e), e = -velocity, closes
-		// around it, and in position mode (UM=5) the velocity command is KP[3] times the position error. The filters
-		// (KV[]) are left out.
+		// While the generator adds a sine to the current or the velocity command, the motor is a plant: a motor inertia
+		// (0.3) on a spring to a load inertia (0.7, viscous friction), resonant near 40 Hz, driven by the current at 6e6
+		// counts/s^2 per amp; in velocity mode (UM=2) a PI velocity loop, current = KP[2] (e + KI[2] integral of e),
+		// e = velocity command (DV[2]) - velocity, closes around it, and in position mode (UM=5) the velocity command is
+		// KP[3] times the position error. The filters (KV[]) are left out.
 		const double Kt = 6e6, MotorInertia = 0.3, LoadInertia = 0.7, Spring = 13265, SpringDamping = 20, Friction = 0.5;
-		double _loadVel, _twist, _velIntegral, _current;
+		double _loadVel, _twist, _velIntegral, _current, _velCommand, _plantTime;
 
-		bool PlantDriven => Reg("SG[13]") == 1 && Reg("SG[2]") == 1;
+		bool PlantDriven => Reg("SG[13]") == 1 && (Reg("SG[2]") == 1 || Reg("SG[2]") == 2);
 
-		void Plant(double dt) {
-			double t = _t;
-			for (int i = 0; i < 10; i++, _t += dt / 10) {    // in 0.1 ms steps
-				double um = Reg("UM"), velError = (um == 5 ? Reg("KP[3]") * (_target - _pos) : 0) - _vel;
+		/// <summary>Moves the plant to the step's time in 0.1 ms steps (the steps' own dt can add up to more than the time that passed).</summary>
+		void Plant() {
+			double t = _t, dt = 1e-3;
+			for (; _plantTime < t; _plantTime += dt / 10) {
+				_t = _plantTime;
+				double um = Reg("UM");
+				_velCommand = (um == 5 ? Reg("KP[3]") * (_target - _pos) : 0) + Inject(2);
+				double velError = _velCommand - _vel;
 				_velIntegral += velError * dt / 10;
 				double loop = um == 2 || um == 5 ? Reg("KP[2]") * (velError + Reg("KI[2]") * _velIntegral) : 0;
 				_current = Math.Max(-Reg("MC"), Math.Min(Reg("MC"), loop + Inject(1)));
@@ -462,7 +467,7 @@ namespace DeviceSim {
 				return;
 			}
 			if (PlantDriven) {
-				Plant(dt);
+				Plant();
 				return;
 			}
 			double acc = Math.Max(1, Reg("AC")), dec = Math.Max(1, Reg("DC"));

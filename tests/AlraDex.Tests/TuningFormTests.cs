@@ -318,6 +318,19 @@ namespace AlraDex.Tests
                 Assert.Equal(3, PlantSweep.FromCsv(saved).Samples.Count);
                 Assert.Equal(saved, Field<PlantSweep>(sweep, "_plantSweep").Name);
 
+                // Verifying the velocity loop measures velocity per velocity command.
+                Field<RadioButton>(sweep, "radioButtonVerifyVelocityClosedLoop").Checked = true;
+                Field<CheckBox>(sweep, "checkBoxUseExistingTuning").Checked = false;
+                Field<TalviRen.UserControls.ucDoubleUpDown>(sweep, "numericVelocityP").DoubleValue = 1e-5;
+                Field<TextBox>(sweep, "textBoxCustomFreqList").Text = "2\n15\n";
+                Call(sweep, "buttonStart_Click", null, EventArgs.Empty);
+                while (script() != null && sw.ElapsedMilliseconds < 40000)
+                    Application.DoEvents();
+                samples = Field<PlantSweep>(sweep, "_plantSweep").Samples;
+                // Within its bandwidth (about 10 Hz with this gain) the loop follows; above, it falls behind.
+                Assert.InRange(samples[0].GainDb, -1, 1);
+                Assert.True(samples[1].GainDb < -3 && samples[1].PhaseDegs < -30);
+
                 // Stop ends a sweep at its next step, with the generator off.
                 Call(sweep, "buttonStart_Click", null, EventArgs.Empty);
                 while (script().NumSampledPoints == 0 && sw.ElapsedMilliseconds < 40000)

@@ -12,7 +12,8 @@ namespace TalviRen.Hardware.Elmo
     /// the signal generator adds a sine to the current reference, the recorder records the motor
     /// current and velocity, and a sine fit of both gives gain, phase and quality (how well a
     /// sine fits, 1 = exactly). The loops around the plant stay as ControlMode sets them; the
-    /// velocity and position limits stop the sweep.
+    /// velocity and position limits stop the sweep. The verifications measure a closed loop
+    /// instead: a sine on the velocity (or position) command, velocity (position) per command.
     /// </summary>
     public class FrequencySweepScript : YieldScript
     {
@@ -20,7 +21,7 @@ namespace TalviRen.Hardware.Elmo
         public enum CurrentLevelType { FixedCurrent, RampToVelocity }
 
         const int NumRecordedSamples = 500;
-        const int RecorderCurrent = 3, RecorderVelocity = 2;
+        const int RecorderPosition = 1, RecorderVelocity = 2, RecorderCurrent = 3, RecorderPositionCommand = 6, RecorderVelocityCommand = 10;
 
         readonly ElmoCommSession _elmo;
         readonly ElmoRecorder _recorder;
@@ -103,6 +104,16 @@ namespace TalviRen.Hardware.Elmo
             _generator.ControlMode = ControlMode == ControlModeType.OpenLoop ? ElmoSignalGenerator.ControlModeType.Current
                 : ControlMode == ControlModeType.VelocityClosedLoop ? ElmoSignalGenerator.ControlModeType.Velocity : ElmoSignalGenerator.ControlModeType.Position;
             _generator.Units = ElmoSignalGenerator.UnitsType.Current;
+            if (VerifyVelocityClosedLoop)
+            {
+                _generator.ControlMode = ElmoSignalGenerator.ControlModeType.Velocity;
+                _generator.Units = ElmoSignalGenerator.UnitsType.Velocity;
+            }
+            else if (VerifyPositionClosedLoop)
+            {
+                _generator.ControlMode = ElmoSignalGenerator.ControlModeType.Position;
+                _generator.Units = ElmoSignalGenerator.UnitsType.Position;
+            }
             double startPos = _elmo.GetDouble("PX");
             RampToVelocityCalculatedAmps = RampMinCurrentAmps;
             Report($"Sweeping {Frequencies.Count} frequencies");
@@ -146,15 +157,29 @@ namespace TalviRen.Hardware.Elmo
         /// <summary>One measurement at freqHz; hands the sample to done.</summary>
         IEnumerator Measure(double freqHz, double startPos, Action<PlantSample> done)
         {
-            double amps = CurrentLevelMethod == CurrentLevelType.FixedCurrent ? FixedCurrentAmps : RampToVelocityCalculatedAmps;
-            _generator.AmplitudeA = amps;
+            double amplitude = CurrentLevelMethod == CurrentLevelType.FixedCurrent ? FixedCurrentAmps : RampToVelocityCalculatedAmps;
+            int command = RecorderCurrent, response = RecorderVelocity;
+            if (VerifyVelocityClosedLoop)
+            {
+                amplitude = VerifyVelocityClosedLoopVelocityDegsPerSec * _countsPerDeg;
+                command = RecorderVelocityCommand;
+            }
+            else if (VerifyPositionClosedLoop)
+            {
+                // Reduced by the square of the frequency, the acceleration stays that of the lowest frequency.
+                double reduction = VerifyPositionClosedLoopReduceAmplitudeByFreqSquared ? Math.Pow(Frequencies.Min() / freqHz, 2) : 1;
+                amplitude = VerifyPositionClosedLoopAmplitudeDegs * _countsPerDeg * reduction;
+                command = RecorderPositionCommand;
+                response = RecorderPosition;
+            }
+            _generator.AmplitudeA = amplitude;
             _generator.FrequencyA = freqHz;
             _generator.SetupAndGenerateWave();
             Delay(1000 * SettleSec(freqHz));
             yield return null;
 
             double recordSec = RecordSec(freqHz);
-            _recorder.BeginRecording(RecorderCurrent, RecorderVelocity, -1, Math.Max(1, (int)Math.Round(recordSec * 10000 / NumRecordedSamples)), NumRecordedSamples);
+            _recorder.BeginRecording(command, response, -1, Math.Max(1, (int)Math.Round(recordSec * 10000 / NumRecordedSamples)), NumRecordedSamples);
             while (true)
             {
                 Delay(50);
@@ -166,7 +191,7 @@ namespace TalviRen.Hardware.Elmo
             _generator.Stop();
             _recorder.GetSineWaveAnalysis();
             double gainRatio = _recorder.Amplitude2 / _recorder.Amplitude1;
-            if (CurrentLevelMethod == CurrentLevelType.RampToVelocity)
+            if (CurrentLevelMethod == CurrentLevelType.RampToVelocity && command == RecorderCurrent)
             {
                 // The next frequency's current: what gives the target velocity at this gain.
                 RampToVelocityCalculatedAmps = Math.Max(RampMinCurrentAmps, Math.Min(RampMaxCurrentAmps, RampTargetVelDegsPerSec * _countsPerDeg / gainRatio));
