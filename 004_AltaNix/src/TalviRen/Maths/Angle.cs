@@ -37,6 +37,14 @@ namespace TalviRen.Maths
         /// </summary>
         public static Angle FromDms(string text) { return FromDegs(ParseSexagesimal(text)); }
 
+        /// <summary>
+        /// sign (+1 or -1) times hours + minutes / 60 + seconds / 3600.
+        /// </summary>
+        public static Angle FromHms(int sign, double hours, double minutes, double seconds)
+        {
+            return FromHours(sign * (hours + minutes / 60.0 + seconds / 3600.0));
+        }
+
         static double ParseSexagesimal(string text)
         {
             var s = text.Trim();

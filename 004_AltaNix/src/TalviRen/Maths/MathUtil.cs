@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace TalviRen.Maths
 {
@@ -50,11 +51,15 @@ namespace TalviRen.Maths
         }
 
         /// <summary>
-        /// True when value lies in [a, b] (either order of the bounds).
+        /// start, start + step, ... up to and including end (the last value is end itself when
+        /// the steps do not land on it exactly).
         /// </summary>
-        public static bool InclusiveRange(double value, double a, double b)
+        public static IEnumerable<double> InclusiveRange(double start, double end, double step)
         {
-            return value >= Math.Min(a, b) && value <= Math.Max(a, b);
+            int n = (int)Math.Ceiling((end - start) / step - 1e-9);
+            for (int i = 0; i < n; i++)
+                yield return start + i * step;
+            yield return end;
         }
     }
 }
