@@ -1,4 +1,5 @@
 using System;
+using Label = System.Windows.Forms.Label;
 using System.IO;
 using System.Collections.Generic;
 using System.Windows.Forms;

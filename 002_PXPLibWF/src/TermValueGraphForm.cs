@@ -1,4 +1,5 @@
 using System;
+using Label = System.Windows.Forms.Label;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;

@@ -224,8 +224,7 @@ namespace PXPLib
             }
             set
             {
-                // The guard checks the old stored value rather than the new one.
-                if (_temperature <= -273.0)
+                if (value <= -273.0)
                 {
                     throw new Exception("Temperature cannot be below -273 C");
                 }

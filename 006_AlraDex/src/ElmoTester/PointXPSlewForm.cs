@@ -107,8 +107,8 @@ namespace AlraDex.ElmoTester
 
         private void viewModelToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // The model window is created once, on first use, and reused after that.
-            if (_pxpForm == null)
+            // The model window is created on first use, and again after the user closed it.
+            if (_pxpForm == null || _pxpForm.IsDisposed)
                 _pxpForm = new PXPLibWF.PointXP6MainForm(_pxp.Core);
             _pxpForm.Show();
         }

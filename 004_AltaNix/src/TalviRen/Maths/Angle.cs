@@ -21,6 +21,7 @@ namespace TalviRen.Maths
         public double Degs { get { return MathUtil.RadsToDegs(Rads); } }
         public double Hours { get { return Degs / 15.0; } }
         public double Revs { get { return Rads / (2 * Math.PI); } }
+        public double TotalArcsec { get { return Degs * 3600.0; } }
 
         public static Angle FromRads(double rads) { return new Angle(rads); }
         public static Angle FromDegs(double degs) { return new Angle(MathUtil.DegsToRads(degs)); }
@@ -70,6 +71,22 @@ namespace TalviRen.Maths
         public string ToDms()
         {
             return ToSexagesimal(Degs, true);
+        }
+
+        /// <summary>
+        /// Degrees, minutes and seconds without the leading fields that are zero, e.g. "-12.3\"",
+        /// "4'05.0\"" or "1d02'03.0\"".
+        /// </summary>
+        public string ToShortDms()
+        {
+            string sign = Rads < 0 ? "-" : "";
+            long tenths = (long)Math.Round(Math.Abs(Degs) * 36000.0);
+            double sec = tenths % 600 / 10.0;
+            if (tenths < 600)
+                return string.Format(CultureInfo.InvariantCulture, "{0}{1:0.0}\"", sign, sec);
+            if (tenths < 36000)
+                return string.Format(CultureInfo.InvariantCulture, "{0}{1}'{2:00.0}\"", sign, tenths / 600, sec);
+            return string.Format(CultureInfo.InvariantCulture, "{0}{1}d{2:00}'{3:00.0}\"", sign, tenths / 36000, tenths / 600 % 60, sec);
         }
 
         public string ToHms()
