@@ -25,6 +25,7 @@ public static class Program {
         { "clocktester", () => new AlraDex.ClockTester.ClockTesterForm() },
         { "datablasterclient", () => new AlraDex.RenriVia.DataBlasterClientForm() },
         { "deltat", () => new AlraDex.DeltaTTester.DeltaTTesterForm() },
+        { "amctester", () => new AlraDex.AmcTester.AmcTesterForm() },
     };
 
     // The arguments after the tool name, e.g. the files of `AlraDex.exe dataanalyzer file.csv`.

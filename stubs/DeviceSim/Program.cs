@@ -12,6 +12,7 @@ namespace DeviceSim {
 			{ "datablaster", DataBlasterSim.Run },
 			{ "pwecat", PWECatSim.Run },
 			{ "deltat", DeltaTSim.Run },
+			{ "amc", AmcSim.Run },
 		};
 
 		static int Main(string[] args) {

@@ -129,6 +129,7 @@ namespace AlraDex.AmcTester {
 			this.mountControlToolStripMenuItem.Name = "mountControlToolStripMenuItem";
 			this.mountControlToolStripMenuItem.Size = new System.Drawing.Size(188, 22);
 			this.mountControlToolStripMenuItem.Text = "&Mount control";
+			this.mountControlToolStripMenuItem.Click += new System.EventHandler(this.mountControlToolStripMenuItem_Click);
 			// 
 			// buttonAxis1
 			// 

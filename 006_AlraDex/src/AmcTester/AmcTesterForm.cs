@@ -213,6 +213,10 @@ namespace AlraDex.AmcTester {
 			mountControlForm.Show();
 		}
 
+		private void mountControlToolStripMenuItem_Click(object sender, EventArgs e) {
+			buttonMountControl_Click(sender, e);
+		}
+
 		/// <summary>
 		/// Polls _axis0's port for 500 ms on the UI thread, reading and discarding whatever
 		/// arrives. The rate is total / 0.5; for example, 5760 bytes gives 11520 bytes per sec.

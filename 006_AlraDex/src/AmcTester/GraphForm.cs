@@ -72,9 +72,9 @@ namespace AlraDex.AmcTester {
 
 		private void buttonClear_Click(object sender, EventArgs e) {
 			_runningTime = Stopwatch.StartNew();
-			_lines[0].Clear();
-			if(_lines[1] != null)
-				_lines[1].Clear();
+			foreach(var line in _lines)
+				if(line != null)
+					line.Clear();
 			graph.AxisChange();
 			graph.Invalidate();
 		}

@@ -8,7 +8,7 @@ using TalviRen.Maths;
 using TalviRen.UserControls;
 using static AltaNix.Forms.ThemedMessageBox;
 using static AltaNix.WinFormsThemer;
-using static TalviRen.GuiUtil;
+using static AltaNix.GuiUtil;
 using static System.Math;
 using CheckBox = System.Windows.Forms.CheckBox;
 using Label = System.Windows.Forms.Label;
@@ -439,14 +439,14 @@ namespace AlraDex.AmcTester
             int dirAzm = 0;
             int dirAlt = 0;
             
-            if ((direction & DirectionButton.N) != 0)
+            if ((direction & DirectionButton.Up) != 0)
                 if (moving) dirAlt = 1;
             // If both N and S are set, S wins. The same goes for E over W.
-            if ((direction & DirectionButton.S) != 0)
+            if ((direction & DirectionButton.Down) != 0)
                 if (moving) dirAlt = -1;
-            if ((direction & DirectionButton.W) != 0)
+            if ((direction & DirectionButton.Left) != 0)
                 if (moving) dirAzm = -1;
-            if ((direction & DirectionButton.E) != 0)
+            if ((direction & DirectionButton.Right) != 0)
                 if (moving) dirAzm = 1;
 
             // Jogging reuses the goto acceleration field.
