@@ -13,6 +13,7 @@ namespace DeviceSim {
 			{ "pwecat", PWECatSim.Run },
 			{ "deltat", DeltaTSim.Run },
 			{ "amc", AmcSim.Run },
+			{ "elmo", ElmoSim.Run },
 		};
 
 		static int Main(string[] args) {
