@@ -1,9 +1,14 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
+using AlraDex.ElmoTester;
 using PXPLib;
 using PXPLibWF;
+using TalviRen.Astro;
+using TalviRen.Hardware.Elmo;
 using TalviRen.Maths;
 using Xunit;
 using ZedGraph;
@@ -247,6 +252,53 @@ namespace AlraDex.Tests
                 Call(scale, "timerOptimize_Tick", null, EventArgs.Empty);
                 Assert.InRange(pxp.RMSErrorRad, 0, rms * 0.999);
                 Assert.NotEqual(1.0, pxp.PhiScaleFactor);
+            }
+        }
+
+        [Fact]
+        public void SlewFormDrivesSimulatedElmoAndReopensModelWindow()
+        {
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceSim.exe");
+            using (var sim = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" elmo --udp-port 0 --tcp-port 0 --tcp-port2 0") { UseShellExecute = false, RedirectStandardOutput = true }))
+            {
+                var elmo = new ElmoCommSession(null);
+                try
+                {
+                    string line;
+                    while (!(line = sim.StandardOutput.ReadLine()).Contains("tcp"))
+                        ;
+                    elmo.ConnectTcp("127.0.0.1", int.Parse(line.Substring(line.LastIndexOf(':') + 1)), false, true);
+                    elmo.SyncCommStream();
+                    elmo.SetValue("MO", 1);
+                    using (var slew = new PointXPSlewForm(elmo) { AxisCountsPerRev = 1000000 })
+                    {
+                        Call(slew, "skyViewer_SkyViewerMouseClick", null, new RaDec(Angle.FromHms("14 24 29.5"), Angle.FromDms("-11 23 01")), null, "", false, 0.0);
+                        Assert.Equal("-11 23 01.0", Field<TextBox>(slew, "textBoxDecJ2000Degs").Text);
+                        Call(slew, "timerRefresh_Tick", null, EventArgs.Empty);
+                        Assert.Contains("Target RA: 14 24 29.5", Field<TextBox>(slew, "textBoxStatus").Text);
+
+                        // The model answers "Password violation", so the target stays at 0 ticks.
+                        Call(slew, "buttonGoto_Click", null, EventArgs.Empty);
+                        Assert.Equal((0, 55556, 2), (elmo.GetInt("PA"), elmo.GetInt("SP"), elmo.GetInt("MS")));
+                        Call(slew, "buttonStop_Click", null, EventArgs.Empty);
+                        for (int i = 0; i < 100 && elmo.GetInt("MS") != 0; i++)
+                            Thread.Sleep(50);
+                        Assert.Equal(0, elmo.GetInt("MS"));
+                        Call(slew, "buttonSendRates_Click", null, EventArgs.Empty);
+                        Assert.Equal(2, elmo.GetInt("MS"));
+
+                        Call(slew, "viewModelToolStripMenuItem_Click", null, EventArgs.Empty);
+                        Field<PXPLibWF.PointXP6MainForm>(slew, "_pxpForm").Close();
+                        Call(slew, "viewModelToolStripMenuItem_Click", null, EventArgs.Empty);
+                        Assert.True(Field<PXPLibWF.PointXP6MainForm>(slew, "_pxpForm").Visible);
+                        Field<PXPLibWF.PointXP6MainForm>(slew, "_pxpForm").Close();
+                    }
+                }
+                finally
+                {
+                    elmo.Disconnect();
+                    sim.Kill();
+                }
             }
         }
     }
