@@ -42,6 +42,7 @@ namespace PXPLibWF
             this.columnUsed = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.columnSigma = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.buttonFit = new System.Windows.Forms.Button();
+            this.buttonKeepModel = new System.Windows.Forms.Button();
             this.buttonManualModel = new System.Windows.Forms.Button();
             this.buttonManualTilt = new System.Windows.Forms.Button();
             this.buttonTermGraph = new System.Windows.Forms.Button();
@@ -144,7 +145,7 @@ namespace PXPLibWF
             this.dataGridViewTerms.Location = new System.Drawing.Point(274, 12);
             this.dataGridViewTerms.Name = "dataGridViewTerms";
             this.dataGridViewTerms.RowHeadersVisible = false;
-            this.dataGridViewTerms.Size = new System.Drawing.Size(454, 320);
+            this.dataGridViewTerms.Size = new System.Drawing.Size(504, 320);
             this.dataGridViewTerms.TabIndex = 1;
             // 
             // columnTerm
@@ -193,19 +194,30 @@ namespace PXPLibWF
             this.buttonFit.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left));
             this.buttonFit.Location = new System.Drawing.Point(274, 338);
             this.buttonFit.Name = "buttonFit";
-            this.buttonFit.Size = new System.Drawing.Size(104, 23);
+            this.buttonFit.Size = new System.Drawing.Size(90, 23);
             this.buttonFit.TabIndex = 2;
             this.buttonFit.Text = "Fit to points";
             this.buttonFit.UseVisualStyleBackColor = true;
             this.buttonFit.Click += new System.EventHandler(this.buttonFit_Click);
             // 
+            // buttonKeepModel
+            // 
+            this.buttonKeepModel.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left));
+            this.buttonKeepModel.Location = new System.Drawing.Point(370, 338);
+            this.buttonKeepModel.Name = "buttonKeepModel";
+            this.buttonKeepModel.Size = new System.Drawing.Size(90, 23);
+            this.buttonKeepModel.TabIndex = 3;
+            this.buttonKeepModel.Text = "Keep model";
+            this.buttonKeepModel.UseVisualStyleBackColor = true;
+            this.buttonKeepModel.Click += new System.EventHandler(this.buttonKeepModel_Click);
+            // 
             // buttonManualModel
             // 
             this.buttonManualModel.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left));
-            this.buttonManualModel.Location = new System.Drawing.Point(384, 338);
+            this.buttonManualModel.Location = new System.Drawing.Point(466, 338);
             this.buttonManualModel.Name = "buttonManualModel";
             this.buttonManualModel.Size = new System.Drawing.Size(104, 23);
-            this.buttonManualModel.TabIndex = 3;
+            this.buttonManualModel.TabIndex = 4;
             this.buttonManualModel.Text = "Set manual model";
             this.buttonManualModel.UseVisualStyleBackColor = true;
             this.buttonManualModel.Click += new System.EventHandler(this.buttonManualModel_Click);
@@ -213,10 +225,10 @@ namespace PXPLibWF
             // buttonManualTilt
             // 
             this.buttonManualTilt.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left));
-            this.buttonManualTilt.Location = new System.Drawing.Point(494, 338);
+            this.buttonManualTilt.Location = new System.Drawing.Point(576, 338);
             this.buttonManualTilt.Name = "buttonManualTilt";
-            this.buttonManualTilt.Size = new System.Drawing.Size(104, 23);
-            this.buttonManualTilt.TabIndex = 4;
+            this.buttonManualTilt.Size = new System.Drawing.Size(96, 23);
+            this.buttonManualTilt.TabIndex = 5;
             this.buttonManualTilt.Text = "Set manual tilt";
             this.buttonManualTilt.UseVisualStyleBackColor = true;
             this.buttonManualTilt.Click += new System.EventHandler(this.buttonManualTilt_Click);
@@ -224,10 +236,10 @@ namespace PXPLibWF
             // buttonTermGraph
             // 
             this.buttonTermGraph.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right));
-            this.buttonTermGraph.Location = new System.Drawing.Point(624, 338);
+            this.buttonTermGraph.Location = new System.Drawing.Point(678, 338);
             this.buttonTermGraph.Name = "buttonTermGraph";
-            this.buttonTermGraph.Size = new System.Drawing.Size(104, 23);
-            this.buttonTermGraph.TabIndex = 5;
+            this.buttonTermGraph.Size = new System.Drawing.Size(100, 23);
+            this.buttonTermGraph.TabIndex = 6;
             this.buttonTermGraph.Text = "Term graph";
             this.buttonTermGraph.UseVisualStyleBackColor = true;
             this.buttonTermGraph.Click += new System.EventHandler(this.buttonTermGraph_Click);
@@ -244,8 +256,8 @@ namespace PXPLibWF
             this.groupBoxPolarAlignment.Controls.Add(this.labelPolarAlignment);
             this.groupBoxPolarAlignment.Location = new System.Drawing.Point(274, 367);
             this.groupBoxPolarAlignment.Name = "groupBoxPolarAlignment";
-            this.groupBoxPolarAlignment.Size = new System.Drawing.Size(454, 115);
-            this.groupBoxPolarAlignment.TabIndex = 6;
+            this.groupBoxPolarAlignment.Size = new System.Drawing.Size(504, 115);
+            this.groupBoxPolarAlignment.TabIndex = 7;
             this.groupBoxPolarAlignment.Text = "Polar alignment (equatorial)";
             // 
             // labelPolarAlignment
@@ -321,11 +333,12 @@ namespace PXPLibWF
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(740, 494);
+            this.ClientSize = new System.Drawing.Size(790, 494);
             this.Controls.Add(this.groupBoxPolarAlignment);
             this.Controls.Add(this.buttonTermGraph);
             this.Controls.Add(this.buttonManualTilt);
             this.Controls.Add(this.buttonManualModel);
+            this.Controls.Add(this.buttonKeepModel);
             this.Controls.Add(this.buttonFit);
             this.Controls.Add(this.dataGridViewTerms);
             this.Controls.Add(this.groupBoxEnables);
@@ -357,6 +370,7 @@ namespace PXPLibWF
         private System.Windows.Forms.DataGridViewCheckBoxColumn columnUsed;
         private System.Windows.Forms.DataGridViewTextBoxColumn columnSigma;
         private System.Windows.Forms.Button buttonFit;
+        private System.Windows.Forms.Button buttonKeepModel;
         private System.Windows.Forms.Button buttonManualModel;
         private System.Windows.Forms.Button buttonManualTilt;
         private System.Windows.Forms.Button buttonTermGraph;

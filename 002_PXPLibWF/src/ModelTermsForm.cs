@@ -143,6 +143,15 @@ namespace PXPLibWF
         }
 
         /// <summary>
+        /// Keeps the values as they are: later changes to points or settings do not fit again
+        /// until Fit.
+        /// </summary>
+        private void buttonKeepModel_Click(object sender, EventArgs e)
+        {
+            _pxp.SetManualModelMode();
+        }
+
+        /// <summary>
         /// Takes every value in the table as the model, with the current scale factors; the model
         /// then stays as typed until Fit.
         /// </summary>

@@ -153,6 +153,10 @@ namespace AlraDex.Tests
                 Assert.Equal(MathUtil.ArcsecToRads(-100), pxp.GetMountError(5), 12);
                 Call(terms, "buttonFit_Click", null, EventArgs.Empty);
                 Assert.InRange(pxp.GetMountError(5), Cone - 3e-5, Cone + 3e-5);
+                double cone = pxp.GetMountError(5);
+                Call(terms, "buttonKeepModel_Click", null, EventArgs.Empty);
+                pxp.UseCalPoint(1, false);
+                Assert.Equal(cone, pxp.GetMountError(5));
             }
         }
 
