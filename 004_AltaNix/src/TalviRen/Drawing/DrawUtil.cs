@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Drawing.Imaging;
 
 namespace TalviRen.Drawing
 {
@@ -39,6 +40,26 @@ namespace TalviRen.Drawing
             double min = Math.Min(color.R, Math.Min(color.G, color.B)) / 255.0;
             double saturation = max == 0 ? 0 : (max - min) / max;
             return ColorFromHSV(color.GetHue() + hueShiftDegs, saturation * saturationFactor, max * valueFactor);
+        }
+
+        /// <summary>
+        /// A copy of the image with its red, green and blue scaled by the three factors (alpha
+        /// kept).
+        /// </summary>
+        public static Bitmap RecolorImage(Image image, double redScale, double greenScale, double blueScale)
+        {
+            var result = new Bitmap(image.Width, image.Height);
+            var matrix = new ColorMatrix();
+            matrix.Matrix00 = (float)redScale;
+            matrix.Matrix11 = (float)greenScale;
+            matrix.Matrix22 = (float)blueScale;
+            using (var attributes = new ImageAttributes())
+            using (var g = Graphics.FromImage(result))
+            {
+                attributes.SetColorMatrix(matrix);
+                g.DrawImage(image, new Rectangle(0, 0, image.Width, image.Height), 0, 0, image.Width, image.Height, GraphicsUnit.Pixel, attributes);
+            }
+            return result;
         }
 
         public static void DrawCenteredCircle(Graphics g, Pen pen, float centerX, float centerY, float radius)
