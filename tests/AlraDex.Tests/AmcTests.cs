@@ -264,7 +264,7 @@ namespace AlraDex.Tests
             Assert.Equal(3.0, Degs(Drive.GetMeasuredPositionCounts(1)), 3);
             Assert.Equal(4.0, Degs(Drive.GetMeasuredPositionCounts(2)), 3);
             Click(demo, "buttonStop_Click");
-            Assert.False(demo.IsRunning);
+            Assert.False(Field<System.Windows.Forms.Timer>(demo, "timerDemo").Enabled);
             mount.Dispose();
         }
 

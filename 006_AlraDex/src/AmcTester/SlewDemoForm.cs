@@ -23,8 +23,6 @@ namespace AlraDex.AmcTester {
 			_mount = mount;
 		}
 
-		public bool IsRunning { get { return timerDemo.Enabled; } }
-
 		private List<double[]> ParseTargets() {
 			var targets = new List<double[]>();
 			foreach(var line in textBoxTargets.Lines) {

@@ -52,10 +52,5 @@ namespace TalviRen.Astro
             var ra = MathUtil.RerangeRads(lst.Rads - haDec.Ha.Rads, 0.0);
             return new RaDec(Angle.FromRads(ra), haDec.Dec);
         }
-
-        public override string ToString()
-        {
-            return "Alt " + Alt.ToDms() + ", Az " + Az.ToDms();
-        }
     }
 }

@@ -35,10 +35,5 @@ namespace TalviRen.Astro
             return Angle.FromRads(Math.Atan2(Math.Sin(Ha.Rads),
                 Math.Tan(latitude.Rads) * Math.Cos(Dec.Rads) - Math.Sin(Dec.Rads) * Math.Cos(Ha.Rads)));
         }
-
-        public override string ToString()
-        {
-            return "HA " + Ha.ToHms() + ", Dec " + Dec.ToDms();
-        }
     }
 }

@@ -24,10 +24,5 @@ namespace TalviRen.Astro
         {
             return new LatLon(Angle.FromDegs(latitudeDegs), Angle.FromDegs(longitudeDegs));
         }
-
-        public override string ToString()
-        {
-            return "Lat " + Latitude.ToDms() + ", Lon " + Longitude.ToDms();
-        }
     }
 }

@@ -36,10 +36,10 @@ namespace TalviRen.Astro
 
     /// <summary>
     /// Positions of the Sun, the Moon and the planets, good to a few arcminutes (the Moon to a
-    /// few tenths of a degree, without parallax): the planets from the published mean Keplerian
-    /// elements of the J2000 ecliptic (valid 1800-2050), the Moon from the main terms of its
-    /// series. The ephemeris source "EMBEDDED_RESOURCE" means those built-in elements, the only
-    /// source there is.
+    /// few tenths of a degree, seen from the observer's place): the planets from the published
+    /// mean Keplerian elements of the J2000 ecliptic (valid 1800-2050), the Moon from the main
+    /// terms of its series. The ephemeris source "EMBEDDED_RESOURCE" means those built-in
+    /// elements, the only source there is.
     /// </summary>
     public class Planets
     {
@@ -60,19 +60,15 @@ namespace TalviRen.Astro
 
         const double ObliquityJ2000Degs = 23.43928;
 
+        private readonly double _latitudeRads, _longitudeRads, _elevationMeters;
+
         public Planets(double latitudeRads, double longitudeRads, double elevationMeters, string ephemerisSource)
         {
-            LatitudeRads = latitudeRads;
-            LongitudeRads = longitudeRads;
-            ElevationMeters = elevationMeters;
-            EphemerisSource = ephemerisSource;
+            _latitudeRads = latitudeRads;
+            _longitudeRads = longitudeRads;
+            _elevationMeters = elevationMeters;
             All = new PlanetPositions();
         }
-
-        public double LatitudeRads { get; }
-        public double LongitudeRads { get; }
-        public double ElevationMeters { get; }
-        public string EphemerisSource { get; }
 
         public PlanetPositions All { get; }
 
@@ -86,7 +82,7 @@ namespace TalviRen.Astro
                 All.Plan[i] = FromEclipticJ2000(jd, p[0] - earth[0], p[1] - earth[1], p[2] - earth[2]);
             }
             All.Plan[(int)PlanetNames.Sun] = FromEclipticJ2000(jd, -earth[0], -earth[1], -earth[2]);
-            All.Plan[(int)PlanetNames.Moon] = Moon(t);
+            All.Plan[(int)PlanetNames.Moon] = Moon(jd, t);
         }
 
         static double[] HeliocentricEcliptic(int body, double t)
@@ -129,7 +125,7 @@ namespace TalviRen.Astro
         /// <summary>
         /// The Moon's ecliptic longitude and latitude of date from the largest terms of its series.
         /// </summary>
-        static PlanetPosition Moon(double t)
+        PlanetPosition Moon(double jd, double t)
         {
             double lp = 218.316 + 481267.881 * t;
             double d = MathUtil.DegsToRads(297.850 + 445267.111 * t);
@@ -139,11 +135,21 @@ namespace TalviRen.Astro
             double lon = lp + 6.289 * Math.Sin(mp) + 1.274 * Math.Sin(2 * d - mp) + 0.658 * Math.Sin(2 * d)
                          + 0.214 * Math.Sin(2 * mp) - 0.186 * Math.Sin(m) - 0.114 * Math.Sin(2 * f);
             double lat = 5.128 * Math.Sin(f) + 0.281 * Math.Sin(mp + f) + 0.278 * Math.Sin(mp - f) + 0.173 * Math.Sin(2 * d - f);
+            double distanceKm = 385000.6 - 20905.4 * Math.Cos(mp) - 3699.1 * Math.Cos(2 * d - mp) - 2956.0 * Math.Cos(2 * d);
             double lambda = MathUtil.DegsToRads(lon), beta = MathUtil.DegsToRads(lat);
             double eps = MathUtil.DegsToRads(ObliquityJ2000Degs - 0.013 * t);
             double ra = Math.Atan2(Math.Sin(lambda) * Math.Cos(eps) - Math.Tan(beta) * Math.Sin(eps), Math.Cos(lambda));
             double dec = Math.Asin(Math.Sin(beta) * Math.Cos(eps) + Math.Cos(beta) * Math.Sin(eps) * Math.Sin(lambda));
-            return new PlanetPosition { RA = MathUtil.RerangeRads(ra, 0.0), Dec = dec };
+
+            // Parallax: seen from the observer, displaced from the Earth's centre by rho.
+            double rho = 1.0 + _elevationMeters / 6378140.0;
+            double sinParallax = 6378.14 / distanceKm;
+            double ha = AstroTime.LocalSiderealTime(jd, Angle.FromRads(_longitudeRads)).Rads - ra;
+            double cosLat = Math.Cos(_latitudeRads), sinLat = Math.Sin(_latitudeRads);
+            double dRa = Math.Atan2(-rho * cosLat * sinParallax * Math.Sin(ha), Math.Cos(dec) - rho * cosLat * sinParallax * Math.Cos(ha));
+            double topoDec = Math.Atan2((Math.Sin(dec) - rho * sinLat * sinParallax) * Math.Cos(dRa),
+                Math.Cos(dec) - rho * cosLat * sinParallax * Math.Cos(ha));
+            return new PlanetPosition { RA = MathUtil.RerangeRads(ra + dRa, 0.0), Dec = topoDec };
         }
     }
 }

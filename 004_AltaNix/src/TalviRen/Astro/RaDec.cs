@@ -51,10 +51,5 @@ namespace TalviRen.Astro
             var lst = AstroTime.LocalSiderealTime(jd, location.Longitude);
             return new HaDec(Angle.FromRads(lst.Rads - ra), Angle.FromRads(dec)).ToAltAz(location);
         }
-
-        public override string ToString()
-        {
-            return "RA " + Ra.ToHms() + ", Dec " + Dec.ToDms();
-        }
     }
 }

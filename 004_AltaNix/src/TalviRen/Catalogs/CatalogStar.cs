@@ -16,10 +16,5 @@ namespace TalviRen.Catalogs
         public double PmRaMasPerYear { get; set; }
         public double PmDecMasPerYear { get; set; }
         public Dictionary<string, object> ExtraInfo { get; } = new Dictionary<string, object>();
-
-        public override string ToString()
-        {
-            return Name + " (" + Mag.ToString("0.00") + ")";
-        }
     }
 }

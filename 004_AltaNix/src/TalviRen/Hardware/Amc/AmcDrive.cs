@@ -14,7 +14,7 @@ namespace TalviRen.Hardware.Amc
     /// value takes two words, low word first.
     ///
     /// The calls without an address go to DefaultAddress. Each throws when the drive does not
-    /// answer in ReplyTimeoutMsec, when the reply is damaged, and when the drive refuses the
+    /// answer within 250 ms, when the reply is damaged, and when the drive refuses the
     /// command; ReadValues and WriteValues return the drive's reply as it is.
     /// </summary>
     public class AmcDrive
@@ -49,7 +49,7 @@ namespace TalviRen.Hardware.Amc
 
         public event Action<string> TextLogged;
 
-        public int ReplyTimeoutMsec { get; set; } = 250;
+        private const int ReplyTimeoutMsec = 250;
 
         public void Connect(string portName, int baudRate)
         {
@@ -153,7 +153,7 @@ namespace TalviRen.Hardware.Amc
                 {
                     Log("RX " + StringUtil.ToHexString(header));
                 }
-                return new AmcResponse(header[3], header[4], replyData);
+                return new AmcResponse(header[3], replyData);
             }
         }
 

@@ -23,7 +23,6 @@ namespace TalviRen.Hardware.Amc
 
         public bool IsBridgeEnabled { get { return (Word & 0x0001) != 0; } }
         public bool IsAbsolutePositionValid { get { return (Word & 0x0002) != 0; } }
-        public bool IsMotionEngineEnabled { get { return (Word & 0x0004) != 0; } }
         public bool IsInMotion { get { return (Word & 0x0008) != 0; } }
         public bool HasEvents { get { return (Word & 0xFF00) != 0; } }
 

@@ -1,7 +1,7 @@
 namespace TalviRen.Hardware.Amc
 {
     /// <summary>
-    /// A drive's reply to one read or write: its two status bytes and the data words (as bytes,
+    /// A drive's reply to one read or write: its first status byte and the data words (as bytes,
     /// little-endian) of a read.
     /// </summary>
     public class AmcResponse
@@ -15,15 +15,13 @@ namespace TalviRen.Hardware.Amc
         /// <summary>Status1 bit 3: the drive received the request with a bad CRC.</summary>
         public const byte CrcError = 0x08;
 
-        public AmcResponse(byte status1, byte status2, byte[] dataBytes)
+        public AmcResponse(byte status1, byte[] dataBytes)
         {
             Status1 = status1;
-            Status2 = status2;
             DataBytes = dataBytes;
         }
 
         public byte Status1 { get; }
-        public byte Status2 { get; }
         public byte[] DataBytes { get; }
 
         /// <summary>
