@@ -93,7 +93,7 @@ namespace AlraDex.Tests
         }
 
         [Fact]
-        public void ConnectsLogsAndDisconnects()
+        public void ConnectsLogsOpensMountControlAndDisconnects()
         {
             Assert.Null(Program.CreateToolMessage("amctester"));
             var tester = ConnectedTester();
@@ -104,6 +104,8 @@ namespace AlraDex.Tests
             Click(tester, "timerFlushLog_Tick");
             Assert.Contains("Connected to " + _dir + "/B", Text(tester, "textBoxLog"));
             Assert.Matches(@"TX A5 02 .. 02 00 01 .. ..\r?\n.*RX A5 FF .. 01 00 01", Text(tester, "textBoxLog"));
+            Field<ToolStripMenuItem>(tester, "mountControlToolStripMenuItem").PerformClick();
+            Application.OpenForms.OfType<MountControlForm>().Single().Close();
             Click(tester, "buttonDisconnect_Click");
             Assert.False(Drive.IsConnected);
             Assert.True(Field<Button>(tester, "buttonConnect").Enabled);
