@@ -19,7 +19,8 @@ namespace AlraDex.Tests
 {
     /// <summary>
     /// The PointXP model window and its forms on a small alt-az model made here: 32 sightings
-    /// whose encoders come from a known model (offsets, tilts, cone and hub) plus a little noise.
+    /// whose encoders come from a known model (offsets, tilts, cone and hub) plus a little noise;
+    /// and the Elmo tester's PointXP slew form against the simulated drive (DeviceSim elmo).
     /// </summary>
     public class PointXPTests : IDisposable
     {
