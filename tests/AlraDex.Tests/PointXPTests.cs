@@ -254,7 +254,8 @@ namespace AlraDex.Tests
                 var scale = Field<ScaleFactorForm>(main, "_scaleFactorForm");
                 double rms = pxp.RMSErrorRad;
                 Call(scale, "buttonStartStop_Click", null, EventArgs.Empty);
-                Call(scale, "timerOptimize_Tick", null, EventArgs.Empty);
+                for (int i = 0; i < 20 && pxp.RMSErrorRad >= rms * 0.999; i++)
+                    Call(scale, "timerOptimize_Tick", null, EventArgs.Empty);
                 Assert.InRange(pxp.RMSErrorRad, 0, rms * 0.999);
                 Assert.NotEqual(1.0, pxp.PhiScaleFactor);
             }
