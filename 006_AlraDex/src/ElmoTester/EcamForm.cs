@@ -7,6 +7,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using AltaNix;
+using TalviRen;
 using TalviRen.Hardware.Elmo;
 using TalviRen.Maths;
 using TalviRen.UserControls;

@@ -1,10 +1,11 @@
 using System;
+using System.Collections.Generic;
 
 namespace TalviRen.Maths
 {
     public static class MathUtil
     {
-        public static int RoundInt(this double value)
+        public static int RoundInt(double value)
         {
             return (int)Math.Round(value, MidpointRounding.AwayFromZero);
         }
@@ -50,11 +51,15 @@ namespace TalviRen.Maths
         }
 
         /// <summary>
-        /// True when value lies in [a, b] (either order of the bounds).
+        /// start, start + step, ... up to and including end (the last value is end itself when
+        /// the steps do not land on it exactly).
         /// </summary>
-        public static bool InclusiveRange(double value, double a, double b)
+        public static IEnumerable<double> InclusiveRange(double start, double end, double step)
         {
-            return value >= Math.Min(a, b) && value <= Math.Max(a, b);
+            int n = (int)Math.Ceiling((end - start) / step - 1e-9);
+            for (int i = 0; i < n; i++)
+                yield return start + i * step;
+            yield return end;
         }
     }
 }
