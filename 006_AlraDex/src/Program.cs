@@ -28,6 +28,7 @@ public static class Program {
         { "renrivia", () => new AlraDex.RenriVia.RenriViaForm() },
         { "efatester", () => new AlraDex.EfaTester.EfaTesterForm() },
         { "amctester", () => new AlraDex.AmcTester.AmcTesterForm() },
+        { "elmotester", () => new AlraDex.ElmoTester.ElmoTesterForm() },
     };
 
     // The arguments after the tool name, e.g. the files of `AlraDex.exe dataanalyzer file.csv`.

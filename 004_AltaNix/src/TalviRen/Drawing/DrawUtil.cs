@@ -30,6 +30,16 @@ namespace TalviRen.Drawing
             return Color.FromArgb((int)Math.Round(r * 255), (int)Math.Round(g * 255), (int)Math.Round(b * 255));
         }
 
+        private static readonly Random _random = new Random();
+
+        /// <summary>
+        /// A pale colour of random hue, as a window background that tells windows apart.
+        /// </summary>
+        public static Color RandomLightColor()
+        {
+            return ColorFromHSV(_random.NextDouble() * 360, 0.2, 1.0);
+        }
+
         /// <summary>
         /// The colour with its hue turned by hueShiftDegs and its saturation and value multiplied
         /// by the two factors (ModifyColorHSV(c, 0, 1, 0.5) is c at half brightness).
