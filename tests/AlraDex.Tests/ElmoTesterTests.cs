@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -20,26 +21,54 @@ namespace AlraDex.Tests
     public class ElmoTesterTests : IDisposable
     {
         Process _sim;
+        ElmoTesterForm _tester;
         readonly ElmoCommSession _elmo = new ElmoCommSession(null);
 
-        /// <summary>Starts the drive on free ports and connects to axis 0 over TCP.</summary>
-        ElmoCommSession Connected()
+        /// <summary>Starts the drive on free ports; returns axis 0's TCP port.</summary>
+        int StartSim(string options = "")
         {
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceSim.exe");
-            _sim = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" elmo --udp-port 0 --tcp-port 0 --tcp-port2 0") {
+            _sim = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" elmo --udp-port 0 --tcp-port 0 --tcp-port2 0 {options}") {
                 UseShellExecute = false, RedirectStandardOutput = true });
             string line;
             while (!(line = _sim.StandardOutput.ReadLine()).Contains("tcp axis 0"))
                 ;
-            _elmo.ConnectTcp("127.0.0.1", int.Parse(line.Substring(line.LastIndexOf(':') + 1)), false, true);
+            return int.Parse(line.Substring(line.LastIndexOf(':') + 1));
+        }
+
+        /// <summary>Starts the drive and connects to axis 0 over TCP.</summary>
+        ElmoCommSession Connected()
+        {
+            _elmo.ConnectTcp("127.0.0.1", StartSim(), false, true);
             _elmo.SyncCommStream();
             return _elmo;
+        }
+
+        /// <summary>The tester connected over TCP through its Ethernet dialog, as the user connects it.</summary>
+        ElmoTesterForm ConnectedTester()
+        {
+            int port = StartSim();
+            _tester = new ElmoTesterForm();
+            _tester.Show();
+            var dialog = Field<ElmoEthernetConnectionForm>(_tester, "_connectEthernetForm");
+            dialog.IpAddress = "127.0.0.1";
+            dialog.UseTcp = true;
+            dialog.Port = port;
+            Assert.True((bool)Call(_tester, "EthernetConnectClicked"));
+            _elmo.ConnectTcp("127.0.0.1", port, false, true);
+            return _tester;
+        }
+
+        static string Cell(ElmoTesterForm form, string row)
+        {
+            var grid = Field<DataGridView>(form, "dataGrid");
+            return grid.Rows.Cast<DataGridViewRow>().Where(r => r.Visible && (string)r.Cells[0].Value == row).Select(r => r.Cells[1].Value?.ToString()).SingleOrDefault();
         }
 
         static void Click(object form, string handler) => Call(form, handler, null, EventArgs.Empty);
 
         /// <summary>Runs the action while a timer closes each message box it opens, and returns their texts.</summary>
-        static string AnsweringDialogs(Action action)
+        static string AnsweringDialogs(Action action, string input = null)
         {
             string texts = "";
             using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
@@ -48,6 +77,8 @@ namespace AlraDex.Tests
                 {
                     foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
                     {
+                        if (input != null && dialog is AltaNix.InputPromptDialog prompt)
+                            prompt.InputString = input;
                         texts += (dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(dialog) ?? dialog.Text) + "\n";
                         dialog.DialogResult = DialogResult.OK;
                     }
@@ -72,6 +103,7 @@ namespace AlraDex.Tests
 
         public void Dispose()
         {
+            _tester?.Dispose();
             _elmo.Disconnect();
             if (_sim != null)
             {
@@ -222,6 +254,181 @@ namespace AlraDex.Tests
                     Assert.Contains("PosDegs", y.Items.Cast<string>());
                 }
             }
+        }
+        [Fact]
+        public void EthernetConnectFillsTheStatusGridAndKeepsItsSettings()
+        {
+            var form = ConnectedTester();
+            Assert.StartsWith("Elmo Tester - 127.0.0.1", form.Text);
+            Assert.Equal("SIM4711", Cell(form, "Serial number"));
+            Assert.Equal("18880000", Cell(form, "Counts per rev"));
+            Field<CheckBox>(form, "checkBoxAutoRefreshMinimalStatus").Checked = false;
+            Click(form, "timerRefresh_Tick");
+            Assert.Equal("1234567", Cell(form, "Position (counts)"));
+            Assert.Equal("False", Cell(form, "Enabled"));
+            Assert.Equal("PositionMode", Cell(form, "Profiler mode"));
+            Field<CheckBox>(form, "checkBoxAutoRefreshMinimalStatus").Checked = true;
+            Click(form, "timerRefresh_Tick");
+            Assert.Null(Cell(form, "Position (counts)"));
+            Assert.Equal("False", Cell(form, "Enabled"));
+
+            // the settings file keeps the address, and the UDP port survives the next start
+            var dialog = Field<ElmoEthernetConnectionForm>(form, "_connectEthernetForm");
+            dialog.UseUdp = true;
+            dialog.Port = 5006;
+            Field<CheckBox>(form, "checkBoxAutoDetectSerialPorts").Checked = false;
+            using (var again = new ElmoTesterForm())
+            {
+                var dialog2 = Field<ElmoEthernetConnectionForm>(again, "_connectEthernetForm");
+                Assert.Equal(("127.0.0.1", 5006, true), (dialog2.IpAddress, dialog2.Port, dialog2.UseUdp));
+                Assert.False(Field<CheckBox>(again, "checkBoxAutoDetectSerialPorts").Checked);
+            }
+        }
+
+        [Fact]
+        public void SerialConnectWarnsAboutTheDriveAndSetsTheAxisDefaults()
+        {
+            var dir = Path.Combine(Path.GetTempPath(), "elmotester-pty-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            var socat = Process.Start(new ProcessStartInfo("socat", $"pty,raw,echo=0,link={dir}/A pty,raw,echo=0,link={dir}/B") { UseShellExecute = false });
+            try
+            {
+                var sw = Stopwatch.StartNew();
+                while (!File.Exists(dir + "/B") && sw.ElapsedMilliseconds < 3000)
+                    Thread.Sleep(20);
+                int port = StartSim($"--pty {dir}/A");
+                _elmo.ConnectTcp("127.0.0.1", port, false, true);
+                _elmo.SendCommand("FF[1]=3");
+                _tester = new ElmoTesterForm();
+                _tester.Show();
+                Field<CheckBox>(_tester, "checkBoxAutoDetectSerialPorts").Checked = false;
+                Field<ucComPortSelector>(_tester, "comPortSelectorAxis0").SelectedPort = dir + "/B";
+                Click(_tester, "buttonConnectAxis0_Click");
+                Assert.Equal("Elmo Tester - Axis0", _tester.Text);
+                var warnings = Field<ElmoWarningsForm>(_tester, "_warningsForm");
+                Assert.True(warnings.Visible);
+                Assert.Contains("Axis needs to be homed", warnings.WarningText);
+                Assert.Contains("PWM sampling time (TS) should be 101", warnings.WarningText);
+                Assert.Contains("Accel feed forward (FF[1])", warnings.WarningText);
+                Assert.Equal(0, _elmo.GetInt("FF[1]"));
+                Assert.Contains("L-mount azimuth", Field<Label>(Field<ElmoHomingForm>(_tester, "_homingForm"), "labelDefaults").Text);
+                var systemTester = Field<AltaNix.SystemTester.SystemTesterForm>(_tester, "_systemTesterForm");
+                Assert.Equal(new object[] { AltaNix.SystemTester.TestAxisId.Azimuth }, Field<ComboBox>(systemTester, "comboBoxAxis").Items.Cast<object>());
+                Click(_tester, "buttonDisconnect_Click");
+                Assert.False(Field<ElmoCommSession>(_tester, "_elmo").IsConnected);
+            }
+            finally
+            {
+                socat.Kill();
+            }
+        }
+
+        [Fact]
+        public void MotionModeOutputAndIndexButtonsCommandTheDrive()
+        {
+            var form = ConnectedTester();
+            Click(form, "buttonMotorOn_Click");
+            Assert.Equal(1, _elmo.GetInt("SO"));
+            Field<ucDoubleUpDown>(form, "numericGotoTargetDegs").DoubleValue = 30;
+            Click(form, "buttonGoto_Click");
+            Assert.Equal(1573333, _elmo.GetInt("PA"));
+            Assert.Equal(1048889, _elmo.GetInt("SP"));
+            Call(form, "buttonJogNegativeFast_MouseDown", null, null);
+            Thread.Sleep(300);
+            Assert.True(_elmo.GetInt("VX") < 0);
+            Click(form, "buttonStop_Click");
+            var sw = Stopwatch.StartNew();
+            while (_elmo.GetInt("MS") == 2 && sw.ElapsedMilliseconds < 5000)
+                Thread.Sleep(50);
+            Assert.Equal(0, _elmo.GetInt("VX"));
+
+            Click(form, "buttonVelocityMode_Click");
+            Assert.Equal((2, 1), (_elmo.GetInt("UM"), _elmo.GetInt("SO")));
+            Click(form, "buttonPositionMode_Click");
+            Assert.Equal(5, _elmo.GetInt("UM"));
+            Click(form, "buttonMotorOff_Click");
+            Assert.Equal(0, _elmo.GetInt("SO"));
+
+            Click(form, "buttonOb1High_Click");
+            Click(form, "buttonOb2High_Click");
+            Click(form, "buttonOb2Low_Click");
+            Assert.Equal(1, _elmo.GetInt("OP"));
+            Click(form, "engageToolStripMenuItem_Click");
+            Assert.Equal(2, _elmo.GetInt("UI[1]"));
+            Click(form, "eddyBrakeOnToolStripMenuItem_Click");
+            Assert.Equal(99999999, _elmo.GetInt("VH[1]"));
+            Click(form, "buttonArmIndexTrigger_Click");
+            Assert.Equal((1, 3), (_elmo.GetInt("HM[1]"), _elmo.GetInt("HM[3]")));
+            Click(form, "buttonClearIndexTrigger_Click");
+            Assert.Equal(0, _elmo.GetInt("HM[1]"));
+        }
+
+        [Fact]
+        public void SaveToFlashAndTheCommunicationOptions()
+        {
+            var form = ConnectedTester();
+            var elmo = Field<ElmoCommSession>(form, "_elmo");
+            Assert.Contains("Saved in", AnsweringDialogs(() => Click(form, "startUserProgramToolStripMenuItem_Click")));
+            Assert.Equal(12345, _elmo.GetInt("OV[52]"));
+
+            AnsweringDialogs(() => Click(form, "setNumberOfRetriesToolStripMenuItem_Click"), "5");
+            Assert.Equal(5, elmo.NumAttempts);
+            AnsweringDialogs(() => Click(form, "setTimeoutToolStripMenuItem_Click"), "750");
+            Assert.Equal(750, elmo.DefaultTimeoutMsec);
+            Field<ToolStripMenuItem>(form, "bundleAllRequestsInSingleWriteToolStripMenuItem").Checked = true;
+            Assert.True(elmo.DoSingleWriteForRequests);
+            Click(form, "assignUniqueBackgroundColorToolStripMenuItem_Click");
+            var sw = Stopwatch.StartNew();
+            while (form.BackColor == SystemColors.Control && sw.ElapsedMilliseconds < 3000)
+                Application.DoEvents();
+            Assert.NotEqual(SystemColors.Control, form.BackColor);
+        }
+
+        [Fact]
+        public void ToolsSearchAndEveryMenuItemOpensItsWindow()
+        {
+            var form = ConnectedTester();
+            var search = Field<ToolStripTextBox>(form, "toolStripTextBoxSearch");
+            search.Text = "SYS";
+            var visible = search.GetCurrentParent().Items.Cast<ToolStripItem>().Where(i => i.Available && i != search).Select(i => i.Text.Replace("&", ""));
+            Assert.Equal(new[] { "System tester" }, visible);
+            Click(form, "toolsToolStripMenuItem_DropDownOpening");
+            Assert.Equal("", search.Text);
+
+            foreach (var (handler, field) in new[] {
+                ("tuningToolStripMenuItem_Click", "_tuningForm"), ("homingToolStripMenuItem_Click", "_homingForm"),
+                ("systemCheckToolStripMenuItem_Click", "_systemTesterForm"), ("signalGeneratorToolStripMenuItem_Click", "_waveGeneratorForm"),
+                ("frequencySweepToolStripMenuItem_Click", "_freqSweepForm"), ("graphicalTuningToolStripMenuItem_Click", "_graphicalTuningForm"),
+                ("uploadDownloadDriveSettingsToolStripMenuItem_Click", "_uploadDownloadForm"), ("coggingCompensationToolStripMenuItem_Click", "_coggingCompensationForm"),
+                ("motorFaultInfoToolStripMenuItem_Click", "_motorFaultForm"), ("indexMarkMonitorToolStripMenuItem_Click", "_indexMarkCheckerForm"),
+                ("ioControlToolStripMenuItem_Click", "_bitControlForm"), ("unwindAbsoluteEncoderToolStripMenuItem_Click", "_unwindEncoderForm"),
+                ("m3ControlToolStripMenuItem_Click", "_m3ControlForm"), ("oscillationDetectorToolStripMenuItem_Click", "_oscillationDetectorForm"),
+                ("EcamUtilityToolStripMenuItem_Click", "_ecamForm"), ("AuxCommandsToolStripMenuItem_Click", "_auxForm"),
+                ("findNoWrapToolStripMenuItem_Click", "_findNoWrapForm"), ("hallSensorOverrideToolStripMenuItem_Click", "_hallSensorOverrideForm"),
+                ("userProgramControlToolStripMenuItem_Click", "_userProgramControlForm"), ("ethernetIPSettingsToolStripMenuItem_Click", "_ethernetSettingsForm"),
+                ("setOffsetEncoderToolStripMenuItem_Click", "_setOffsetEncoderForm"), ("limitsAndProtectionsToolStripMenuItem_Click", "_limitsAndProtectionsForm"),
+                ("pWMParametersToolStripMenuItem_Click", "_pwmForm"), ("commutationSettingsToolStripMenuItem_Click", "_commutationSettingsForm"),
+                ("maestroOperationalModeToolStripMenuItem_Click", "_elmoOperationalModeForm"), ("t600TemperatureProtectionToolStripMenuItem_Click", "_temperatureProtectionForm"),
+                ("currentNoiseStatsToolStripMenuItem_Click", "_currentNoiseStatsForm"), ("pointXPSlewingToolStripMenuItem_Click", "_pxpForm"),
+                ("buttonConnectIpAddress_Click", "_connectEthernetForm") })
+            {
+                Click(form, handler);
+                Assert.True(Field<Form>(form, field).Visible, handler);
+            }
+
+            int before = Application.OpenForms.Count;
+            foreach (var handler in new[] { "graphToolStripMenuItem_Click", "positionVsHallsToolStripMenuItem_Click", "positionVsInputsToolStripMenuItem_Click",
+                "positionVsCurrentToolStripMenuItem_Click", "positionVsFollowingErrorToolStripMenuItem_Click", "followingErrorVsTimeToolStripMenuItem_Click",
+                "motorPhasesToolStripMenuItem_Click", "busVoltageToolStripMenuItem_Click", "standardTestsToolStripMenuItem_Click",
+                "recorderToolStripMenuItem_Click", "impulseGeneratorToolStripMenuItem_Click", "commandWindowToolStripMenuItem_Click",
+                "dataAnalysisToolStripMenuItem_Click", "checkDV3ErrorToolStripMenuItem_Click", "directPhasecurrentControlToolStripMenuItem_Click",
+                "buttonNewMoveControlWindow_Click" })
+                Click(form, handler);
+            Assert.Equal(before + 17, Application.OpenForms.Count);
+            var graphs = Application.OpenForms.OfType<ElmoGraphForm>().ToArray();
+            Assert.Equal(10, graphs.Length);
+            foreach (Form opened in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Owner != form).ToArray())
+                opened.Dispose();
         }
     }
 }

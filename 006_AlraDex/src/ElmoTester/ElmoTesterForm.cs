@@ -273,13 +273,13 @@ namespace AlraDex.ElmoTester
       checkBoxAutoDetectSerialPorts.Checked = autoDetect;
 
       _connectEthernetForm.IpAddress = ipAddress;
-      _connectEthernetForm.Port = tcpPort;
       // Only one of the UseUdp/UseTcp pair is set to true; false is never written to either
-      // directly.
+      // directly. The protocol goes first: switching it resets the port to its default.
       if (checkUdp)
         _connectEthernetForm.UseUdp = true;
       else
         _connectEthernetForm.UseTcp = true;
+      _connectEthernetForm.Port = tcpPort;
     }
 
     private void WriteConfig()
