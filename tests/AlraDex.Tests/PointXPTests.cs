@@ -290,8 +290,11 @@ namespace AlraDex.Tests
                         for (int i = 0; i < 100 && elmo.GetInt("MS") != 0; i++)
                             Thread.Sleep(50);
                         Assert.Equal(0, elmo.GetInt("MS"));
+                        // The rates are 0 too: the drive jogs at 0 (JP=0, BG) and stays where it stopped.
+                        int stoppedAt = elmo.GetInt("PX");
                         Call(slew, "buttonSendRates_Click", null, EventArgs.Empty);
-                        Assert.Equal(2, elmo.GetInt("MS"));
+                        Thread.Sleep(100);
+                        Assert.Equal((stoppedAt, 0), (elmo.GetInt("PX"), elmo.GetInt("VX")));
 
                         Call(slew, "viewModelToolStripMenuItem_Click", null, EventArgs.Empty);
                         Field<PXPLibWF.PointXP6MainForm>(slew, "_pxpForm").Close();
