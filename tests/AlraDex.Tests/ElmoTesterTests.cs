@@ -336,8 +336,16 @@ namespace AlraDex.Tests
             Call(form, "buttonJogNegativeFast_MouseDown", null, null);
             Thread.Sleep(300);
             Assert.True(_elmo.GetInt("VX") < 0);
-            Click(form, "buttonStop_Click");
+            Call(form, "buttonJogNegativeFast_MouseUp", null, null);    // "Stop when jog button released"
             var sw = Stopwatch.StartNew();
+            while (_elmo.GetInt("MS") == 2 && sw.ElapsedMilliseconds < 5000)
+                Thread.Sleep(50);
+            Assert.Equal(0, _elmo.GetInt("VX"));
+            Call(form, "buttonJogPositiveSlow_MouseDown", null, null);
+            Thread.Sleep(200);
+            Assert.True(_elmo.GetInt("VX") > 0);
+            Click(form, "buttonStop_Click");
+            sw.Restart();
             while (_elmo.GetInt("MS") == 2 && sw.ElapsedMilliseconds < 5000)
                 Thread.Sleep(50);
             Assert.Equal(0, _elmo.GetInt("VX"));
@@ -375,6 +383,10 @@ namespace AlraDex.Tests
             Assert.Equal(5, elmo.NumAttempts);
             AnsweringDialogs(() => Click(form, "setTimeoutToolStripMenuItem_Click"), "750");
             Assert.Equal(750, elmo.DefaultTimeoutMsec);
+            AnsweringDialogs(() => Click(form, "setSleepbeforereceiveToolStripMenuItem_Click"), "5");
+            Assert.Equal(5, elmo.SleepBeforeReceiveMsec);
+            AnsweringDialogs(() => Click(form, "SetTSValueToolStripMenuItem_Click"), "101");
+            Assert.Equal(101, _elmo.GetInt("TS"));
             Field<ToolStripMenuItem>(form, "bundleAllRequestsInSingleWriteToolStripMenuItem").Checked = true;
             Assert.True(elmo.DoSingleWriteForRequests);
             Click(form, "assignUniqueBackgroundColorToolStripMenuItem_Click");
