@@ -248,10 +248,10 @@ namespace AlraDex.Tests
                 var csvs = Directory.GetFiles(form.ReportPath, "*.csv", SearchOption.AllDirectories).OrderBy(f => f).ToArray();
                 Assert.Equal(new[] { "003 goto 5 10.csv", "001 timed_goto 20 0.5 0.5.csv" }, csvs.Where(f => f.Contains("goto")).Select(Path.GetFileName));
                 Assert.True(File.Exists(Path.Combine(form.ReportPath, "Test002 Move out", "tracking.png")));
-                using (var analyzer = new AltaNix.DataAnalyzer.DataAnalysisForm(csvs))
+                using (var analyzer = new AltaNix.DataAnalyzer.DataAnalysisForm(Path.Combine(form.ReportPath, "DataAnalyzer open all csv.dascript")))
                 {
-                    var y = (ListBox)analyzer.Controls.Find("listBoxY", true)[0];
-                    Assert.Contains("PosDegs", y.Items.Cast<string>());
+                    Assert.Equal(csvs.Length, ((ListBox)analyzer.Controls.Find("listBoxFiles", true)[0]).Items.Count);
+                    Assert.Contains("PosDegs", ((ListBox)analyzer.Controls.Find("listBoxY", true)[0]).Items.Cast<string>());
                 }
             }
         }

@@ -81,7 +81,8 @@ namespace AltaNix.DataAnalyzer
 
         /// <summary>
         /// A .dascript holds lines "open_wildcard [pattern]" or "open_regex [expression]" for
-        /// files in the script's folder; a missing pattern is asked for.
+        /// files in the script's folder and below it (a system test report keeps its CSVs in a
+        /// folder per test); a missing pattern is asked for.
         /// </summary>
         private void RunScript(string scriptPath)
         {
@@ -107,7 +108,7 @@ namespace AltaNix.DataAnalyzer
 
         private static IEnumerable<string> FilesIn(string dir, string wildcard, Regex regex)
         {
-            return Directory.GetFiles(string.IsNullOrEmpty(dir) ? "." : dir, wildcard)
+            return Directory.GetFiles(string.IsNullOrEmpty(dir) ? "." : dir, wildcard, SearchOption.AllDirectories)
                 .Where(f => regex == null || regex.IsMatch(Path.GetFileName(f)))
                 .OrderBy(f => f);
         }
