@@ -6,10 +6,13 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using AlraDex.RenriVia;
+using AltaNix.Controls;
 using AltaNix.Forms;
+using NortaDor;
 using TalviRen.Hardware.Efa;
 using TalviRen.MotionControl;
 using TalviRen.Scripting.AnnotationSupport;
+using TalviRen.UserControls;
 using Xunit;
 using static AlraDex.Tests.TestUtil;
 
@@ -297,6 +300,184 @@ namespace AlraDex.Tests
             Assert.False(runner.IsRunning);
             Assert.Equal("0/1: Test Stopped", Field<Label>(form, "labelSlamTestStatus").Text);
             Assert.True(buttons[0].Enabled);
+        }
+
+        /// <summary>Types a value into the adjuster and presses Enter, as a drag of its arrow also raises AdjustValue.</summary>
+        static void Adjust(ucAdjustableValue adjuster, double value)
+        {
+            Field<TextBox>(adjuster, "_textBox").Text = value.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            Call(adjuster, "textBox_KeyDown", null, new KeyEventArgs(Keys.Enter));
+        }
+
+        /// <summary>Types the path into a file dialog's name box and presses its Save/Open button.</summary>
+        static void AnswerFileDialog(Form dialog, string path)
+        {
+            var controls = new List<Control>();
+            void Collect(Control c)
+            {
+                controls.Add(c);
+                foreach (Control child in c.Controls)
+                    Collect(child);
+            }
+            Collect(dialog);
+            var name = controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+            var button = controls.OfType<Button>().FirstOrDefault(b => b.Text == "Save" || b.Text == "Open");
+            if (name != null && button != null)
+            {
+                name.Text = path;
+                button.PerformClick();
+            }
+        }
+
+        [Fact]
+        public void AxisSettingsGetSetAutoApplyGainsStashFileAndOutputSteps()
+        {
+            var form = ConnectedTester();
+            var axisControl = Field<ucWelteRiaAxisControl>(form, "ucFocuserAxis");
+            var axis = axisControl.Axis;
+            Click(axisControl, "buttonSettings_Click");
+            using (var settings = Application.OpenForms.OfType<AxisSettingsForm>().Single())
+            {
+                ucDoubleUpDown Numeric(string name) => Field<ucDoubleUpDown>(settings, name);
+                double Value(WelteRiaAxisValue id) => Convert.ToDouble(axis.GetValues(id)[0]);
+                axis.SetFloatValue(WelteRiaAxisValue.VelPidI, 0.5);
+                Click(settings, "buttonGetValues_Click");
+                Assert.Equal(1000, Numeric("numericDefaultVel").DoubleValue);
+                Assert.Equal(0.5, Field<ucAdjustableValue>(settings, "adjusterVelI").Value);
+
+                Numeric("numericDefaultVel").DoubleValue = 2500;
+                Assert.Equal(1000, Value(WelteRiaAxisValue.DefaultVel));
+                Call(Field<Button>(settings, "buttonSetDefaultVel"), "OnClick", EventArgs.Empty);
+                Assert.Equal(2500, Value(WelteRiaAxisValue.DefaultVel));
+                Call(Field<Button>(settings, "buttonControllerOutputSignalOff"), "OnClick", EventArgs.Empty);
+                Assert.Equal(0, Value(WelteRiaAxisValue.ControllerOutputEnabled));
+
+                Adjust(Field<ucAdjustableValue>(settings, "adjusterVelP"), 3);
+                Assert.Equal(0, Value(WelteRiaAxisValue.VelocityProportionalGain));
+                Field<CheckBox>(settings, "checkBoxAutoApplyChanges").Checked = true;
+                Numeric("numericPosLoopDeadband").DoubleValue = 7;
+                Adjust(Field<ucAdjustableValue>(settings, "adjusterVelP"), 4);
+                Assert.Equal(7, Value(WelteRiaAxisValue.PosLoopDeadbandCounts));
+                Assert.Equal(4, Value(WelteRiaAxisValue.VelocityProportionalGain));
+
+                AnsweringDialogs(d => Answer(d, DialogResult.OK, "A"), () => Click(settings, "buttonStashTuningParams_Click"));
+                Field<ucAdjustableValue>(settings, "adjusterVelP").Value = 9;
+                Field<ListView>(settings, "listViewSavedValues").Items[0].Selected = true;
+                Click(settings, "buttonRestoreTuningParams_Click");
+                Assert.Equal(4, Field<ucAdjustableValue>(settings, "adjusterVelP").Value);
+
+                Click(settings, "buttonOutputSignalPlus1000_Click");
+                Click(settings, "buttonOutputSignalMinus10_Click");
+                Click(settings, "buttonOutputSignalNegate_Click");
+                Assert.Equal(-990, Numeric("numericManualOutputSignal").DoubleValue);
+
+                string file = Path.Combine(TalviRen.Paths.ZenbeTroHomeDir, "axis.pwaxp");
+                Numeric("numericOutputSignalLimit").DoubleValue = 20000;
+                AnsweringDialogs(d => AnswerFileDialog(d, file), () => Click(settings, "saveToFileToolStripMenuItem_Click"));
+                Assert.Contains("OutputSignalLimit=20000", File.ReadAllText(file));
+                Numeric("numericOutputSignalLimit").DoubleValue = 0;
+                Numeric("numericDefaultAccel").DoubleValue = 0;
+                AnsweringDialogs(d => AnswerFileDialog(d, file), () => Click(settings, "loadFromFileToolStripMenuItem_Click"));
+                Assert.Equal(20000, Numeric("numericOutputSignalLimit").DoubleValue);
+                Assert.Equal(0, Numeric("numericManualOutputSignal").DoubleValue);
+                Assert.False(Field<CheckBox>(settings, "checkBoxAutoApplyChanges").Checked);
+                Click(settings, "buttonSendAllValues_Click");
+                Assert.Equal(5000, Value(WelteRiaAxisValue.DefaultAccel));
+                Assert.Equal(20000, Value(WelteRiaAxisValue.OutputSignalLimit));
+                Assert.Equal(4, Value(WelteRiaAxisValue.VelocityProportionalGain));
+            }
+        }
+
+        [Fact]
+        public void TuningAndGraphWindowsOfAnAxis()
+        {
+            var form = ConnectedTester();
+            var axisControl = Field<ucWelteRiaAxisControl>(form, "ucFocuserAxis");
+            var axis = axisControl.Axis;
+            Click(axisControl, "buttonTuning_Click");
+            using (var tuning = Application.OpenForms.OfType<WelteRiaTuningForm>().Single())
+            {
+                axis.SetFloatValue(WelteRiaAxisValue.VelPidD, 0.25);
+                Click(tuning, "buttonReadValues_Click");
+                Assert.Equal(0.25, Field<ucAdjustableValue>(tuning, "adjusterVelD").Value);
+                Field<ucAdjustableValue>(tuning, "adjusterPosP").Value = 3;
+                Click(tuning, "buttonSendValues_Click");
+                Assert.Equal(3f, axis.GetValues(WelteRiaAxisValue.PosProportional)[0]);
+                Field<CheckBox>(tuning, "checkBoxAutoSend").Checked = true;
+                Adjust(Field<ucAdjustableValue>(tuning, "adjusterVelP"), 2);
+                Assert.Equal(2f, axis.GetValues(WelteRiaAxisValue.VelPidP)[0]);
+                AnsweringDialogs(d => Answer(d, DialogResult.OK, "S"), () => Click(tuning, "buttonStash_Click"));
+                Field<ucAdjustableValue>(tuning, "adjusterVelP").Value = 9;
+                Field<ListView>(tuning, "listViewSavedValues").Items[0].Selected = true;
+                Click(tuning, "buttonLoad_Click");
+                Assert.Equal(2, Field<ucAdjustableValue>(tuning, "adjusterVelP").Value);
+            }
+
+            Click(axisControl, "buttonGraph_Click");
+            using (var graph = Application.OpenForms.OfType<WelteRiaGraphForm>().Single())
+            {
+                var line = Field<LineItemWithCursor>(graph, "_y1Line");
+                axis.Goto(2000, 50000, -1);
+                Thread.Sleep(200);
+                Click(axisControl, "buttonGetValues_Click");
+                Assert.Equal(2000, line.Points[line.Points.Count - 1].Y);
+                Field<ComboBox>(graph, "comboBoxY1Value").SelectedIndex = 0;
+                Click(graph, "buttonApply_Click");
+                Assert.Equal(0, line.Points.Count);
+                Click(axisControl, "buttonGetValues_Click");
+                Assert.Equal(0, line.Points.Count);
+            }
+        }
+
+        [Fact]
+        public void TerminalAndTemperatureRescanTesterFromTheToolsMenu()
+        {
+            var form = ConnectedTester();
+            Click(form, "terminalToolStripMenuItem_Click");
+            using (var terminal = Application.OpenForms.OfType<WelteRiaTerminalForm>().Single())
+            {
+                var ucTerminal = Field<ucTextTerminal>(terminal, "ucTerminal");
+                string Send(string command)
+                {
+                    ucTerminal.CommandText = command;
+                    ucTerminal.SendCurrentCommand();
+                    return Field<TextBox>(ucTerminal, "textBoxOutput").Text;
+                }
+                Assert.Contains("Read time set to 300 msec", Send("!readtime 300"));
+                Assert.Contains("SEND: 3B 03 22 60 FE 7D" + Environment.NewLine + "READ: 3B 07 60 22 FE 03 02 66 EC 22", Send("!sendto 60 FE"));
+                Assert.Contains("SEND: 3B 03 22 12 FE CB" + Environment.NewLine + "READ: 3B 07 12 22 FE 01 04 66 EC 70", Send("3B 03 22 12 FE CB"));
+            }
+
+            var temp = Field<WelteRiaTemperatureClient>(form, "_tempClient");
+            Click(form, "temperatureRescanTesterToolStripMenuItem_Click");
+            using (var scan = Application.OpenForms.OfType<WelteRiaTemperatureScanForm>().Single())
+            {
+                string Log() => Field<TextBox>(scan, "textBoxLog").Text;
+                Field<ucDoubleUpDown>(scan, "numericRescanInterval").Value = 2;
+                Field<CheckBox>(scan, "checkBoxStopIfUnecognizedId").Checked = true;
+                Click(scan, "buttonStart_Click");
+                Click(scan, "timerGetSensorIdScript_Tick");
+                Assert.Contains("Iter 1: 4 sensors: Primary Ambient Secondary Backplate", Log());
+                temp.SetTempSensorId(0, 224);
+                Click(scan, "timerGetSensorIdScript_Tick");
+                Assert.Contains("Iter 2: 4 sensors: 224 Ambient Secondary Backplate", Log());
+                Assert.Contains("rescanned  UNRECOGNIZED SENSOR NEW SENSOR LIST" + Environment.NewLine + "Unrecognized sensor ID. Stopping test.", Log());
+                Assert.False(Field<System.Windows.Forms.Timer>(scan, "timerGetSensorIdScript").Enabled);
+
+                Click(scan, "buttonStartScratchpad_Click");
+                Click(scan, "timerGetScratchpadScript_Tick");
+                Assert.Matches("Iter 1, index 1, Ambient, Temp=1[45]\\..*, ID=1, .*\\(valid\\)", Log());
+                Click(scan, "buttonStopScratchpad_Click");
+
+                Field<NumericUpDown>(scan, "numericScratchpadCount").Value = 5;
+                Click(scan, "buttonGetAllScratchpads_Click");
+                Assert.Contains("Index 4: Scratch=FF FF FF FF FF FF FF FF FF" + Environment.NewLine + " Temp=", Log());
+                Assert.Contains("(INVALID)", Log());
+                Field<CheckBox>(scan, "checkBoxScratchpadValidCrcOnly").Checked = true;
+                Click(scan, "buttonGetAllScratchpads_Click");
+                Assert.DoesNotContain("Index 4", Log());
+                Assert.Contains("Index 0: Scratch=", Log());
+            }
         }
     }
 }

@@ -54,7 +54,9 @@ namespace AltaNix
             // A background thread does not keep the process alive if the app exits during a slow
             // probe.
             workerThread.IsBackground = true;
-            workerThread.Start();
+            // Started once the dialog is shown: a probe that ends before the dialog has a handle
+            // could not close it.
+            progressForm.Shown += (sender, e) => workerThread.Start();
 
             progressForm.ShowDialog();
 

@@ -401,7 +401,7 @@ namespace AlraDex.RenriVia
 			adjusterVelD.Value = settings.VelD.Value;
 			adjusterPosP.Value = settings.PosP.Value;
 
-			numericOutputSignalLimit.DoubleValue = (double)settings.OutputSignalLimit;
+			numericOutputSignalLimit.DoubleValue = settings.OutputSignalLimit.Value;
 
 			// Set non-persistent values to 0
 			numericManualOutputSignal.DoubleValue = 0;

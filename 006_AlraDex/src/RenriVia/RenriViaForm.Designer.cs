@@ -27,6 +27,7 @@ namespace AlraDex.RenriVia
             this.controllerEEPROMToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.terminalToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.iPAddressLocatorToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.temperatureRescanTesterToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.groupBoxConnection = new System.Windows.Forms.GroupBox();
             this.radioButtonSerial = new System.Windows.Forms.RadioButton();
             this.comPortSelector = new TalviRen.UserControls.ucComPortSelector();
@@ -144,7 +145,8 @@ namespace AlraDex.RenriVia
             this.detectPassthruDevicesToolStripMenuItem,
             this.controllerEEPROMToolStripMenuItem,
             this.terminalToolStripMenuItem,
-            this.iPAddressLocatorToolStripMenuItem});
+            this.iPAddressLocatorToolStripMenuItem,
+            this.temperatureRescanTesterToolStripMenuItem});
             this.toolsToolStripMenuItem.Name = "toolsToolStripMenuItem";
             this.toolsToolStripMenuItem.Size = new System.Drawing.Size(46, 20);
             this.toolsToolStripMenuItem.Text = "&Tools";
@@ -190,6 +192,13 @@ namespace AlraDex.RenriVia
             this.iPAddressLocatorToolStripMenuItem.Size = new System.Drawing.Size(250, 22);
             this.iPAddressLocatorToolStripMenuItem.Text = "IP address locator...";
             this.iPAddressLocatorToolStripMenuItem.Click += new System.EventHandler(this.iPAddressLocatorToolStripMenuItem_Click);
+            // 
+            // temperatureRescanTesterToolStripMenuItem
+            // 
+            this.temperatureRescanTesterToolStripMenuItem.Name = "temperatureRescanTesterToolStripMenuItem";
+            this.temperatureRescanTesterToolStripMenuItem.Size = new System.Drawing.Size(250, 22);
+            this.temperatureRescanTesterToolStripMenuItem.Text = "Temperature rescan tester...";
+            this.temperatureRescanTesterToolStripMenuItem.Click += new System.EventHandler(this.temperatureRescanTesterToolStripMenuItem_Click);
             // 
             // groupBoxConnection
             // 
@@ -336,14 +345,14 @@ namespace AlraDex.RenriVia
             // 
             this.ucFocuserAxis.Location = new System.Drawing.Point(6, 6);
             this.ucFocuserAxis.Name = "ucFocuserAxis";
-            this.ucFocuserAxis.Size = new System.Drawing.Size(368, 194);
+            this.ucFocuserAxis.Size = new System.Drawing.Size(368, 222);
             this.ucFocuserAxis.TabIndex = 0;
             // 
             // ucRotatorAxis
             // 
             this.ucRotatorAxis.Location = new System.Drawing.Point(390, 6);
             this.ucRotatorAxis.Name = "ucRotatorAxis";
-            this.ucRotatorAxis.Size = new System.Drawing.Size(368, 194);
+            this.ucRotatorAxis.Size = new System.Drawing.Size(368, 222);
             this.ucRotatorAxis.TabIndex = 1;
             // 
             // tabPageController
@@ -896,6 +905,7 @@ namespace AlraDex.RenriVia
         private System.Windows.Forms.ToolStripMenuItem controllerEEPROMToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem terminalToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem iPAddressLocatorToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem temperatureRescanTesterToolStripMenuItem;
         private System.Windows.Forms.GroupBox groupBoxConnection;
         private System.Windows.Forms.RadioButton radioButtonSerial;
         private TalviRen.UserControls.ucComPortSelector comPortSelector;

@@ -186,6 +186,11 @@ namespace AlraDex.RenriVia
             new WelteRiaTerminalForm(_aux).Show();
         }
 
+        private void temperatureRescanTesterToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            new WelteRiaTemperatureScanForm(_tempClient).Show();
+        }
+
         private void timerUpdateAxes_Tick(object sender, EventArgs e)
         {
             if (!_aux.IsConnected) return;

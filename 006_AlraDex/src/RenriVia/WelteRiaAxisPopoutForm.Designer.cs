@@ -36,14 +36,14 @@ namespace AlraDex.RenriVia
             this.ucAxisControl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ucAxisControl.Location = new System.Drawing.Point(0, 0);
             this.ucAxisControl.Name = "ucAxisControl";
-            this.ucAxisControl.Size = new System.Drawing.Size(370, 196);
+            this.ucAxisControl.Size = new System.Drawing.Size(370, 224);
             this.ucAxisControl.TabIndex = 0;
             // 
             // WelteRiaAxisPopoutForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(370, 196);
+            this.ClientSize = new System.Drawing.Size(370, 224);
             this.Controls.Add(this.ucAxisControl);
             this.Name = "WelteRiaAxisPopoutForm";
             this.Text = "Axis";

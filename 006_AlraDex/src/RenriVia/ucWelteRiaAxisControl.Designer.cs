@@ -41,6 +41,7 @@ namespace AlraDex.RenriVia
             this.buttonFindHome = new System.Windows.Forms.Button();
             this.buttonGraph = new System.Windows.Forms.Button();
             this.buttonTuning = new System.Windows.Forms.Button();
+            this.buttonSettings = new System.Windows.Forms.Button();
             this.labelError = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.numericGotoPosition)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericGotoVelocity)).BeginInit();
@@ -187,20 +188,31 @@ namespace AlraDex.RenriVia
             this.buttonTuning.UseVisualStyleBackColor = true;
             this.buttonTuning.Click += new System.EventHandler(this.buttonTuning_Click);
             // 
+            // buttonSettings
+            // 
+            this.buttonSettings.Location = new System.Drawing.Point(6, 171);
+            this.buttonSettings.Name = "buttonSettings";
+            this.buttonSettings.Size = new System.Drawing.Size(75, 23);
+            this.buttonSettings.TabIndex = 13;
+            this.buttonSettings.Text = "Settings...";
+            this.buttonSettings.UseVisualStyleBackColor = true;
+            this.buttonSettings.Click += new System.EventHandler(this.buttonSettings_Click);
+            // 
             // labelError
             // 
             this.labelError.AutoSize = true;
             this.labelError.ForeColor = System.Drawing.Color.Red;
-            this.labelError.Location = new System.Drawing.Point(3, 172);
+            this.labelError.Location = new System.Drawing.Point(3, 200);
             this.labelError.Name = "labelError";
             this.labelError.Size = new System.Drawing.Size(0, 13);
-            this.labelError.TabIndex = 13;
+            this.labelError.TabIndex = 14;
             // 
             // ucWelteRiaAxisControl
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
             this.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.Controls.Add(this.labelError);
+            this.Controls.Add(this.buttonSettings);
             this.Controls.Add(this.buttonTuning);
             this.Controls.Add(this.buttonGraph);
             this.Controls.Add(this.buttonFindHome);
@@ -215,7 +227,7 @@ namespace AlraDex.RenriVia
             this.Controls.Add(this.checkBoxAutoGetValues);
             this.Controls.Add(this.labelAxis);
             this.Name = "ucWelteRiaAxisControl";
-            this.Size = new System.Drawing.Size(366, 192);
+            this.Size = new System.Drawing.Size(366, 220);
             ((System.ComponentModel.ISupportInitialize)(this.numericGotoPosition)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericGotoVelocity)).EndInit();
             this.ResumeLayout(false);
@@ -238,6 +250,7 @@ namespace AlraDex.RenriVia
         private System.Windows.Forms.Button buttonFindHome;
         private System.Windows.Forms.Button buttonGraph;
         private System.Windows.Forms.Button buttonTuning;
+        private System.Windows.Forms.Button buttonSettings;
         private System.Windows.Forms.Label labelError;
     }
 }

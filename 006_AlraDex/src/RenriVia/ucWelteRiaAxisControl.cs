@@ -9,7 +9,7 @@ namespace AlraDex.RenriVia
 {
     /// <summary>
     /// One WelteRia axis: its values (read on request, or on each UpdateValues while "Auto get
-    /// values" is checked), goto, stop and find home, and its graph and tuning windows. Positions
+    /// values" is checked), goto, stop and find home, and its graph, tuning and settings windows. Positions
     /// are also shown in the axis's units (SetDefaultsSeries5Focuser/Rotator choose them).
     /// </summary>
     public partial class ucWelteRiaAxisControl : UserControl
@@ -22,6 +22,8 @@ namespace AlraDex.RenriVia
 
         private WelteRiaAxisClient _axis;
         private WelteRiaGraphForm _graphForm;
+        private WelteRiaTuningForm _tuningForm;
+        private AxisSettingsForm _settingsForm;
         private double _countsPerUnit = 1;
         private double _altUnitsPerUnit = 1;
         private string _units = "counts";
@@ -174,7 +176,18 @@ namespace AlraDex.RenriVia
 
         private void buttonTuning_Click(object sender, EventArgs e)
         {
-            new WelteRiaTuningForm(_axis).Show();
+            if (_tuningForm == null || _tuningForm.IsDisposed)
+                _tuningForm = new WelteRiaTuningForm(_axis) { Text = labelAxis.Text + " tuning" };
+            _tuningForm.Show();
+            _tuningForm.BringToFront();
+        }
+
+        private void buttonSettings_Click(object sender, EventArgs e)
+        {
+            if (_settingsForm == null || _settingsForm.IsDisposed)
+                _settingsForm = new AxisSettingsForm(_axis) { Text = labelAxis.Text + " settings" };
+            _settingsForm.Show();
+            _settingsForm.BringToFront();
         }
     }
 }
