@@ -344,6 +344,9 @@ namespace AlraDex.Tests
                 Click(settings, "buttonGetValues_Click");
                 Assert.Equal(1000, Numeric("numericDefaultVel").DoubleValue);
                 Assert.Equal(0.5, Field<ucAdjustableValue>(settings, "adjusterVelI").Value);
+                Click(form, "buttonDisconnect_Click");
+                Click(form, "buttonConnect_Click");
+                Assert.Equal(System.Drawing.Color.Yellow, Field<Button>(settings, "buttonGetValues").BackColor);
 
                 Numeric("numericDefaultVel").DoubleValue = 2500;
                 Assert.Equal(1000, Value(WelteRiaAxisValue.DefaultVel));

@@ -140,6 +140,8 @@ namespace AlraDex.RenriVia
                     _aux.Connect(_settings.ComPort.Value);
                 Log("Connected via " + (_settings.ConnectionMethod.Value == ConnectionMethodType.Ethernet
                     ? _settings.IpAddress.Value + ":" + _settings.TcpPort.Value : _settings.ComPort.Value));
+                foreach (var axisControl in _axesToUpdate)
+                    axisControl.NewConnectionEstablished();
                 DetectControllerType();
                 DetectPassthruDevices(true);
             }

@@ -182,6 +182,14 @@ namespace AlraDex.RenriVia
             _tuningForm.BringToFront();
         }
 
+        /// <summary>
+        /// Tells the settings window that its values may be stale (the tester calls this on each connect).
+        /// </summary>
+        public void NewConnectionEstablished()
+        {
+            _settingsForm?.NewConnectionEstablished();
+        }
+
         private void buttonSettings_Click(object sender, EventArgs e)
         {
             if (_settingsForm == null || _settingsForm.IsDisposed)
