@@ -55,6 +55,18 @@ namespace AlraDex.Tests
             return _form;
         }
 
+        /// <summary>A socat pty pair, its ends dir/A and dir/B; returns dir.</summary>
+        string PtyPair()
+        {
+            var dir = Path.Combine(Path.GetTempPath(), "pwbus-pty-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            _processes.Add(Process.Start(new ProcessStartInfo("socat", $"pty,raw,echo=0,link={dir}/A pty,raw,echo=0,link={dir}/B") { UseShellExecute = false }));
+            var sw = Stopwatch.StartNew();
+            while (!File.Exists(dir + "/B") && sw.ElapsedMilliseconds < 3000)
+                Thread.Sleep(20);
+            return dir;
+        }
+
         static void Click(object form, string handler) => Call(form, handler, null, EventArgs.Empty);
         static string Log(RenriViaForm form) => Field<TextBox>(form, "textBoxLog").Text;
 
@@ -112,12 +124,7 @@ namespace AlraDex.Tests
         {
             Assert.True(File.ReadAllText("/proc/self/maps").Contains("libptyshim"),
                 "Run the tests with LD_PRELOAD=<repo>/stubs/ptyshim/libptyshim.so (the pty shim)");
-            var dir = Path.Combine(Path.GetTempPath(), "pwbus-pty-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            _processes.Add(Process.Start(new ProcessStartInfo("socat", $"pty,raw,echo=0,link={dir}/A pty,raw,echo=0,link={dir}/B") { UseShellExecute = false }));
-            var sw = Stopwatch.StartNew();
-            while (!File.Exists(dir + "/B") && sw.ElapsedMilliseconds < 3000)
-                Thread.Sleep(20);
+            string dir = PtyPair();
             StartSim($"--pty {dir}/A --address 61");
             _form = new RenriViaForm();
             Field<RadioButton>(_form, "radioButtonSerial").Checked = true;
@@ -480,6 +487,94 @@ namespace AlraDex.Tests
                 Click(scan, "buttonGetAllScratchpads_Click");
                 Assert.DoesNotContain("Index 4", Log());
                 Assert.Contains("Index 0: Scratch=", Log());
+            }
+        }
+
+        [Fact]
+        public void ElmoEncoderCompareSyncsSetsEncoderFitsCsvAndRunsScripts()
+        {
+            var form = ConnectedTester();
+            string dir = PtyPair();
+            var elmoSim = Process.Start(new ProcessStartInfo("mono", $"\"{Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceSim.exe")}\" elmo --pty {dir}/A --udp-port 0 --tcp-port 0 --tcp-port2 0") {
+                UseShellExecute = false, RedirectStandardOutput = true });
+            _processes.Add(elmoSim);
+            while (!elmoSim.StandardOutput.ReadLine().Contains("on pty"))
+            {
+            }
+            var axisControl = Field<ucWelteRiaAxisControl>(form, "ucRotatorAxis");
+            var axis = axisControl.Axis;
+            axisControl.AutoGetValues = false;    // the test takes each sample
+            Click(axisControl, "buttonEncoderCompare_Click");
+            using (var compare = Application.OpenForms.OfType<ElmoEncoderCompareForm>().Single())
+            {
+                var elmo = Field<TalviRen.Hardware.Elmo.ElmoEncoderMonitorThread>(compare, "_elmoThread");
+                string Log() => Field<TextBox>(compare, "textBoxLog").Text;
+                void WaitForElmo(int counts)
+                {
+                    var sw = Stopwatch.StartNew();
+                    while (elmo.LastEncoderValue != counts && sw.ElapsedMilliseconds < 3000)
+                        Thread.Sleep(20);
+                    Assert.Equal(counts, elmo.LastEncoderValue);
+                }
+                Field<CheckBox>(compare, "checkBoxAutoDetectPort").Checked = false;
+                Field<ucComPortSelector>(compare, "comPortSelectorElmo").SelectedPort = dir + "/B";
+                Click(compare, "buttonConnect_Click");
+                Assert.True(elmo.IsConnected);
+
+                axis.Goto(909312, 5000000, -1);    // a quarter turn: 8000000 Elmo counts
+                Thread.Sleep(400);
+                Click(compare, "buttonAutoSyncElmoEncoder_Click");
+                Click(axisControl, "buttonGetValues_Click");
+                WaitForElmo(8000000);
+                Click(axisControl, "buttonGetValues_Click");
+                Assert.Contains("Difference: 0.0 arcsec", Field<TextBox>(compare, "textBoxStatus").Text);
+                AnsweringDialogs(d => Answer(d, DialogResult.OK, "1234"), () => Click(compare, "buttonSetElmoEncoder_Click"));
+                WaitForElmo(1234);
+
+                // A 5 arcsec sine over the 0.4052 deg worm cycle, loaded, fitted and saved again.
+                Field<CheckBox>(compare, "checkBoxRecordData").Checked = false;
+                string csv = Path.Combine(TalviRen.Paths.ZenbeTroHomeDir, "compare.csv");
+                File.WriteAllLines(csv, Enumerable.Range(0, 201).Select(i =>
+                {
+                    double elmoDegs = 10 + i * 0.004052;
+                    double welteriaDegs = elmoDegs + 5 / 3600.0 * Math.Sin(2 * Math.PI * elmoDegs / 0.4052);
+                    return FormattableString.Invariant($"2026-12-14 12:00:{i % 60:00}.000,{(int)(welteriaDegs * 10103.466)},{welteriaDegs:R},{(int)(elmoDegs * 88888.9)},{elmoDegs:R}");
+                }));
+                AnsweringDialogs(d => AnswerFileDialog(d, csv), () => Click(compare, "buttonLoadCsv_Click"));
+                Assert.Equal(201, Field<LineItemWithCursor>(compare, "_line").Points.Count);
+                Field<CheckBox>(compare, "checkBoxFitSine").Checked = true;
+                Assert.Contains("Peak-Peak amplitude: 10.00", Log());
+                Field<CheckBox>(compare, "checkBoxShowWormCycle").Checked = true;
+                var cycle = Field<LineItemWithCursor>(compare, "_line").Points;
+                Assert.All(Enumerable.Range(0, cycle.Count).Select(i => cycle[i].X).Where(x => x != double.MaxValue), x => Assert.InRange(x, 0, 0.4052));
+                string saved = Path.Combine(TalviRen.Paths.ZenbeTroHomeDir, "saved.csv");
+                AnsweringDialogs(d => AnswerFileDialog(d, saved), () => Click(compare, "buttonSaveCsv_Click"));
+                Assert.Equal(File.ReadAllLines(csv)[200].Split(',').Take(2), File.ReadAllLines(saved).Last().Split(',').Take(2));
+
+                Field<ucDoubleUpDown>(compare, "numericForwardPEStartPos").Value = 1;
+                Field<ucDoubleUpDown>(compare, "numericPEAproachDist").Value = 0.5m;
+                Field<ucDoubleUpDown>(compare, "numericPEMeasureDist").Value = 0.5m;
+                Field<ucDoubleUpDown>(compare, "numericPEApproachVel").Value = 50;
+                Field<ucDoubleUpDown>(compare, "numericPEMeasureVel").Value = 1;
+                Click(compare, "buttonForwardPE_Click");
+                var timer = Stopwatch.StartNew();
+                while (!Log().Contains("Test finished") && timer.ElapsedMilliseconds < 8000)
+                {
+                    Click(compare, "timerRefresh_Tick");
+                    Click(axisControl, "buttonGetValues_Click");
+                    Thread.Sleep(20);
+                }
+                Assert.Contains("Moving to pre-backlash position (goto 0.5)" + Environment.NewLine + "Taking out backlash (goto 1)"
+                    + Environment.NewLine + "Measuring PE (goto 1.5)", Log());
+                Assert.InRange(Field<EncoderCompareDataset>(compare, "_dataset").Samples.Count, 5, 100);
+                Assert.False(Field<CheckBox>(compare, "checkBoxRecordData").Checked);
+
+                Click(compare, "buttonTestBacklash_Click");
+                Click(compare, "timerRefresh_Tick");
+                Assert.Contains("Moving to pre-start position (goto 40)", Log());
+                Click(compare, "buttonStop_Click");
+                Assert.Null(Field<TalviRen.Scripting.YieldScript>(compare, "_currentScript"));
+                Click(compare, "buttonDisconnect_Click");
             }
         }
     }

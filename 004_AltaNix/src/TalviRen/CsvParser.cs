@@ -22,6 +22,11 @@ namespace TalviRen
         /// </summary>
         public List<string> RequiredType { get; } = new List<string>();
 
+        public IEnumerable<CsvRow> ParseRows(TextReader reader)
+        {
+            return ParseText(reader.ReadToEnd());
+        }
+
         public IEnumerable<CsvRow> ParseText(string text)
         {
             var rows = new List<CsvRow>();
@@ -59,6 +64,21 @@ namespace TalviRen
         }
 
         public string[] Fields { get; }
+
+        public string StrValue(int index)
+        {
+            return Fields[index];
+        }
+
+        public int IntValue(int index)
+        {
+            return int.Parse(Fields[index], NumberStyles.Integer, CultureInfo.InvariantCulture);
+        }
+
+        public double DblValue(int index)
+        {
+            return double.Parse(Fields[index], NumberStyles.Float, CultureInfo.InvariantCulture);
+        }
 
         public double[] ToDoubleArray()
         {

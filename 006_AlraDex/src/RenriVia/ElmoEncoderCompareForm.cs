@@ -171,7 +171,7 @@ namespace AlraDex.RenriVia
       }
       catch (Exception ex)
       {
-        TalviRen.GuiUtil.ErrorDialog(ex);
+        AltaNix.GuiUtil.ErrorDialog(ex);
       }
     }
 
@@ -316,7 +316,7 @@ namespace AlraDex.RenriVia
       }
       catch (Exception ex)
       {
-        TalviRen.GuiUtil.ErrorDialog(ex);
+        AltaNix.GuiUtil.ErrorDialog(ex);
       }
 
     }

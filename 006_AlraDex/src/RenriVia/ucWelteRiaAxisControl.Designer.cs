@@ -42,6 +42,7 @@ namespace AlraDex.RenriVia
             this.buttonGraph = new System.Windows.Forms.Button();
             this.buttonTuning = new System.Windows.Forms.Button();
             this.buttonSettings = new System.Windows.Forms.Button();
+            this.buttonEncoderCompare = new System.Windows.Forms.Button();
             this.labelError = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.numericGotoPosition)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericGotoVelocity)).BeginInit();
@@ -198,6 +199,16 @@ namespace AlraDex.RenriVia
             this.buttonSettings.UseVisualStyleBackColor = true;
             this.buttonSettings.Click += new System.EventHandler(this.buttonSettings_Click);
             // 
+            // buttonEncoderCompare
+            // 
+            this.buttonEncoderCompare.Location = new System.Drawing.Point(87, 171);
+            this.buttonEncoderCompare.Name = "buttonEncoderCompare";
+            this.buttonEncoderCompare.Size = new System.Drawing.Size(120, 23);
+            this.buttonEncoderCompare.TabIndex = 14;
+            this.buttonEncoderCompare.Text = "Encoder compare...";
+            this.buttonEncoderCompare.UseVisualStyleBackColor = true;
+            this.buttonEncoderCompare.Click += new System.EventHandler(this.buttonEncoderCompare_Click);
+            // 
             // labelError
             // 
             this.labelError.AutoSize = true;
@@ -205,7 +216,7 @@ namespace AlraDex.RenriVia
             this.labelError.Location = new System.Drawing.Point(3, 200);
             this.labelError.Name = "labelError";
             this.labelError.Size = new System.Drawing.Size(0, 13);
-            this.labelError.TabIndex = 14;
+            this.labelError.TabIndex = 15;
             // 
             // ucWelteRiaAxisControl
             // 
@@ -213,6 +224,7 @@ namespace AlraDex.RenriVia
             this.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.Controls.Add(this.labelError);
             this.Controls.Add(this.buttonSettings);
+            this.Controls.Add(this.buttonEncoderCompare);
             this.Controls.Add(this.buttonTuning);
             this.Controls.Add(this.buttonGraph);
             this.Controls.Add(this.buttonFindHome);
@@ -251,6 +263,7 @@ namespace AlraDex.RenriVia
         private System.Windows.Forms.Button buttonGraph;
         private System.Windows.Forms.Button buttonTuning;
         private System.Windows.Forms.Button buttonSettings;
+        private System.Windows.Forms.Button buttonEncoderCompare;
         private System.Windows.Forms.Label labelError;
     }
 }

@@ -9,8 +9,9 @@ namespace AlraDex.RenriVia
 {
     /// <summary>
     /// One WelteRia axis: its values (read on request, or on each UpdateValues while "Auto get
-    /// values" is checked), goto, stop and find home, and its graph, tuning and settings windows. Positions
-    /// are also shown in the axis's units (SetDefaultsSeries5Focuser/Rotator choose them).
+    /// values" is checked), goto, stop and find home, and its graph, tuning, settings and
+    /// Elmo encoder compare windows. Positions are also shown in the axis's units
+    /// (SetDefaultsSeries5Focuser/Rotator choose them).
     /// </summary>
     public partial class ucWelteRiaAxisControl : UserControl
     {
@@ -24,6 +25,7 @@ namespace AlraDex.RenriVia
         private WelteRiaGraphForm _graphForm;
         private WelteRiaTuningForm _tuningForm;
         private AxisSettingsForm _settingsForm;
+        private ElmoEncoderCompareForm _encoderCompareForm;
         private double _countsPerUnit = 1;
         private double _altUnitsPerUnit = 1;
         private string _units = "counts";
@@ -122,6 +124,7 @@ namespace AlraDex.RenriVia
                 labelError.Text = "";
 
                 _graphForm?.AddData(sample);
+                _encoderCompareForm?.UpdateWelteRiaPosition((int)values[1]);
             }
             catch (Exception ex)
             {
@@ -196,6 +199,14 @@ namespace AlraDex.RenriVia
                 _settingsForm = new AxisSettingsForm(_axis) { Text = labelAxis.Text + " settings" };
             _settingsForm.Show();
             _settingsForm.BringToFront();
+        }
+
+        private void buttonEncoderCompare_Click(object sender, EventArgs e)
+        {
+            if (_encoderCompareForm == null || _encoderCompareForm.IsDisposed)
+                _encoderCompareForm = new ElmoEncoderCompareForm(this);
+            _encoderCompareForm.Show();
+            _encoderCompareForm.BringToFront();
         }
     }
 }

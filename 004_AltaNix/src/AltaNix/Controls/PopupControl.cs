@@ -32,6 +32,28 @@ namespace AltaNix.Controls
 			return popup;
 		}
 
+		/// <summary>
+		/// Adds a banner showing text to parent, docked at dock, until Close; onClick (may be null)
+		/// runs when the user clicks it away.
+		/// </summary>
+		public static PopupControl AddTo(Control parent, string text, DockStyle dock, Action onClick)
+		{
+			var popup = CreateReusable(parent, text, dock);
+			if (onClick != null)
+				popup.Click += (sender, e) => onClick();
+			popup.Show(text);
+			return popup;
+		}
+
+		/// <summary>
+		/// Takes the banner off its parent for good.
+		/// </summary>
+		public void Close()
+		{
+			Parent?.Controls.Remove(this);
+			Dispose();
+		}
+
 		public void Show(string text)
 		{
 			Text = text;

@@ -21,6 +21,7 @@ namespace TalviRen.Maths
         public double Degs { get { return MathUtil.RadsToDegs(Rads); } }
         public double Hours { get { return Degs / 15.0; } }
         public double Revs { get { return Rads / (2 * Math.PI); } }
+        public double TotalArcsec { get { return Degs * 3600.0; } }
 
         public static Angle FromRads(double rads) { return new Angle(rads); }
         public static Angle FromDegs(double degs) { return new Angle(MathUtil.DegsToRads(degs)); }
