@@ -35,7 +35,7 @@ namespace TalviRen.Maths
             return Rerange(rads, min, min + 2 * Math.PI);
         }
 
-        public static double Clamp(double value, double min, double max)
+        public static double Clamp(this double value, double min, double max)
         {
             return value < min ? min : value > max ? max : value;
         }
