@@ -1,7 +1,13 @@
 using System;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using AltaNix.Controls;
+using SimpleFits;
+using SRSLib;
 using TalviRen.Scripting;
 using Xunit;
 
@@ -46,6 +52,94 @@ namespace AlraDex.Tests
                 Assert.Equal(new[] { next, running }, now.Select(c => c.ProgressReportItem));
                 Assert.Same(shown[1], now[1]);
                 Assert.Equal(ProgressReportItemState.NotStarted, now[0].ProgressState);
+            }
+        }
+    
+        /// <summary>
+        /// A FITS file of one 2-D primary HDU, values stored as (value - bzero) / bscale.
+        /// </summary>
+        static void WriteFits(string path, int bitpix, int width, double bzero, double bscale, double[] values)
+        {
+            var header = new StringBuilder();
+            void Card(string key, object value) => header.Append((key.PadRight(8) + "= " + Convert.ToString(value, CultureInfo.InvariantCulture).PadLeft(20) + " / test").PadRight(80));
+            Card("SIMPLE", "T");
+            Card("BITPIX", bitpix);
+            Card("NAXIS", 2);
+            Card("NAXIS1", width);
+            Card("NAXIS2", values.Length / width);
+            Card("BZERO", bzero);
+            Card("BSCALE", bscale);
+            header.Append("END".PadRight(80));
+            using (var file = new BinaryWriter(File.Create(path)))
+            {
+                file.Write(Encoding.ASCII.GetBytes(header.ToString().PadRight(2880)));
+                foreach (double v in values)
+                {
+                    double raw = (v - bzero) / bscale;
+                    byte[] bytes = bitpix == 8 ? new[] { (byte)raw } : bitpix == 16 ? BitConverter.GetBytes((short)raw)
+                        : bitpix == 32 ? BitConverter.GetBytes((int)raw) : bitpix == -32 ? BitConverter.GetBytes((float)raw) : BitConverter.GetBytes(raw);
+                    Array.Reverse(bytes);
+                    file.Write(bytes);
+                }
+            }
+        }
+
+        [Fact]
+        public void FitsReadsEveryBitpixAndViewerShowsIt()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "alradex-" + Guid.NewGuid() + ".fits");
+            double[] values = { 10, 12, 14, 110, 210, 250 };
+            try
+            {
+                foreach (int bitpix in new[] { 8, 16, 32, -32, -64 })
+                {
+                    WriteFits(path, bitpix, 3, 10, 2, values);
+                    var image = new FitsImage(path);
+                    Assert.Equal((3, 2), (image.Width, image.Height));
+                    Assert.Equal(values, image.PixelsYX.Cast<double>());
+                }
+                Assert.Equal(110, new FitsImage(path).PixelsYX[1, 0]);
+
+                using (var viewer = new FitsViewControl())
+                {
+                    var image = new FitsImage(path);
+                    viewer.SetFitsImage(image);
+                    var stats = image.BasicStats();
+                    Assert.Equal(values.Average(), stats.Mean, 9);
+                    Assert.Equal(stats.Mean - 3 * stats.StdDev, viewer.BlackLevel);
+                    viewer.SetBlackWhiteLevels(10, 266);
+                    var bitmap = TestUtil.Field<Bitmap>(viewer, "_fitsBitmap");
+                    Assert.Equal(new[] { 0, 100, 240 }, new[] { bitmap.GetPixel(0, 0), bitmap.GetPixel(0, 1), bitmap.GetPixel(2, 1) }.Select(c => (int)c.R));
+                }
+                File.WriteAllText(path, "not a FITS file".PadRight(2880));
+                Assert.Throws<InvalidDataException>(() => new FitsImage(path));
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void FloatImageLevelsAndTransposedBitmap()
+        {
+            // Data[x, y]: a 3 x 2 image whose value is 10 x + y.
+            var data = new float[3, 2];
+            for (int x = 0; x < 3; x++)
+                for (int y = 0; y < 2; y++)
+                    data[x, y] = 10 * x + y;
+            using (var viewer = new FitsViewControl())
+            using (var info = new FitsViewMouseInfoForm(viewer))
+            {
+                viewer.SetSrsImage(new ImageLib.ImageType { N1 = 3, N2 = 2, Data = data });
+                // 10 % and 95 % of the sorted values 0 1 10 11 20 21.
+                Assert.Equal((0.0, 20.0), (viewer.BlackLevel, viewer.WhiteLevel));
+                var bitmap = TestUtil.Field<Bitmap>(viewer, "_fitsBitmap");
+                Assert.Equal((2, 3), (bitmap.Width, bitmap.Height));
+                Assert.Equal((int)(11 * 256.0 / 20), bitmap.GetPixel(1, 1).R);
+
+                TestUtil.Call(info, "FitsViewControl_MouseMoveOnImage", 2.5, 1.2);
+                Assert.Contains("Intensity: 21", TestUtil.Field<TextBox>(info, "textBoxInfo").Text);
             }
         }
     }

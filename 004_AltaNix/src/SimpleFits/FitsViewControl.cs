@@ -295,6 +295,51 @@ namespace SimpleFits
             _fitsBitmapBrush = null;
             this.Refresh();
         }
+        /// <summary>
+        /// FloatPixels are indexed [x, y], so in memory each image column follows the last: the
+        /// bitmap holds the image transposed (one image column per bitmap row) and OnPaint swaps
+        /// the axes back. The rows are drawn in slices, one per processor.
+        /// </summary>
+        unsafe private void RefreshBitmapFloat()
+        {
+            var pixels = this.Image.FloatPixels;
+            int rows = pixels.GetLength(0);
+            int columns = pixels.GetLength(1);
+            if ((FitsBitmap == null) || (FitsBitmap.Width != columns) || (FitsBitmap.Height != rows))
+            {
+                FitsBitmap = new Bitmap(columns, rows, PixelFormat.Format32bppArgb);
+                UpdateAutoScroll();
+            }
+            var data = FitsBitmap.LockBits(new Rectangle(0, 0, columns, rows), ImageLockMode.WriteOnly, PixelFormat.Format32bppArgb);
+            try
+            {
+                fixed (float* first = &pixels[0, 0])
+                {
+                    float* pixelStart = first;
+                    byte* bmpStart = (byte*)data.Scan0;
+                    int slices = Math.Min(Environment.ProcessorCount, rows);
+                    System.Threading.Tasks.Parallel.For(0, slices, i =>
+                    {
+                        int row0 = rows * i / slices;
+                        int row1 = rows * (i + 1) / slices;
+                        DrawBitmapSlice(new BitmapSliceParams
+                        {
+                            pixelPtr = pixelStart + (long)row0 * columns,
+                            bmpPtr = bmpStart + (long)row0 * data.Stride,
+                            bmpEndPtr = bmpStart + (long)row1 * data.Stride,
+                            grayscaleFactor = 256.0 / (WhiteLevel - BlackLevel),
+                        });
+                    });
+                }
+            }
+            finally
+            {
+                FitsBitmap.UnlockBits(data);
+            }
+            IsBitmapTransposed = true;
+            _fitsBitmapBrush = null;
+            this.Refresh();
+        }
         private unsafe class BitmapSliceParams
         {
             public float* pixelPtr;
