@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using AltaNix.Controls;
 using SimpleFits;
 using SRSLib;
+using TalviRen;
 using TalviRen.Scripting;
 using Xunit;
 
@@ -140,6 +141,35 @@ namespace AlraDex.Tests
 
                 TestUtil.Call(info, "FitsViewControl_MouseMoveOnImage", 2.5, 1.2);
                 Assert.Contains("Intensity: 21", TestUtil.Field<TextBox>(info, "textBoxInfo").Text);
+            }
+        }
+    
+        [Fact]
+        public void HorizonEditorDrawsLinesAndFlatLines()
+        {
+            using (var editor = new ucHorizonEditor())
+            {
+                Point At(double alt, double az) => (Point)TestUtil.Call(editor, "AltAzToXY", alt, az);
+                void Mouse(string what, Point p) => TestUtil.Call(editor, "UcHorizonEditor_Mouse" + what, editor, new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0));
+
+                // Lines: each move replaces the line drawn by the one before.
+                editor.DrawMode = HorizonDrawMode.Lines;
+                Mouse("Down", At(0, 10));
+                Mouse("Move", At(40, 100));
+                Mouse("Move", At(20, 50));
+                Mouse("Up", At(20, 50));
+                Assert.InRange(editor.LocalHorizon.GetAltitudeDegs(30), 9, 11);
+                Assert.Equal(0, editor.LocalHorizon.GetAltitudeDegs(80));
+
+                // Flat line: the altitude of the press point, wherever the mouse goes up or down;
+                // a line across North wraps to the start of the profile.
+                editor.DrawMode = HorizonDrawMode.FlatLine;
+                Mouse("Down", At(30, 340));
+                Mouse("Move", At(70, 370));
+                Mouse("Up", At(70, 370));
+                Assert.InRange(editor.LocalHorizon.GetAltitudeDegs(350), 29, 31);
+                Assert.InRange(editor.LocalHorizon.GetAltitudeDegs(5), 29, 31);
+                Assert.InRange(editor.LocalHorizon.GetAltitudeDegs(30), 9, 11);
             }
         }
     }
