@@ -172,5 +172,36 @@ namespace AlraDex.Tests
                 Assert.InRange(editor.LocalHorizon.GetAltitudeDegs(30), 9, 11);
             }
         }
+    
+        [Fact]
+        public void PlateSolveProgressShowsStagesAndResult()
+        {
+            var solver = new BackgroundPlateSolver { IsLoaded = true, IsExtracted = true, NumExtractedStars = 42, IsMatching = true };
+            using (var control = new ucPlateSolveProgress { BackgroundPlateSolver = solver })
+            {
+                string Text(string label) => TestUtil.Field<Label>(control, label).Text;
+                TestUtil.Call(control, "UpdateGui");
+                Assert.Equal("42 stars found", Text("labelIdentifyingStarsResult"));
+                Assert.True(TestUtil.Field<Label>(control, "labelFindingMatch").Font.Bold);
+                Assert.Equal("", Text("labelRa"));
+
+                solver.IsMatching = false;
+                solver.IsFinished = true;
+                TestUtil.Call(control, "UpdateGui");
+                Assert.Equal("Match failed", Text("labelMatchFoundResult"));
+                Assert.False(TestUtil.Field<GroupBox>(control, "groupBoxResults").Enabled);
+
+                solver.FoundMatch = true;
+                solver.NumMatchedStars = 17;
+                solver.CenterRaRad2000 = Math.PI / 2;
+                solver.CenterDecRad2000 = -Math.PI / 6;
+                solver.MatchedArcsecPerPixel = 0.63;
+                TestUtil.Call(control, "UpdateGui");
+                Assert.Equal("17 stars matched", Text("labelMatchFoundResult"));
+                Assert.Equal(("06 00 00.0", "-30 00 00.0"), (Text("labelRa"), Text("labelDec")));
+                Assert.Equal("0.630 arcsec per pixel", Text("labelPixelScale"));
+                Assert.False(TestUtil.Field<Label>(control, "labelFindingMatch").Font.Bold);
+            }
+        }
     }
 }
