@@ -9,6 +9,8 @@ using AltaNix.Controls;
 using SimpleFits;
 using SRSLib;
 using TalviRen;
+using TalviRen.Astro;
+using TalviRen.Maths;
 using TalviRen.Scripting;
 using Xunit;
 
@@ -201,6 +203,27 @@ namespace AlraDex.Tests
                 Assert.Equal(("06 00 00.0", "-30 00 00.0"), (Text("labelRa"), Text("labelDec")));
                 Assert.Equal("0.630 arcsec per pixel", Text("labelPixelScale"));
                 Assert.False(TestUtil.Field<Label>(control, "labelFindingMatch").Font.Bold);
+            }
+        }
+    
+        [Fact]
+        public void ImageOrientationTurnsNorthAndFlipsEast()
+        {
+            using (var control = new ucImageOrientation { Size = new Size(100, 100), BackColor = Color.White })
+            using (var bitmap = new Bitmap(100, 100))
+            {
+                // Without the flip the position angle turns north clockwise.
+                control.SetFieldOrientation(new FieldOrientation { AngleFromNorthToUpIncreasingNorthToEast = Angle.FromDegs(30) });
+                Assert.Equal(-30.0, control.NorthRotationCcwDegs, 9);
+                Assert.False(control.EastIsCwFromNorth);
+
+                // Flipped, 90 degrees: north points left and east, clockwise from it, up.
+                control.SetPositionAngleAndFlip(90, true);
+                using (var g = Graphics.FromImage(bitmap))
+                    TestUtil.Call(control, "UcImageOrientation_Paint", control, new PaintEventArgs(g, new Rectangle(0, 0, 100, 100)));
+                Assert.Equal(Color.Red.ToArgb(), bitmap.GetPixel(30, 50).ToArgb());
+                Assert.Equal(Color.LimeGreen.ToArgb(), bitmap.GetPixel(50, 30).ToArgb());
+                Assert.Equal(Color.White.ToArgb(), bitmap.GetPixel(50, 70).ToArgb());
             }
         }
     }
