@@ -32,8 +32,14 @@ namespace TalviRen.Drawing
                     g.FillRectangle(brush, Left, Top, Width, Height);
             }
             var centre = new PointF(Left + Width / 2f, Top + Height / 2f);
-            // The letters go beyond the tips, so the arrows leave a line's height free.
-            float length = Math.Min(Width, Height) / 2f - Font.Height;
+            // The labels go beyond the tips, so the arrows leave room for the widest one.
+            float labelSize = Font.Height;
+            if (ShowUpVector)
+            {
+                foreach (string label in new[] { UpLabel, PerpendicularLabel })
+                    labelSize = Math.Max(labelSize, g.MeasureString(label ?? "", Font).Width);
+            }
+            float length = Math.Min(Width, Height) / 2f - labelSize - 4;
             if (ShowUpVector)
             {
                 DrawArrow(g, Color.Gray, centre, length, 0, UpLabel);
@@ -56,7 +62,7 @@ namespace TalviRen.Drawing
                 g.DrawLine(pen, centre.X, centre.Y, centre.X + dx * length, centre.Y + dy * length);
             if (string.IsNullOrEmpty(label))
                 return;
-            float labelDistance = length + Font.Height / 2f + 2;
+            float labelDistance = length + g.MeasureString(label, Font).Width / 2 + 2;
             var format = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center };
             using (var brush = new SolidBrush(color))
                 g.DrawString(label, Font, brush, centre.X + dx * labelDistance, centre.Y + dy * labelDistance, format);
