@@ -12,6 +12,7 @@ using TalviRen;
 using TalviRen.Astro;
 using TalviRen.Maths;
 using TalviRen.Scripting;
+using TalviRen.UserControls;
 using Xunit;
 
 namespace AlraDex.Tests
@@ -224,6 +225,33 @@ namespace AlraDex.Tests
                 Assert.Equal(Color.Red.ToArgb(), bitmap.GetPixel(30, 50).ToArgb());
                 Assert.Equal(Color.LimeGreen.ToArgb(), bitmap.GetPixel(50, 30).ToArgb());
                 Assert.Equal(Color.White.ToArgb(), bitmap.GetPixel(50, 70).ToArgb());
+            }
+        }
+    
+        [Fact]
+        public void BlackWhiteFormAndViewerKeepLevelsInStep()
+        {
+            using (var viewer = new FitsViewControl())
+            {
+                TestUtil.Call(viewer, "toolStripMenuItemSetBlackWhite_Click", viewer, EventArgs.Empty);
+                using (var form = Application.OpenForms.OfType<BlackWhiteAdjustForm>().Single())
+                {
+                    // The viewer's levels show in the form, also when they change later.
+                    Assert.Equal((100.0, 1500.0), (form.BlackLevel, form.WhiteLevel));
+                    viewer.SetBlackWhiteLevels(20, 300);
+                    Assert.Equal((20.0, 300.0), (form.BlackLevel, form.WhiteLevel));
+
+                    // The user's change reaches the viewer at once with auto-apply, else on Apply.
+                    var white = TestUtil.Field<ucDoubleUpDown>(TestUtil.Field<ucAdjustableValue>(form, "adjustableWhite"), "upDown");
+                    white.Value = 400;
+                    Assert.Equal((20.0, 400.0), (viewer.BlackLevel, viewer.WhiteLevel));
+                    form.AutoApply = false;
+                    white.Value = 500;
+                    Assert.Equal(400.0, viewer.WhiteLevel);
+                    TestUtil.Call(form, "ButtonApplyHistogram_Click", form, EventArgs.Empty);
+                    Assert.Equal(500.0, viewer.WhiteLevel);
+                    form.Close();
+                }
             }
         }
     }
