@@ -32,11 +32,14 @@ namespace DeviceSim {
 				int boardMsec0 = 1000 + new Random().Next(100000);   // the board has been up a while
 				var clock = Stopwatch.StartNew();
 				double lastSec = 0;
+				int boardMsec = 0;
 				for (long n = 1; ; n++) {
 					double sec = clock.Elapsed.TotalSeconds;
 					sim.Step(sec, sec - lastSec);
 					lastSec = sec;
-					var bundle = sim.Bundle(boardMsec0 + (int)(sec * 1000), sec);
+					// The board's clock ticks between two bundles, even when this writer catches up.
+					boardMsec = Math.Max(boardMsec0 + (int)(sec * 1000), boardMsec + 1);
+					var bundle = sim.Bundle(boardMsec, sec);
 					pty.Write(bundle, 0, bundle.Length);
 					pty.Flush();
 					// Held up (nobody reading): carry on from now rather than send a burst.
