@@ -15,6 +15,7 @@ namespace DeviceSim {
 			{ "pwbus", PWBusSim.Run },
 			{ "efa", EfaSim.Run },
 			{ "amc", AmcSim.Run },
+			{ "elmo", ElmoSim.Run },
 		};
 
 		static int Main(string[] args) {
