@@ -62,7 +62,7 @@ namespace AlraDex.Tests
             return mount;
         }
 
-        static bool WaitFor(Func<bool> check, Action action = null, int msec = 5000)
+        static bool WaitFor(Func<bool> check, Action action = null, int msec = 10000)
         {
             var sw = Stopwatch.StartNew();
             while (!check() && sw.ElapsedMilliseconds < msec)
@@ -120,20 +120,20 @@ namespace AlraDex.Tests
             axis.TextLogged += text => logged += text + "\n";
             Field<CheckBox>(axis, "checkBoxWriteAccess").Checked = true;
             Click(axis, "buttonEnable_Click");
-            SetValue(axis, "numericGotoPosition", 20000);
-            SetValue(axis, "numericGotoVelocity", 400000);
-            SetValue(axis, "numericGotoAccel", 2000000);
+            SetValue(axis, "numericGotoPosition", 400000);
+            SetValue(axis, "numericGotoVelocity", 200000);
+            SetValue(axis, "numericGotoAccel", 1000000);
             Click(axis, "buttonGoto_Click");
             Click(axis, "buttonRefresh_Click");
             Assert.Contains("in motion", Text(axis, "labelStatus"));
             Assert.True(WaitFor(() => drive.GetMotionEngineStatus(2) == 1));
             Click(axis, "buttonRefresh_Click");
-            Assert.Equal("20000", Text(axis, "labelPosition"));
+            Assert.Equal("400000", Text(axis, "labelPosition"));
             Assert.Equal("0", Text(axis, "labelFollowingError"));
             Assert.Equal("0.30 A", Text(axis, "labelCurrent"));
             Assert.Matches("bridge on, abs. position valid, engine on, reset$", Text(axis, "labelStatus"));
             Assert.Equal(0, drive.GetMeasuredPositionCounts(1));
-            Assert.Contains("Axis 2: goto 20000", logged);
+            Assert.Contains("Axis 2: goto 400000", logged);
             axis.Dispose();
         }
 
@@ -262,7 +262,7 @@ namespace AlraDex.Tests
             SetValue(demo, "numericDwellSec", 0);
             Click(demo, "buttonStart_Click");
             Assert.Equal("Slewing to 1 of 2: azm 1.0, alt 2.0", Text(demo, "labelStatus"));
-            Assert.True(WaitFor(() => Text(demo, "labelStatus") == "At 2 of 2", () => Click(demo, "timerDemo_Tick"), 10000));
+            Assert.True(WaitFor(() => Text(demo, "labelStatus") == "At 2 of 2", () => Click(demo, "timerDemo_Tick")));
             Assert.Equal(3.0, Degs(Drive.GetMeasuredPositionCounts(1)), 3);
             Assert.Equal(4.0, Degs(Drive.GetMeasuredPositionCounts(2)), 3);
             Click(demo, "buttonStop_Click");
@@ -279,8 +279,8 @@ namespace AlraDex.Tests
             Assert.Equal(AmcResponse.InvalidCommand, Drive.ReadValues(1, 0x55, 0, 1).ResponseCode);
             var sw = Stopwatch.StartNew();
             var timeout = Assert.Throws<TimeoutException>(() => Drive.GetDriveStatus(3));
-            Assert.Equal("AMC drive 3 did not answer within 250 ms", timeout.Message);
-            Assert.InRange(sw.ElapsedMilliseconds, 200, 1000);
+            Assert.Equal("AMC drive 3 did not answer within 500 ms", timeout.Message);
+            Assert.InRange(sw.ElapsedMilliseconds, 450, 2000);
             Assert.False(Drive.GetDriveStatus(2).IsBridgeEnabled);    // the line still works
         }
 

@@ -14,7 +14,7 @@ namespace TalviRen.Hardware.Amc
     /// value takes two words, low word first.
     ///
     /// The calls without an address go to DefaultAddress. Each throws when the drive does not
-    /// answer within 250 ms, when the reply is damaged, and when the drive refuses the
+    /// answer within 500 ms, when the reply is damaged, and when the drive refuses the
     /// command; ReadValues and WriteValues return the drive's reply as it is.
     /// </summary>
     public class AmcDrive
@@ -49,7 +49,7 @@ namespace TalviRen.Hardware.Amc
 
         public event Action<string> TextLogged;
 
-        private const int ReplyTimeoutMsec = 250;
+        private const int ReplyTimeoutMsec = 500;
 
         public void Connect(string portName, int baudRate)
         {
