@@ -31,6 +31,14 @@ namespace TalviRen.Drawing
         }
 
         /// <summary>
+        /// A pale colour of random hue (a form background that tells windows apart).
+        /// </summary>
+        public static Color RandomLightColor()
+        {
+            return ColorFromHSV(RandomSingleton.Next(0, 360), 0.15, 1.0);
+        }
+
+        /// <summary>
         /// The colour with its hue turned by hueShiftDegs and its saturation and value multiplied
         /// by the two factors (ModifyColorHSV(c, 0, 1, 0.5) is c at half brightness).
         /// </summary>
