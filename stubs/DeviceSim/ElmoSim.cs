@@ -35,7 +35,9 @@ namespace DeviceSim {
 		Dictionary<string, double> _flash;
 		readonly Dictionary<int, byte> _memory = new Dictionary<int, byte>();
 		double _pos = 1234567, _vel, _lastUpdate;    // raw encoder counts, counts/s
-		double _jogVel;
+		double _jogVel, _stepZero, _ecamZero, _jogSpeed, _t, _sgStart;
+		bool _jogNext;
+		double _m3 = 0;    // the M3 mirror between port 1 (0) and port 2 (1)
 		bool _jogging, _moving;
 		double _target;
 		int _tmpOffset;
@@ -43,7 +45,7 @@ namespace DeviceSim {
 		bool _crcValid;
 		// recorder
 		readonly List<double>[] _recorded = { new List<double>(), new List<double>() };
-		int _recState;    // 0 idle, 2 done, 3 recording
+		int _recState;    // 0 idle, 1 waiting for trigger, 2 done, 3 recording
 		double _nextSample;
 
 		public static int Run(string[] options) {
@@ -80,18 +82,20 @@ namespace DeviceSim {
 
 		ElmoSim(int axis) {
 			foreach (var kv in new Dictionary<string, double> {
-				{ "CA[18]", 18880000 }, { "UM", 5 }, { "SP", 100000 }, { "AC", 1000000 }, { "DC", 1000000 }, { "SD", 10000000 },
+				{ "CA[18]", 18880000 }, { "UM", 5 }, { "SP", 100000 }, { "AC", 20000000 }, { "DC", 20000000 }, { "SD", 10000000 },
 				{ "TS", 100 + axis }, { "ER[2]", 5000000 }, { "ER[3]", 10000000 }, { "CC", -926251 }, { "PS", -1 }, { "BV", 48 },
 				{ "MC", 20 }, { "PL[1]", 10 }, { "PL[2]", 3 }, { "CL[1]", 5 }, { "CL[2]", 60 }, { "CL[3]", 2000 }, { "CL[4]", 10 },
-				{ "VH[2]", 1000000 }, { "VH[3]", 500000000 }, { "VL[3]", -500000000 }, { "KP[1]", 1.25 }, { "KI[1]", 1500 },
+				{ "VH[2]", 100000000 }, { "VH[3]", 500000000 }, { "VL[3]", -500000000 }, { "KP[1]", 1.25 }, { "KI[1]", 1500 },
 				{ "KP[2]", 400 }, { "KP[3]", 50 }, { "XP[2]", 4 }, { "CA[17]", 1 }, { "CA[20]", 0 }, { "SF", 0 }, { "TI[1]", 35 },
 				{ "TI[2]", 95 }, { "WS[10]", 2 }, { "WS[30]", 1 << 24 }, { "AA[13]", 42330 }, { "AA[14]", 0 }, { "OV[32]", 0 },
 				{ "FF[1]", 0 }, { "CA[91]", 0 }, { "RG", 1 }, { "RL", 1000 }, { "RV[1]", 1 }, { "RV[2]", 0 },
+				{ "AA[4]", 1 }, { "WS[22]", 1000 }, { "OV[62]", 12 }, { "UI[1]", 5000 },
 			})
 				_regs[kv.Key] = kv.Value;
+			for (int i = 1; i <= 256; i++)
+				_regs[$"NT[{i}]"] = Math.Round(80 * Math.Sin(i * 4 * Math.PI / 128));
 			foreach (var kv in new Dictionary<string, string> {
-				{ "SN[4]", "SIM" + (4711 + axis) }, { "VR", "Twitter 01.01.15.00 simulated" }, { "AA[4]", "L600" },
-				{ "AA[10]", "192.168.30." + (42 + axis) }, { "AA[11]", "255.255.255.0" }, { "AA[12]", "192.168.30.1" },
+				{ "SN[4]", "SIM" + (4711 + axis) }, { "VR", "Twitter 01.01.15.00 simulated" }, 				{ "AA[10]", "192.168.30." + (42 + axis) }, { "AA[11]", "255.255.255.0" }, { "AA[12]", "192.168.30.1" },
 				{ "AA[27]", "Sim axis " + axis }, { "AA[29]", "PAL 1.0" },
 			})
 				_strings[kv.Key] = kv.Value;
@@ -101,23 +105,32 @@ namespace DeviceSim {
 		#region Transport
 		void Serve(Stream stream) {
 			var line = new StringBuilder();
+			var aux = new List<byte>();
+			bool auxMode = false;
 			var chunk = new byte[512];
 			try {
 				int n;
 				while ((n = stream.Read(chunk, 0, chunk.Length)) > 0) {
-					var reply = new StringBuilder();
+					var reply = new List<byte>();
 					for (int i = 0; i < n; i++) {
+						if (auxMode) {
+							aux.Add(chunk[i]);
+							reply.AddRange(AuxAnswer(aux, ref auxMode));
+							continue;
+						}
 						char c = (char)chunk[i];
 						if (c == '\r') {
-							reply.Append(Answer(line.ToString()));
+							if (line.ToString() == AuxModeCommand)
+								auxMode = true;
+							else
+								reply.AddRange(Encoding.ASCII.GetBytes(Answer(line.ToString())));
 							line.Clear();
 						} else if (c != '\n') {
 							line.Append(c);
 						}
 					}
-					if (reply.Length > 0) {
-						var bytes = Encoding.ASCII.GetBytes(reply.ToString());
-						stream.Write(bytes, 0, bytes.Length);
+					if (reply.Count > 0) {
+						stream.Write(reply.ToArray(), 0, reply.Count);
 						stream.Flush();
 					}
 				}
@@ -125,6 +138,52 @@ namespace DeviceSim {
 			} catch (ObjectDisposedException) {
 			}
 		}
+
+		#region L-Mount aux board
+		// The L-Mount board between the port and the drive: after the line "~AUX" it takes AUX packets
+		// (3B, len, src, dst, cmd, data, chk) to its address 0x01 until the command 0x82 returns it to the drive.
+		const string AuxModeCommand = "~AUX";
+		byte _auxNetMode = 1;
+		byte[] _auxStaticIp = { 192, 168, 30, 40, 255, 255, 255, 0, 192, 168, 30, 1 };
+		byte[] _auxSerial = { 0, 0, 0x56, 0x78 };
+		readonly byte[] _auxMac = { 0x00, 0x1A, 0xB6, 0x03, 0x2D, 0x42 };
+
+		/// <summary>The reply to a complete packet at the start of buf (removed from it), or nothing yet.</summary>
+		byte[] AuxAnswer(List<byte> buf, ref bool auxMode) {
+			int start = buf.IndexOf(0x3B);
+			if (start < 0) {
+				buf.Clear();
+				return new byte[0];
+			}
+			buf.RemoveRange(0, start);
+			if (buf.Count < 2 || buf.Count < buf[1] + 3)
+				return new byte[0];
+			var frame = buf.Take(buf[1] + 3).ToArray();
+			buf.Clear();
+			if (frame.Skip(1).Sum(b => b) % 256 != 0 || frame[1] < 3 || frame[3] != 0x01)
+				return new byte[0];
+			var d = frame.Skip(5).Take(frame[1] - 3).ToArray();
+			byte[] data;
+			switch (frame[4]) {
+			case 0xFE: data = new byte[] { 1, 4, 0x4F, 0x2C }; break;    // version 1.4, build 20268
+			case 0xC0: data = new[] { _auxNetMode }; break;
+			case 0xC1: _auxNetMode = d[0]; data = new byte[0]; break;
+			case 0xC2: data = _auxStaticIp; break;
+			case 0xC3: Array.Copy(d, _auxStaticIp, 4); data = new byte[0]; break;
+			case 0xC4: data = _auxNetMode == 1 ? _auxStaticIp.Take(4).ToArray() : new byte[] { 192, 168, 30, 99 }; break;
+			case 0xC5: data = d[0] == 0 ? new byte[] { 2242 >> 8, 2242 & 0xFF } : new byte[] { 2142 >> 8, 2142 & 0xFF }; break;
+			case 0xC6: data = _auxMac; break;
+			case 0xC7: data = _auxSerial; break;
+			case 0xC8: _auxSerial = d.Take(4).ToArray(); data = _auxSerial; break;
+			case 0x82: auxMode = false; data = new byte[0]; break;
+			default: return new byte[0];
+			}
+			var reply = new List<byte> { 0x3B, (byte)(3 + data.Length), 0x01, frame[2], frame[4] };
+			reply.AddRange(data);
+			reply.Add((byte)-reply.Skip(1).Sum(b => b));
+			return reply.ToArray();
+		}
+		#endregion
 
 		void ServeUdp(UdpClient udp) {
 			while (true) {
@@ -188,7 +247,7 @@ namespace DeviceSim {
 			case "HP": if (Reg("PS") == 1) _regs["PS"] = 0; return "";
 			case "XC": if (Reg("PS") != 0) throw new DriveError(6); _regs["PS"] = 1; return "";
 			case "CP": _regs["PS"] = -2; LoadProgram(""); return "";
-			case "EI": return "";
+			case "EI": _ecamZero = _pos; return "";
 			}
 			if (_strings.TryGetValue(Key(command), out string text))
 				return text;
@@ -220,9 +279,10 @@ namespace DeviceSim {
 				throw new DriveError(24);
 			case "UM": case "TS": case "CA":
 				if (Reg("MO") == 1 && name != "CA") throw new DriveError(34);
+				_stepZero = _pos;
 				break;
 			case "MO":
-				if (value == 1 && Reg("MF") != 0) throw new DriveError(59);
+				_regs["MF"] = 0;
 				if (value == 0) { _vel = 0; _jogging = _moving = false; }
 				if (value == 1) { _target = _pos; _regs["PA"] = Px(); }
 				break;
@@ -230,6 +290,17 @@ namespace DeviceSim {
 				_tmpOffset += (int)value - Px();
 				_regs["PA"] = Reg("PA") + (int)value - Px();
 				return "";
+			case "JV": case "JP":
+				_jogNext = true;
+				_jogSpeed = value;
+				break;
+			case "PA":
+				_jogNext = false;
+				break;
+			case "SG":
+				if (index == 13 && value == 1 && Reg("SG[13]") != 1)
+					_sgStart = _t;
+				break;
 			case "HM":
 				if (index == 1 && value == 1) _regs["HM[7]"] = 0;
 				break;
@@ -237,8 +308,8 @@ namespace DeviceSim {
 				if (value == 1) {
 					_recorded[0].Clear();
 					_recorded[1].Clear();
-					_recState = 3;
-					_nextSample = _clock.Elapsed.TotalSeconds;
+					_recState = Reg("RP[4]") != 0 ? 1 : 3;
+					_nextSample = _lastUpdate;
 				} else {
 					_recState = 0;
 				}
@@ -253,12 +324,11 @@ namespace DeviceSim {
 		void Begin() {
 			if (Reg("MO") != 1)
 				throw new DriveError(57);
-			double jog = Reg("UM") == 2 ? Reg("JV") : Reg("JP");
-			_jogging = Reg("UM") == 2 || _regs.ContainsKey("JP") && Reg("JP") != 0;
-			_jogVel = jog;
-			_target = Reg("PA") - Reg("CA[91]") - _tmpOffset;
+			// a jog (JV= or JP=, the last assigned) unless PA was assigned after it; velocity mode always jogs
+			_jogging = Reg("UM") == 2 || _jogNext;
+			_jogVel = _jogNext ? _jogSpeed : Reg("JV");
+			_target = Reg("UM") == 3 ? _stepZero + Reg("PA") : Reg("PA") - Reg("CA[91]") - _tmpOffset;
 			_moving = !_jogging;
-			_regs["JP"] = 0;
 		}
 
 		double Reg(string key) => _regs.TryGetValue(key, out double v) ? v : 0;
@@ -273,13 +343,13 @@ namespace DeviceSim {
 			double cpr = Reg("CA[18]");
 			double elec = (_pos % (cpr / 4)) / (cpr / 4) * 2 * Math.PI;
 			switch (key) {
-			case "PX": return Px();
-			case "VX": return Math.Round(_vel);
+			case "PX": return Px() + Math.Round(Inject(3));
+			case "VX": return Math.Round(_vel + Inject(2));
 			case "PE": return Math.Round(_vel * 0.0005);
-			case "DV[3]": return Px() + Math.Round(_vel * 0.0005);
+			case "DV[3]": return Px() + Math.Round(_vel * 0.0005 + Inject(3));
 			case "DV[2]": case "DV[5]": return Math.Round(_vel);
 			case "VE": return 0;
-			case "IQ": return Reg("MO") == 1 ? Math.Round(0.2 + _vel / 2e6, 3) : 0;
+			case "IQ": return Reg("MO") == 1 ? Math.Round(0.2 + _vel / 2e6 + Inject(1), 3) : 0;
 			case "AN[3]": case "AN[4]": case "AN[5]": return Math.Round(Read("IQ", -1) * Math.Sin(elec + (index - 3) * 2 * Math.PI / 3), 3);
 			case "AN[1]": return 1.147;
 			case "AN[6]": return 48.2;
@@ -288,9 +358,17 @@ namespace DeviceSim {
 			case "SO": return Reg("MO");
 			case "IP": return Enumerable.Range(0, 4).Sum(i => Read("IB", 17 + i) * (1 << (16 + i)));
 			case "OP": return Enumerable.Range(0, 4).Sum(i => (Reg($"OB[{i + 1}]") != 0 ? 1 : 0) * (1 << i));
-			case "IB[17]": return Px() > 0 ? 1 : 0;    // CW region sensor: high on the positive side of zero
-			case "IB[18]": return Px() < 0 ? 1 : 0;    // CCW region sensor
-			case "UI[3]": return Reg("PS") == 1 ? Reg("UI[2]") : 0;
+			// region sensors: CW high above -0.5 deg, CCW high below +0.5 deg (both in the NoWrap zone between)
+			case "IB[17]": return Px() > -cpr / 720 ? 1 : 0;
+			case "IB[18]": return Px() < cpr / 720 ? 1 : 0;
+			case "IB[19]": return _m3 <= 0 ? 1 : 0;    // M3 at port 1
+			case "IB[20]": return _m3 >= 1 ? 1 : 0;    // M3 at port 2
+			case "UI[3]": return Reg("PS") != 1 || Reg("UI[2]") == 0 ? 0 : Read("IB", 18 + (int)Reg("UI[2]")) == 1 ? 2 : 1;
+			case "DV[8]": return Math.Round(_pos - _stepZero);
+			case "OV[32]": return Math.Round(_target) + (Reg("UM") == 3 ? 0 : Reg("CA[91]") + _tmpOffset);
+			case "EM[8]":
+				int span = (int)(Reg("EM[2]") - Reg("EM[5]") + 1);
+				return Reg("RM") == 1 && span > 0 ? Reg("EM[5]") + (long)Math.Abs(_pos - _ecamZero) % span : 0;
 			case "OV[52]": if (!_crcValid) throw new DriveError(142); return 12345;
 			case "RR": return _recState;
 			case "SR":
@@ -311,14 +389,42 @@ namespace DeviceSim {
 			double now = _clock.Elapsed.TotalSeconds;
 			double dt = 0.001;
 			for (double t = Math.Max(_lastUpdate, now - 5); t < now; t += dt) {
+				_t = t;
 				Step(dt);
-				if (_recState == 3 && t >= _nextSample)
+				while (_recState % 2 == 1 && t >= _nextSample)
 					Record(ref _nextSample);
 			}
-			_lastUpdate = now;
+			_lastUpdate = _t = now;
+		}
+
+		/// <summary>
+		/// The signal generator's output for units 1 (current), 2 (velocity) or 3 (position) now: SG[1] wave (0 sine,
+		/// 1 square), SG[2] units, SG[3]/SG[4] amplitude and frequency A, SG[5]/SG[6] B, SG[7] DC, SG[8] DC slope per
+		/// second, SG[9..11] a chirp from SG[9] Hz to SG[10] Hz over SG[11] s (when SG[11] > 0), SG[13]=1 on.
+		/// </summary>
+		double Inject(int units) {
+			if (Reg("SG[13]") != 1 || Reg("SG[2]") != units)
+				return 0;
+			double t = _t - _sgStart;
+			Func<double, double> wave = x => Reg("SG[1]") == 1 ? Math.Sign(Math.Sin(x)) : Math.Sin(x);
+			if (Reg("SG[11]") > 0) {
+				if (t > Reg("SG[11]"))
+					return 0;
+				double f0 = Reg("SG[9]"), f1 = Reg("SG[10]");
+				return Reg("SG[3]") * wave(2 * Math.PI * (f0 * t + (f1 - f0) * t * t / (2 * Reg("SG[11]"))));
+			}
+			return Reg("SG[3]") * wave(2 * Math.PI * Reg("SG[4]") * t) + Reg("SG[5]") * wave(2 * Math.PI * Reg("SG[6]") * t) + Reg("SG[7]") + Reg("SG[8]") * t;
 		}
 
 		void Step(double dt) {
+			// M3 mirror: the user program moves it to port UI[2]; outputs 1 (run), 2 (enable) and 3 (to port 2) move it directly
+			int m3Target = Reg("PS") == 1 && Reg("UI[2]") > 0 ? (int)Reg("UI[2]") : Reg("OB[1]") != 0 && Reg("OB[2]") != 0 ? (Reg("OB[3]") != 0 ? 2 : 1) : 0;
+			if (m3Target > 0)
+				_m3 = Math.Max(0, Math.Min(1, _m3 + (m3Target == 2 ? 4 : -4) * dt));
+			if (Reg("MO") == 1 && Math.Abs(_vel) > Reg("VH[2]")) {    // speed limit: motor fault, motor off
+				_regs["MF"] = 1 << 20;
+				_regs["MO"] = 0;
+			}
 			if (Reg("MO") != 1) {
 				_vel = 0;
 				return;
@@ -351,22 +457,35 @@ namespace DeviceSim {
 			// index capture: the index mark is where the raw position crosses a whole revolution
 			double cpr = Reg("CA[18]");
 			if (Reg("HM[1]") == 1 && Math.Floor(before / cpr) != Math.Floor(_pos / cpr)) {
-				_regs["HM[7]"] = Px();
+				_regs["HM[7]"] = Math.Max(Math.Floor(before / cpr), Math.Floor(_pos / cpr)) * cpr + Reg("CA[91]") + _tmpOffset;
 				_regs["HM[1]"] = 0;
 			}
 		}
 		#endregion
 
 		#region Recorder and memory
+		/// <summary>
+		/// Takes one sample of RV[1] and RV[2] every RG * TS microseconds. Waiting for the trigger (RP[1] the variable,
+		/// RP[2]/RP[3] the levels, RP[4] bit 0 rising above, bit 1 falling below), it keeps RP[5] percent of RL as pre-trigger.
+		/// </summary>
 		void Record(ref double next) {
 			for (int ch = 0; ch < 2; ch++) {
 				int variable = (int)Reg($"RV[{ch + 1}]");
 				if (variable > 0)
 					_recorded[ch].Add(RecorderValue(variable));
 			}
-			next += Math.Max(1, Reg("RG")) * 0.0001 * Reg("TS");
-			if (_recorded[0].Count >= Reg("RL"))
+			next += Math.Max(1, Reg("RG")) * Reg("TS") * 1e-6;
+			if (_recState == 1) {
+				int pre = (int)(Reg("RL") * Reg("RP[5]") / 100);
+				foreach (var data in _recorded)
+					if (data.Count > pre)
+						data.RemoveRange(0, data.Count - pre);
+				double trigger = RecorderValue((int)Reg("RP[1]")), mode = Reg("RP[4]");
+				if (((int)mode & 1) != 0 && trigger > Reg("RP[2]") || ((int)mode & 2) != 0 && trigger < Reg("RP[3]"))
+					_recState = 3;
+			} else if (_recorded[0].Count >= Reg("RL")) {
 				_recState = 2;
+			}
 		}
 
 		/// <summary>A recorder variable's value now (the numbers of ElmoRecorderVariable).</summary>
@@ -375,10 +494,11 @@ namespace DeviceSim {
 			case 1: return Read("PX", -1);
 			case 2: case 111: return Read("VX", -1);
 			case 3: case 112: return Read("IQ", -1);
+			case 113: return Read("AN", 6);
 			case 5: return Read("PE", -1);
 			case 6: return Read("DV", 3);
 			case 10: return Read("DV", 2);
-			default: return Read("AN", 6);
+			default: return 0;
 			}
 		}
 

@@ -36,11 +36,6 @@ namespace TalviRen
             return format == null ? value.ToString(CultureInfo.InvariantCulture) : value.ToString(format, CultureInfo.InvariantCulture);
         }
 
-        public static int RoundInt(this double value)
-        {
-            return MathUtil.RoundInt(value);
-        }
-
         public static double RadsToArcmin(this double rads)
         {
             return MathUtil.RadsToDegs(rads) * 60.0;

@@ -22,6 +22,11 @@ namespace TalviRen.Scripting
             _body = body;
         }
 
+        public YieldScript(Func<IEnumerator> body)
+            : this(script => body())
+        {
+        }
+
         /// <summary>
         /// For scripts that override Run instead of passing a body.
         /// </summary>
@@ -80,8 +85,12 @@ namespace TalviRen.Scripting
             IsCancelled = true;
             foreach (var handler in _cancelHandlers)
                 handler();
+            _cancelHandlers.Clear();
         }
 
+        /// <summary>
+        /// Called when the script is cancelled (once).
+        /// </summary>
         public void AddCancelHandler(Action handler)
         {
             _cancelHandlers.Add(handler);
