@@ -13,6 +13,8 @@ namespace DeviceSim {
 			{ "pwecat", PWECatSim.Run },
 			{ "deltat", DeltaTSim.Run },
 			{ "pwbus", PWBusSim.Run },
+			{ "efa", EfaSim.Run },
+			{ "amc", AmcSim.Run },
 			{ "elmo", ElmoSim.Run },
 		};
 

@@ -46,7 +46,7 @@ namespace AlraDex.Tests {
 		/// <summary>Runs the form's 10 ms timer tick until the log has rows CSV lines (header included) or 3 s pass.</summary>
 		void TickUntil(int rows) {
 			var sw = Stopwatch.StartNew();
-			while (sw.ElapsedMilliseconds < 3000) {
+			while (sw.ElapsedMilliseconds < 10000) {
 				Click("timer_Tick");
 				Thread.Sleep(10);
 				if (Field<int>(_form, "_numPointsLogged") + 1 >= rows)

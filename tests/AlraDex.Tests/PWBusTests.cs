@@ -309,11 +309,10 @@ namespace AlraDex.Tests
             Assert.True(buttons[0].Enabled);
         }
 
-        /// <summary>Types a value into the adjuster and presses Enter, as a drag of its arrow also raises AdjustValue.</summary>
+        /// <summary>Changes the adjuster's value as the user does, in its up/down box.</summary>
         static void Adjust(ucAdjustableValue adjuster, double value)
         {
-            Field<TextBox>(adjuster, "_textBox").Text = value.ToString(System.Globalization.CultureInfo.InvariantCulture);
-            Call(adjuster, "textBox_KeyDown", null, new KeyEventArgs(Keys.Enter));
+            Field<ucDoubleUpDown>(adjuster, "upDown").Value = (decimal)value;
         }
 
         /// <summary>Types the path into a file dialog's name box and presses its Save/Open button.</summary>

@@ -38,6 +38,14 @@ namespace TalviRen.Maths
         /// </summary>
         public static Angle FromDms(string text) { return FromDegs(ParseSexagesimal(text)); }
 
+        /// <summary>
+        /// sign (+1 or -1) times hours + minutes / 60 + seconds / 3600.
+        /// </summary>
+        public static Angle FromHms(int sign, double hours, double minutes, double seconds)
+        {
+            return FromHours(sign * (hours + minutes / 60.0 + seconds / 3600.0));
+        }
+
         static double ParseSexagesimal(string text)
         {
             var s = text.Trim();
@@ -63,6 +71,22 @@ namespace TalviRen.Maths
         public string ToDms()
         {
             return ToSexagesimal(Degs, true);
+        }
+
+        /// <summary>
+        /// Degrees, minutes and seconds without the leading fields that are zero, e.g. "-12.3\"",
+        /// "4'05.0\"" or "1d02'03.0\"".
+        /// </summary>
+        public string ToShortDms()
+        {
+            string sign = Rads < 0 ? "-" : "";
+            long tenths = (long)Math.Round(Math.Abs(Degs) * 36000.0);
+            double sec = tenths % 600 / 10.0;
+            if (tenths < 600)
+                return string.Format(CultureInfo.InvariantCulture, "{0}{1:0.0}\"", sign, sec);
+            if (tenths < 36000)
+                return string.Format(CultureInfo.InvariantCulture, "{0}{1}'{2:00.0}\"", sign, tenths / 600, sec);
+            return string.Format(CultureInfo.InvariantCulture, "{0}{1}d{2:00}'{3:00.0}\"", sign, tenths / 36000, tenths / 600 % 60, sec);
         }
 
         public string ToHms()
