@@ -52,78 +52,32 @@ namespace DeviceSim {
 			int numSensors = int.Parse(Program.Option(options, "--sensors", "4"));
 			for (int i = 0; i < numSensors; i++) {
 				var rom = new byte[] { 0x28, (byte)(0x40 + 7 * i), 0x3C, (byte)i, 0x07, 0x00, 0x00, 0 };
-				rom[7] = Crc8(rom, 7);
+				rom[7] = AuxBus.Crc8(rom, 7);
 				sim._sensors.Add(new Sensor { Rom = rom, StoredId = (byte)i, BaseTemp = 12.0 + 1.5 * i });
 			}
 			sim.Rescan();
 			sim._fault = Program.Option(options, "--fault", null);
 			sim._faultEvery = int.Parse(Program.Option(options, "--fault-every", "1"));
 
-			string pty = Program.Option(options, "--pty", null);
-			if (pty != null) {
-				var stream = new FileStream(pty, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
-				new Thread(() => sim.Serve(stream)) { IsBackground = true }.Start();
-				Console.WriteLine("deltat: on pty " + pty);
-			}
-			int udpPort = int.Parse(Program.Option(options, "--udp-port", "23"));
-			if (udpPort > 0) {
-				var udp = new UdpClient(new IPEndPoint(IPAddress.Loopback, udpPort));
-				new Thread(() => sim.ServeLocator(udp)) { IsBackground = true }.Start();
-				Console.WriteLine("deltat: locator on udp 127.0.0.1:" + udpPort);
-			}
-			var listener = new TcpListener(IPAddress.Loopback, int.Parse(Program.Option(options, "--tcp-port", "2242")));
-			listener.Start();
-			sim._tcpPort = ((IPEndPoint)listener.LocalEndpoint).Port;
-			Console.WriteLine("deltat: listening on 127.0.0.1:" + sim._tcpPort);
-			while (true) {
-				var client = listener.AcceptTcpClient();
-				client.NoDelay = true;
+			AuxBus.StartLocator("deltat", options, "23", 0x0B, "Delta-T (DeviceSim)", () => {
+				lock (sim._lock) {
+					return (byte[])sim._mac.Clone();
+				}
+			});
+			AuxBus.Listen("deltat", options, "2242", stream => AuxBus.Serve(stream, sim.Reply), port => sim._tcpPort = port, () => {
 				lock (sim._lock) {
 					sim._dfu = false;    // a new connection finds the board out of DFU again
 				}
-				new Thread(() => {
-					using (client) {
-						sim.Serve(client.GetStream());
-					}
-				}) { IsBackground = true }.Start();
-			}
+			});
+			return 0;
 		}
 
-		void Serve(Stream stream) {
-			var buf = new List<byte>();
-			var chunk = new byte[256];
-			try {
-				int n;
-				while ((n = stream.Read(chunk, 0, chunk.Length)) > 0) {
-					buf.AddRange(chunk.Take(n));
-					while (true) {
-						int start = buf.IndexOf(0x3B);
-						if (start < 0) {
-							buf.Clear();
-							break;
-						}
-						buf.RemoveRange(0, start);
-						if (buf.Count < 2 || buf.Count < buf[1] + 3) {
-							break;
-						}
-						var frame = buf.Take(buf[1] + 3).ToArray();
-						buf.RemoveRange(0, frame.Length);
-						if (frame.Skip(1).Sum(b => b) % 256 != 0 || frame[1] < 3 || frame[3] != Address) {
-							continue;    // damaged, or not for us
-						}
-						byte[] reply;
-						lock (_lock) {
-							reply = Answer(frame[2], frame[4], frame.Skip(5).Take(frame[1] - 3).ToArray());
-						}
-						if (reply != null) {
-							stream.Write(reply, 0, reply.Length);
-							stream.Flush();
-						}
-					}
-				}
-			} catch (IOException) {
-				// the other side went away
-			} catch (ObjectDisposedException) {
+		byte[] Reply(byte[] frame) {
+			if (frame[3] != Address) {
+				return null;    // not for us
+			}
+			lock (_lock) {
+				return Answer(frame[2], frame[4], AuxBus.Data(frame));
 			}
 		}
 
@@ -136,17 +90,15 @@ namespace DeviceSim {
 			if (data == null) {
 				return null;
 			}
-			var frame = new List<byte> { 0x3B, (byte)(3 + data.Length), Address, src, cmd };
-			frame.AddRange(data);
-			frame.Add((byte)-frame.Skip(1).Sum(b => b));
+			var frame = AuxBus.Frame(Address, src, cmd, data);
 			_replyCount++;
 			if (_fault != null && _replyCount % _faultEvery == 0) {
 				if (_fault == "drop") {
 					return null;
 				}
-				frame[frame.Count - 1] ^= 0x5A;
+				frame[frame.Length - 1] ^= 0x5A;
 			}
-			return frame.ToArray();
+			return frame;
 		}
 
 		byte[] Execute(byte cmd, byte[] d) {
@@ -180,7 +132,7 @@ namespace DeviceSim {
 				}
 				short t = Raw(_scanned[arg]);
 				var sp = new byte[] { (byte)t, (byte)(t >> 8), _scanned[arg].StoredId, 0, 0x7F, 0xFF, 0x0C, 0x10, 0 };
-				sp[8] = Crc8(sp, 8);
+				sp[8] = AuxBus.Crc8(sp, 8);
 				return sp;
 			case 0x2B:    // GET_NUM_TEMP_SENSORS
 				return new byte[] { (byte)_scanned.Count };
@@ -261,46 +213,6 @@ namespace DeviceSim {
 				t += _heaterPwm[1] / 10.0;
 			}
 			return (short)Math.Round(t * 16);
-		}
-
-		void ServeLocator(UdpClient udp) {
-			while (true) {
-				var from = new IPEndPoint(IPAddress.Any, 0);
-				byte[] req = udp.Receive(ref from);
-				if (req.Length != 4 || req[0] != 0xFF || req[2] != 0x02 || req.Sum(b => b) % 256 != 0) {
-					continue;
-				}
-				var reply = new byte[84];
-				reply[0] = 0xFE;
-				reply[1] = 84;
-				reply[2] = 0x02;
-				reply[3] = 0x0B;    // board type
-				reply[4] = 0x01;    // board ID
-				new byte[] { 127, 0, 0, 1 }.CopyTo(reply, 5);
-				lock (_lock) {
-					_mac.CopyTo(reply, 9);
-				}
-				BitConverter.GetBytes(26348u).CopyTo(reply, 15);
-				Encoding.ASCII.GetBytes("Delta-T (DeviceSim)").CopyTo(reply, 19);
-				reply[83] = (byte)-reply.Take(83).Sum(b => b);
-				udp.Send(reply, reply.Length, from);
-			}
-		}
-
-		static byte Crc8(byte[] data, int count) {
-			byte crc = 0;
-			for (int i = 0; i < count; i++) {
-				byte b = data[i];
-				for (int bit = 0; bit < 8; bit++) {
-					bool mix = ((crc ^ b) & 1) != 0;
-					crc >>= 1;
-					if (mix) {
-						crc ^= 0x8C;
-					}
-					b >>= 1;
-				}
-			}
-			return crc;
 		}
 	}
 }

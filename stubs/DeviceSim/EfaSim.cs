@@ -75,7 +75,7 @@ namespace DeviceSim {
 			int numSensors = int.Parse(Program.Option(options, "--sensors", "3"));
 			for (int i = 0; i < numSensors; i++) {
 				var rom = new byte[] { 0x28, (byte)(0x90 - 5 * i), 0x12, (byte)i, 0x0A, 0x00, 0x00, 0 };
-				rom[7] = Crc8(rom, 7);
+				rom[7] = AuxBus.Crc8(rom, 7);
 				sim._roms.Add(rom);
 				sim._storedIds.Add((byte)i);
 			}
@@ -83,67 +83,18 @@ namespace DeviceSim {
 			sim._fault = Program.Option(options, "--fault", null);
 			sim._faultEvery = int.Parse(Program.Option(options, "--fault-every", "1"));
 
-			string pty = Program.Option(options, "--pty", null);
-			if (pty != null) {
-				var stream = new FileStream(pty, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
-				new Thread(() => sim.Serve(stream)) { IsBackground = true }.Start();
-				Console.WriteLine("efa: on pty " + pty);
-			}
-			var listener = new TcpListener(IPAddress.Loopback, int.Parse(Program.Option(options, "--tcp-port", "2000")));
-			listener.Start();
-			Console.WriteLine("efa: listening on 127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port);
-			while (true) {
-				var client = listener.AcceptTcpClient();
-				client.NoDelay = true;
-				new Thread(() => {
-					using (client) {
-						sim.Serve(client.GetStream());
-					}
-				}) { IsBackground = true }.Start();
-			}
+			AuxBus.Listen("efa", options, "2000", stream => AuxBus.Serve(stream, sim.Reply, passthru: true));
+			return 0;
 		}
 
-		void Serve(Stream stream) {
-			var buf = new List<byte>();
-			var chunk = new byte[256];
-			try {
-				int n;
-				while ((n = stream.Read(chunk, 0, chunk.Length)) > 0) {
-					buf.AddRange(chunk.Take(n));
-					while (true) {
-						int start = buf.FindIndex(b => b == 0x3B || b == 0x50);
-						if (start < 0) {
-							buf.Clear();
-							break;
-						}
-						buf.RemoveRange(0, start);
-						bool passthru = buf[0] == 0x50;
-						int size = passthru ? 8 : buf.Count < 2 ? int.MaxValue : buf[1] + 3;
-						if (buf.Count < size) {
-							break;
-						}
-						var frame = buf.Take(size).ToArray();
-						buf.RemoveRange(0, size);
-						byte[] reply;
-						lock (_lock) {
-							if (passthru) {
-								var data = Execute(frame[2], frame[3], frame.Skip(4).Take(Math.Min(frame[1], (byte)4) - 1).ToArray()) ?? new byte[0];
-								reply = (frame[7] > 0 ? data.Concat(new byte[frame[7]]).Take(frame[7]) : data).Concat(new[] { (byte)'#' }).ToArray();
-							} else if (frame.Skip(1).Sum(b => b) % 256 != 0 || frame[1] < 3) {
-								continue;    // damaged
-							} else {
-								reply = Answer(frame[2], frame[3], frame[4], frame.Skip(5).Take(frame[1] - 3).ToArray());
-							}
-						}
-						if (reply != null) {
-							stream.Write(reply, 0, reply.Length);
-							stream.Flush();
-						}
-					}
+		byte[] Reply(byte[] frame) {
+			lock (_lock) {
+				if (frame[0] == 0x3B) {
+					return Answer(frame[2], frame[3], frame[4], AuxBus.Data(frame));
 				}
-			} catch (IOException) {
-				// the other side went away
-			} catch (ObjectDisposedException) {
+				// the hand control's pass-through: 50, n, dst, cmd, up to 3 data bytes, reply size; the reply is the data and '#'
+				var data = Execute(frame[2], frame[3], frame.Skip(4).Take(Math.Min(frame[1], (byte)4) - 1).ToArray()) ?? new byte[0];
+				return (frame[7] > 0 ? data.Concat(new byte[frame[7]]).Take(frame[7]) : data).Concat(new[] { (byte)'#' }).ToArray();
 			}
 		}
 
@@ -153,17 +104,15 @@ namespace DeviceSim {
 			if (data == null) {
 				return null;
 			}
-			var frame = new List<byte> { 0x3B, (byte)(3 + data.Length), dst, src, cmd };
-			frame.AddRange(data);
-			frame.Add((byte)-frame.Skip(1).Sum(b => b));
+			var frame = AuxBus.Frame(dst, src, cmd, data);
 			_replyCount++;
 			if (_fault != null && _replyCount % _faultEvery == 0) {
 				if (_fault == "drop") {
 					return null;
 				}
-				frame[frame.Count - 1] ^= 0x5A;
+				frame[frame.Length - 1] ^= 0x5A;
 			}
-			return frame.ToArray();
+			return frame;
 		}
 
 		static byte[] Be(int value, int count) => Enumerable.Range(0, count).Select(i => (byte)(value >> (8 * (count - 1 - i)))).ToArray();
@@ -273,7 +222,7 @@ namespace DeviceSim {
 					}
 					short t = Raw(_scanned[arg]);
 					var sp = new byte[] { (byte)t, (byte)(t >> 8), _storedIds[_scanned[arg]], 0, 0x7F, 0xFF, 0x0C, 0x10, 0 };
-					sp[8] = Crc8(sp, 8);
+					sp[8] = AuxBus.Crc8(sp, 8);
 					return sp;
 				case 0x2E: return new[] { arg < _scanned.Count ? _storedIds[_scanned[arg]] : (byte)0xFF };
 				case 0x2F:
@@ -381,22 +330,6 @@ namespace DeviceSim {
 				t -= 1.5;
 			}
 			return (short)Math.Round(t * 16);
-		}
-
-		static byte Crc8(byte[] data, int count) {
-			byte crc = 0;
-			for (int i = 0; i < count; i++) {
-				byte b = data[i];
-				for (int bit = 0; bit < 8; bit++) {
-					bool mix = ((crc ^ b) & 1) != 0;
-					crc >>= 1;
-					if (mix) {
-						crc ^= 0x8C;
-					}
-					b >>= 1;
-				}
-			}
-			return crc;
 		}
 	}
 }

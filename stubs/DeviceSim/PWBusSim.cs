@@ -74,73 +74,23 @@ namespace DeviceSim {
 				axis.Values[OutputEnabled] = 1;
 				sim._axes[a] = axis;
 			}
-			string pty = Program.Option(options, "--pty", null);
-			if (pty != null) {
-				var stream = new FileStream(pty, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
-				new Thread(() => sim.Serve(stream)) { IsBackground = true }.Start();
-				Console.WriteLine("pwbus: on pty " + pty);
-			}
-			int udpPort = int.Parse(Program.Option(options, "--udp-port", "0"));
-			if (udpPort > 0) {
-				var udp = new UdpClient(new IPEndPoint(IPAddress.Loopback, udpPort));
-				new Thread(() => sim.ServeLocator(udp)) { IsBackground = true }.Start();
-				Console.WriteLine("pwbus: locator on udp 127.0.0.1:" + udpPort);
-			}
-			var listener = new TcpListener(IPAddress.Loopback, int.Parse(Program.Option(options, "--tcp-port", "2242")));
-			listener.Start();
-			sim._tcpPort = ((IPEndPoint)listener.LocalEndpoint).Port;
-			Console.WriteLine("pwbus: listening on 127.0.0.1:" + sim._tcpPort);
-			while (true) {
-				var client = listener.AcceptTcpClient();
-				client.NoDelay = true;
-				new Thread(() => {
-					using (client) {
-						sim.Serve(client.GetStream());
-					}
-				}) { IsBackground = true }.Start();
-			}
+			AuxBus.StartLocator("pwbus", options, "0", sim._address, "PWBus controller (DeviceSim)", () => {
+				lock (sim._lock) {
+					return (byte[])sim._mac.Clone();
+				}
+			});
+			AuxBus.Listen("pwbus", options, "2242", stream => AuxBus.Serve(stream, sim.Reply), port => sim._tcpPort = port);
+			return 0;
 		}
 
-		void Serve(Stream stream) {
-			var buf = new List<byte>();
-			var chunk = new byte[256];
-			try {
-				int n;
-				while ((n = stream.Read(chunk, 0, chunk.Length)) > 0) {
-					buf.AddRange(chunk.Take(n));
-					while (true) {
-						int start = buf.IndexOf(0x3B);
-						if (start < 0) {
-							buf.Clear();
-							break;
-						}
-						buf.RemoveRange(0, start);
-						if (buf.Count < 2 || buf.Count < buf[1] + 3) {
-							break;
-						}
-						var frame = buf.Take(buf[1] + 3).ToArray();
-						buf.RemoveRange(0, frame.Length);
-						if (frame.Skip(1).Sum(b => b) % 256 != 0 || frame[1] < 3) {
-							continue;
-						}
-						byte[] data;
-						lock (_lock) {
-							Update();
-							data = Answer(frame[3], frame[4], frame.Skip(5).Take(frame[1] - 3).ToArray());
-						}
-						if (data == null) {
-							continue;    // not for us, or unknown: no reply
-						}
-						var reply = new List<byte> { 0x3B, (byte)(3 + data.Length), frame[3], frame[2], frame[4] };
-						reply.AddRange(data);
-						reply.Add((byte)-reply.Skip(1).Sum(b => b));
-						stream.Write(reply.ToArray(), 0, reply.Count);
-						stream.Flush();
-					}
-				}
-			} catch (IOException) {
-			} catch (ObjectDisposedException) {
+		byte[] Reply(byte[] frame) {
+			byte[] data;
+			lock (_lock) {
+				Update();
+				data = Answer(frame[3], frame[4], AuxBus.Data(frame));
 			}
+			// null: not for us, or unknown: no reply
+			return data == null ? null : AuxBus.Frame(frame[3], frame[2], frame[4], data);
 		}
 
 		byte[] Answer(byte dst, byte cmd, byte[] d) {
@@ -202,7 +152,7 @@ namespace DeviceSim {
 				}
 				short t = (short)Math.Round((14.0 + arg + 0.5 * Math.Sin(_clock.Elapsed.TotalSeconds / 30)) * 16);
 				var sp = new byte[] { (byte)t, (byte)(t >> 8), _scannedIds[arg], 0, 0x7F, 0xFF, 0x0C, 0x10, 0 };
-				sp[8] = Crc8(sp, 8);
+				sp[8] = AuxBus.Crc8(sp, 8);
 				return sp;
 			case 0x2B: return new[] { (byte)_scannedIds.Length };
 			case 0x2E: return new[] { arg < _scannedIds.Length ? _scannedIds[arg] : (byte)0xFF };
@@ -348,47 +298,6 @@ namespace DeviceSim {
 				axis.State = 0;
 				axis.Error = error;
 			}
-		}
-
-		/// <summary>The locator's answer: FE, length, 02, board type, board ID, IP, MAC, version, title, checksum.</summary>
-		void ServeLocator(UdpClient udp) {
-			while (true) {
-				var from = new IPEndPoint(IPAddress.Any, 0);
-				byte[] req = udp.Receive(ref from);
-				if (req.Length != 4 || req[0] != 0xFF || req[2] != 0x02 || req.Sum(b => b) % 256 != 0) {
-					continue;
-				}
-				var reply = new byte[84];
-				reply[0] = 0xFE;
-				reply[1] = 84;
-				reply[2] = 0x02;
-				reply[3] = _address;
-				reply[4] = 0x01;
-				new byte[] { 127, 0, 0, 1 }.CopyTo(reply, 5);
-				lock (_lock) {
-					_mac.CopyTo(reply, 9);
-				}
-				BitConverter.GetBytes(26348u).CopyTo(reply, 15);
-				System.Text.Encoding.ASCII.GetBytes("PWBus controller (DeviceSim)").CopyTo(reply, 19);
-				reply[83] = (byte)-reply.Take(83).Sum(b => b);
-				udp.Send(reply, reply.Length, from);
-			}
-		}
-
-		static byte Crc8(byte[] data, int count) {
-			byte crc = 0;
-			for (int i = 0; i < count; i++) {
-				byte b = data[i];
-				for (int bit = 0; bit < 8; bit++) {
-					bool mix = ((crc ^ b) & 1) != 0;
-					crc >>= 1;
-					if (mix) {
-						crc ^= 0x8C;
-					}
-					b >>= 1;
-				}
-			}
-			return crc;
 		}
 	}
 }
