@@ -140,6 +140,8 @@ namespace AlraDex.RenriVia
                     _aux.Connect(_settings.ComPort.Value);
                 Log("Connected via " + (_settings.ConnectionMethod.Value == ConnectionMethodType.Ethernet
                     ? _settings.IpAddress.Value + ":" + _settings.TcpPort.Value : _settings.ComPort.Value));
+                foreach (var axisControl in _axesToUpdate)
+                    axisControl.NewConnectionEstablished();
                 DetectControllerType();
                 DetectPassthruDevices(true);
             }
@@ -184,6 +186,11 @@ namespace AlraDex.RenriVia
         private void terminalToolStripMenuItem_Click(object sender, EventArgs e)
         {
             new WelteRiaTerminalForm(_aux).Show();
+        }
+
+        private void temperatureRescanTesterToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            new WelteRiaTemperatureScanForm(_tempClient).Show();
         }
 
         private void timerUpdateAxes_Tick(object sender, EventArgs e)

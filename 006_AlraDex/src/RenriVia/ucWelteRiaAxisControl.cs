@@ -9,8 +9,9 @@ namespace AlraDex.RenriVia
 {
     /// <summary>
     /// One WelteRia axis: its values (read on request, or on each UpdateValues while "Auto get
-    /// values" is checked), goto, stop and find home, and its graph and tuning windows. Positions
-    /// are also shown in the axis's units (SetDefaultsSeries5Focuser/Rotator choose them).
+    /// values" is checked), goto, stop and find home, and its graph, tuning, settings and
+    /// Elmo encoder compare windows. Positions are also shown in the axis's units
+    /// (SetDefaultsSeries5Focuser/Rotator choose them).
     /// </summary>
     public partial class ucWelteRiaAxisControl : UserControl
     {
@@ -22,6 +23,9 @@ namespace AlraDex.RenriVia
 
         private WelteRiaAxisClient _axis;
         private WelteRiaGraphForm _graphForm;
+        private WelteRiaTuningForm _tuningForm;
+        private AxisSettingsForm _settingsForm;
+        private ElmoEncoderCompareForm _encoderCompareForm;
         private double _countsPerUnit = 1;
         private double _altUnitsPerUnit = 1;
         private string _units = "counts";
@@ -120,6 +124,7 @@ namespace AlraDex.RenriVia
                 labelError.Text = "";
 
                 _graphForm?.AddData(sample);
+                _encoderCompareForm?.UpdateWelteRiaPosition((int)values[1]);
             }
             catch (Exception ex)
             {
@@ -174,7 +179,34 @@ namespace AlraDex.RenriVia
 
         private void buttonTuning_Click(object sender, EventArgs e)
         {
-            new WelteRiaTuningForm(_axis).Show();
+            if (_tuningForm == null || _tuningForm.IsDisposed)
+                _tuningForm = new WelteRiaTuningForm(_axis) { Text = labelAxis.Text + " tuning" };
+            _tuningForm.Show();
+            _tuningForm.BringToFront();
+        }
+
+        /// <summary>
+        /// Tells the settings window that its values may be stale (the tester calls this on each connect).
+        /// </summary>
+        public void NewConnectionEstablished()
+        {
+            _settingsForm?.NewConnectionEstablished();
+        }
+
+        private void buttonSettings_Click(object sender, EventArgs e)
+        {
+            if (_settingsForm == null || _settingsForm.IsDisposed)
+                _settingsForm = new AxisSettingsForm(_axis) { Text = labelAxis.Text + " settings" };
+            _settingsForm.Show();
+            _settingsForm.BringToFront();
+        }
+
+        private void buttonEncoderCompare_Click(object sender, EventArgs e)
+        {
+            if (_encoderCompareForm == null || _encoderCompareForm.IsDisposed)
+                _encoderCompareForm = new ElmoEncoderCompareForm(this);
+            _encoderCompareForm.Show();
+            _encoderCompareForm.BringToFront();
         }
     }
 }

@@ -1,68 +1,57 @@
 using System;
-using System.Drawing;
-using System.Globalization;
 using System.Windows.Forms;
+using TalviRen.Maths;
+using TalviRen.UserControls;
 
 namespace AltaNix.Controls
 {
     /// <summary>
-    /// A value in a text box with a red "adjust" arrow beside it: dragging the arrow sideways
-    /// scales the value (1% per pixel) and raises AdjustValue at each step; typing a value and
-    /// pressing Enter raises it too.
+    /// A value the user adjusts in an up/down box (steps by the value's decade). AdjustValue is
+    /// raised for the user's changes only, not when Value is set by code.
     /// </summary>
     public class ucAdjustableValue : UserControl
     {
-        private readonly TextBox _textBox;
-        private readonly Label _arrow;
-        private double _value;
-        private int _dragStartX;
-        private double _dragStartValue;
-        private bool _dragging;
+        private const double Limit = 1e12;
+        private ucDoubleUpDown upDown;
+        private bool _settingValue;
 
         public event Action<double> AdjustValue;
 
         public ucAdjustableValue()
         {
-            _textBox = new TextBox { Width = 90, Location = new Point(0, 0) };
-            _textBox.KeyDown += textBox_KeyDown;
-            _arrow = new Label { Text = "<>", ForeColor = Color.Red, AutoSize = true, Cursor = Cursors.SizeWE, Location = new Point(95, 3) };
-            _arrow.MouseDown += (sender, e) => { _dragging = true; _dragStartX = e.X; _dragStartValue = _value; };
-            _arrow.MouseMove += arrow_MouseMove;
-            _arrow.MouseUp += (sender, e) => _dragging = false;
-            Controls.Add(_textBox);
-            Controls.Add(_arrow);
-            Size = new Size(120, 23);
-            Value = 0;
+            upDown = new ucDoubleUpDown
+            {
+                Minimum = (decimal)-Limit,
+                Maximum = (decimal)Limit,
+                DecimalPlaces = 2,
+                EnableLogarithmicIncrements = true,
+                Width = 120,
+            };
+            upDown.ValueChanged += upDown_ValueChanged;
+            Controls.Add(upDown);
         }
 
         public double Value
         {
-            get { return _value; }
+            get { return upDown.DoubleValue; }
             set
             {
-                _value = value;
-                _textBox.Text = value.ToString("G6", CultureInfo.InvariantCulture);
+                _settingValue = true;
+                try
+                {
+                    upDown.DoubleValue = value.Clamp(-Limit, Limit);
+                }
+                finally
+                {
+                    _settingValue = false;
+                }
             }
         }
 
-        private void arrow_MouseMove(object sender, MouseEventArgs e)
+        private void upDown_ValueChanged(object sender, EventArgs e)
         {
-            if (!_dragging)
-                return;
-            Value = _dragStartValue * Math.Pow(1.01, e.X - _dragStartX);
-            AdjustValue?.Invoke(_value);
-        }
-
-        private void textBox_KeyDown(object sender, KeyEventArgs e)
-        {
-            if (e.KeyCode != Keys.Enter)
-                return;
-            if (double.TryParse(_textBox.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out double value))
-            {
-                Value = value;
-                AdjustValue?.Invoke(_value);
-            }
-            e.SuppressKeyPress = true;
+            if (!_settingValue)
+                AdjustValue?.Invoke(Value);
         }
     }
 }

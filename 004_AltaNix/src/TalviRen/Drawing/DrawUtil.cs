@@ -30,14 +30,12 @@ namespace TalviRen.Drawing
             return Color.FromArgb((int)Math.Round(r * 255), (int)Math.Round(g * 255), (int)Math.Round(b * 255));
         }
 
-        private static readonly Random _random = new Random();
-
         /// <summary>
-        /// A pale colour of random hue, as a window background that tells windows apart.
+        /// A pale colour of random hue (a form background that tells windows apart).
         /// </summary>
         public static Color RandomLightColor()
         {
-            return ColorFromHSV(_random.NextDouble() * 360, 0.2, 1.0);
+            return ColorFromHSV(RandomSingleton.Next(0, 360), 0.15, 1.0);
         }
 
         /// <summary>

@@ -5,7 +5,7 @@ namespace TalviRen.Maths
 {
     public static class MathUtil
     {
-        public static int RoundInt(double value)
+        public static int RoundInt(this double value)
         {
             return (int)Math.Round(value, MidpointRounding.AwayFromZero);
         }
@@ -35,7 +35,7 @@ namespace TalviRen.Maths
             return Rerange(rads, min, min + 2 * Math.PI);
         }
 
-        public static double Clamp(double value, double min, double max)
+        public static double Clamp(this double value, double min, double max)
         {
             return value < min ? min : value > max ? max : value;
         }

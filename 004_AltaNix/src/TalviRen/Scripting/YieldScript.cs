@@ -85,8 +85,12 @@ namespace TalviRen.Scripting
             IsCancelled = true;
             foreach (var handler in _cancelHandlers)
                 handler();
+            _cancelHandlers.Clear();
         }
 
+        /// <summary>
+        /// Called when the script is cancelled (once).
+        /// </summary>
         public void AddCancelHandler(Action handler)
         {
             _cancelHandlers.Add(handler);
