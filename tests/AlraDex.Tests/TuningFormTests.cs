@@ -331,9 +331,25 @@ namespace AlraDex.Tests
                 Assert.InRange(samples[0].GainDb, -1, 1);
                 Assert.True(samples[1].GainDb < -3 && samples[1].PhaseDegs < -30);
 
+                // A bad frequency list starts nothing; a velocity over the limit stops the sweep.
+                Field<TextBox>(sweep, "textBoxCustomFreqList").Text = "2\nabc\n";
+                Assert.Contains("Invalid number on line 2", Answering(() => Call(sweep, "buttonStart_Click", null, EventArgs.Empty)));
+                Assert.Null(script());
+                Field<TextBox>(sweep, "textBoxCustomFreqList").Text = "2\n";
+                Field<TalviRen.UserControls.ucDoubleUpDown>(sweep, "numericMaxVelDegsPerSec").DoubleValue = 0.5;
+                Call(sweep, "buttonStart_Click", null, EventArgs.Empty);
+                Assert.Contains("over the limit", Answering(() =>
+                {
+                    while (script() != null && sw.ElapsedMilliseconds < 50000)
+                        Application.DoEvents();
+                }));
+                Assert.Equal(0, _elmo.GetInt("SG[13]"));
+                Field<TalviRen.UserControls.ucDoubleUpDown>(sweep, "numericMaxVelDegsPerSec").DoubleValue = 20;
+                Field<TextBox>(sweep, "textBoxCustomFreqList").Text = "2\n15\n";
+
                 // Stop ends a sweep at its next step, with the generator off.
                 Call(sweep, "buttonStart_Click", null, EventArgs.Empty);
-                while (script().NumSampledPoints == 0 && sw.ElapsedMilliseconds < 40000)
+                while (script().NumSampledPoints == 0 && sw.ElapsedMilliseconds < 60000)
                     Application.DoEvents();
                 Call(sweep, "buttonStop_Click", null, EventArgs.Empty);
                 Call(sweep, "timerStep_Tick", null, EventArgs.Empty);
