@@ -29,14 +29,7 @@ namespace AlraDex.Tests
         /// <summary>Starts the board with these options (TCP on a free port) and returns "127.0.0.1:port".</summary>
         string StartSim(string options = "--udp-port 0")
         {
-            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceSim.exe");
-            _sim = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" deltat --tcp-port 0 {options}") {
-                UseShellExecute = false, RedirectStandardOutput = true });
-            string line;
-            while (!(line = _sim.StandardOutput.ReadLine()).Contains("listening on"))
-            {
-            }
-            _port = int.Parse(line.Substring(line.LastIndexOf(':') + 1));
+            _sim = StartSimulator("deltat --tcp-port 0 " + options, "listening on", out _port);
             return "127.0.0.1:" + _port;
         }
 

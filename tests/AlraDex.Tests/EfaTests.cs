@@ -24,14 +24,8 @@ namespace AlraDex.Tests
         /// <summary>Starts the kit with these options (TCP on a free port) and returns the port.</summary>
         int StartSim(string options = "")
         {
-            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceSim.exe");
-            _sim = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" efa --tcp-port 0 {options}") {
-                UseShellExecute = false, RedirectStandardOutput = true });
-            string line;
-            while (!(line = _sim.StandardOutput.ReadLine()).Contains("listening on"))
-            {
-            }
-            return int.Parse(line.Substring(line.LastIndexOf(':') + 1));
+            _sim = StartSimulator("efa --tcp-port 0 " + options, "listening on", out int port);
+            return port;
         }
 
         /// <summary>A tester connected over TCP as the user connects it, with this axis chosen.</summary>

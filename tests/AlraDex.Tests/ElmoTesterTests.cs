@@ -27,13 +27,8 @@ namespace AlraDex.Tests
         /// <summary>Starts the drive on free ports; returns axis 0's TCP port.</summary>
         int StartSim(string options = "")
         {
-            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceSim.exe");
-            _sim = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" elmo --udp-port 0 --tcp-port 0 --tcp-port2 0 {options}") {
-                UseShellExecute = false, RedirectStandardOutput = true });
-            string line;
-            while (!(line = _sim.StandardOutput.ReadLine()).Contains("tcp axis 0"))
-                ;
-            return int.Parse(line.Substring(line.LastIndexOf(':') + 1));
+            _sim = StartSimulator("elmo --udp-port 0 --tcp-port 0 --tcp-port2 0 " + options, "tcp axis 0", out int port);
+            return port;
         }
 
         /// <summary>Starts the drive and connects to axis 0 over TCP.</summary>

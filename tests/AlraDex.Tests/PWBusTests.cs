@@ -32,15 +32,8 @@ namespace AlraDex.Tests
         /// <summary>Starts the controller with these options (TCP on a free port) and returns the port.</summary>
         int StartSim(string options = "")
         {
-            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceSim.exe");
-            var sim = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" pwbus --tcp-port 0 {options}") {
-                UseShellExecute = false, RedirectStandardOutput = true });
-            _processes.Add(sim);
-            string line;
-            while (!(line = sim.StandardOutput.ReadLine()).Contains("listening on"))
-            {
-            }
-            return int.Parse(line.Substring(line.LastIndexOf(':') + 1));
+            _processes.Add(StartSimulator("pwbus --tcp-port 0 " + options, "listening on", out int port));
+            return port;
         }
 
         /// <summary>A tester connected over TCP as the user connects it: Ethernet, 127.0.0.1, the port, Connect.</summary>
@@ -494,12 +487,7 @@ namespace AlraDex.Tests
         {
             var form = ConnectedTester();
             string dir = PtyPair();
-            var elmoSim = Process.Start(new ProcessStartInfo("mono", $"\"{Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceSim.exe")}\" elmo --pty {dir}/A --udp-port 0 --tcp-port 0 --tcp-port2 0") {
-                UseShellExecute = false, RedirectStandardOutput = true });
-            _processes.Add(elmoSim);
-            while (!elmoSim.StandardOutput.ReadLine().Contains("on pty"))
-            {
-            }
+            _processes.Add(StartSimulator($"elmo --pty {dir}/A --udp-port 0 --tcp-port 0 --tcp-port2 0", "on pty", out _));
             var axisControl = Field<ucWelteRiaAxisControl>(form, "ucRotatorAxis");
             var axis = axisControl.Axis;
             axisControl.AutoGetValues = false;    // the test takes each sample

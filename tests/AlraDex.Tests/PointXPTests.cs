@@ -264,16 +264,12 @@ namespace AlraDex.Tests
         [Fact]
         public void SlewFormDrivesSimulatedElmoAndReopensModelWindow()
         {
-            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceSim.exe");
-            using (var sim = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" elmo --udp-port 0 --tcp-port 0 --tcp-port2 0") { UseShellExecute = false, RedirectStandardOutput = true }))
+            using (var sim = StartSimulator("elmo --udp-port 0 --tcp-port 0 --tcp-port2 0", "tcp", out int port))
             {
                 var elmo = new ElmoCommSession(null);
                 try
                 {
-                    string line;
-                    while (!(line = sim.StandardOutput.ReadLine()).Contains("tcp"))
-                        ;
-                    elmo.ConnectTcp("127.0.0.1", int.Parse(line.Substring(line.LastIndexOf(':') + 1)), false, true);
+                    elmo.ConnectTcp("127.0.0.1", port, false, true);
                     elmo.SyncCommStream();
                     elmo.SetValue("MO", 1);
                     using (var slew = new PointXPSlewForm(elmo) { AxisCountsPerRev = 1000000 })

@@ -1,3 +1,6 @@
+using System;
+using System.Diagnostics;
+using System.IO;
 using System.Reflection;
 
 namespace AlraDex.Tests
@@ -17,6 +20,22 @@ namespace AlraDex.Tests
         public static object Call(object target, string name, params object[] args)
         {
             return target.GetType().GetMethod(name, Any).Invoke(target, args);
+        }
+
+        /// <summary>
+        /// Starts `DeviceSim.exe args` (a simulated device) and reads its output up to the first line that contains
+        /// marker; port is the number after that line's last ':' (0 when there is none).
+        /// </summary>
+        public static Process StartSimulator(string args, string marker, out int port)
+        {
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceSim.exe");
+            var sim = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" {args}") { UseShellExecute = false, RedirectStandardOutput = true });
+            string line;
+            while (!(line = sim.StandardOutput.ReadLine()).Contains(marker))
+            {
+            }
+            int.TryParse(line.Substring(line.LastIndexOf(':') + 1), out port);
+            return sim;
         }
     }
 }

@@ -26,14 +26,8 @@ namespace AlraDex.Tests
         public TuningFormTests()
         {
             Directory.CreateDirectory(_dir);
-            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceSim.exe");
-            _sim = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" elmo --udp-port 0 --tcp-port 0 --tcp-port2 0") {
-                UseShellExecute = false, RedirectStandardOutput = true });
-            string line;
-            while (!(line = _sim.StandardOutput.ReadLine()).Contains("tcp axis 0"))
-            {
-            }
-            _elmo.ConnectTcp("127.0.0.1", int.Parse(line.Substring(line.LastIndexOf(':') + 1)), false, true);
+            _sim = StartSimulator("elmo --udp-port 0 --tcp-port 0 --tcp-port2 0", "tcp axis 0", out int port);
+            _elmo.ConnectTcp("127.0.0.1", port, false, true);
             _elmo.SyncCommStream();
             _form = new ElmoGraphicalTuningForm(_elmo);
             // Shown, as the user sees it (the list view keeps no selection while it has no window).
