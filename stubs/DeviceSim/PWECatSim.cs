@@ -440,7 +440,7 @@ namespace DeviceSim {
 				a.Pos += (vel0 + a.Vel) / 2 * h;
 				if (a.Vel == 0 && (halt || a.VMax == 0))
 					a.Target = a.Pos;
-				else if (Math.Abs(a.Target - a.Pos) < 1 && Math.Abs(a.Vel) <= a.DecMax * h) {
+				else if (Math.Abs(a.Target - a.Pos) < 1 && Math.Abs(a.Vel) <= a.DecMax * 0.001) {    // within a count, stoppable in one step
 					a.Pos = a.Target;
 					a.Vel = 0;
 				}
