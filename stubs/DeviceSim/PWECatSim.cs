@@ -431,7 +431,7 @@ namespace DeviceSim {
 				double dist = a.Target - a.Pos;
 				double dir = Math.Sign(dist);
 				double stopDist = a.Vel * a.Vel / (2 * a.DecMax);
-				if (halt || a.VMax == 0 || a.Vel * dir < 0 || Math.Abs(dist) <= stopDist) {
+				if (halt || a.VMax == 0 || a.Vel * dir < 0 || Math.Abs(dist) <= stopDist + Math.Abs(a.Vel) * h) {    // brake a step early: no overshoot
 					double dv = a.DecMax * h;
 					a.Vel = Math.Abs(a.Vel) <= dv ? 0 : a.Vel - Math.Sign(a.Vel) * dv;
 				} else {
