@@ -229,6 +229,46 @@ namespace AlraDex.Tests
         }
     
         [Fact]
+        public void VirtualEyepieceShowsTheZenithStarsAndSaysWhatIsMissing()
+        {
+            // Vega at the zenith; a UCAC4 star of mag 12.345 200" east of it, in zone 645 (+38.8 degs).
+            var vega = new TalviRen.Catalogs.BrightStarCatalog();
+            vega.Load();
+            var star = vega.Stars.Single(s => s.Name == "Vega");
+            var now = new RaDec(star.Ra2000, star.Dec2000).J2000ToNow();
+            string dir = Path.Combine(Paths.ZenbeTroHomeDir, "UCAC4");
+            Directory.CreateDirectory(dir);
+            for (int zone = 1; zone <= 900; zone++)
+                File.WriteAllBytes(Path.Combine(dir, string.Format("z{0:000}", zone)), new byte[0]);
+            var record = new byte[78];
+            BitConverter.GetBytes((int)((star.Ra2000.Degs + 200.0 / 3600.0 / Math.Cos(star.Dec2000.Rads)) * 3600000.0)).CopyTo(record, 0);
+            BitConverter.GetBytes((int)((star.Dec2000.Degs + 90.0) * 3600000.0)).CopyTo(record, 4);
+            BitConverter.GetBytes((short)12345).CopyTo(record, 8);
+            File.WriteAllBytes(Path.Combine(dir, "z645"), record);
+
+            using (var control = new ucVirtualEyepiece { Size = new Size(200, 200), Latitude = now.Dec })
+            using (var bitmap = new Bitmap(200, 200))
+            {
+                control.Longitude = Angle.FromRads(now.Ra.Rads - AstroTime.LocalSiderealTime(AstroTime.JulianDay(), Angle.Zero).Rads);
+                control.StarField.ArcsecPerPixel = 10;
+                using (var g = Graphics.FromImage(bitmap))
+                    TestUtil.Call(control, "ucVirtualEyepiece_Paint", control, new PaintEventArgs(g, new Rectangle(0, 0, 200, 200)));
+                Assert.Null(control.StarField.Uc4LoadFailedMessage);
+                // Grey is 255 - 255 * mag / 20: Vega (0.03) 254, the UCAC4 star 97.
+                Assert.Equal((254, 97), (bitmap.GetPixel(100, 100).R, bitmap.GetPixel(80, 100).R));
+
+                // Without the zone file the bright stars still show and the field says what is missing.
+                File.Delete(Path.Combine(dir, "z645"));
+                var stars = control.StarField.Create();
+                Assert.Contains("z645", control.StarField.Uc4LoadFailedMessage);
+                var shown = stars.Single(s => s.Name == "Vega");
+                // Its proper motion since J2000 takes it about a pixel north-east.
+                Assert.InRange(shown.X, 98.0, 101.0);
+                Assert.InRange(shown.Y, 98.0, 101.0);
+            }
+        }
+
+        [Fact]
         public void BlackWhiteFormAndViewerKeepLevelsInStep()
         {
             using (var viewer = new FitsViewControl())
