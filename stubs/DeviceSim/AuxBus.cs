@@ -1,6 +1,7 @@
 // Stand-in support: what the simulated AUX boards (deltat, efa, pwbus) share: the AUX framing
 // 3B, len, src, dst, cmd, data, chk (len = 3 + data, chk = -sum(len..data)), their pty and TCP transports,
-// the Stellaris locator's UDP answer and the 1-Wire CRC of their sensors.
+// the Stellaris locator's UDP answer, the 1-Wire CRC of their sensors, the base-controller commands (deltat, pwbus)
+// and the --fault option (deltat, efa).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -142,6 +143,93 @@ namespace DeviceSim {
 				}
 			}
 			return crc;
+		}
+	}
+
+	/// <summary>
+	/// The base-controller commands C0-CD of the Delta-T board and the PWBus controllers: network settings, MAC and
+	/// serial number read back as written, the programmed MAC only while the hardware settings are unlocked.
+	/// </summary>
+	class BaseControllerSim {
+		byte _netMode;
+		readonly byte[] _staticIp;
+		readonly byte[] _mac;
+		byte[] _programmedMac;
+		byte[] _serialNumber;
+		byte _locked = 1;
+
+		public BaseControllerSim(byte[] staticIp, byte[] mac, byte[] serialNumber) {
+			_staticIp = staticIp;
+			_mac = mac;
+			_programmedMac = (byte[])mac.Clone();
+			_serialNumber = serialNumber;
+		}
+
+		public int TcpPort { get; set; }
+		public byte[] Mac => (byte[])_mac.Clone();
+
+		/// <summary>CMD_FORCE_RESET: the board restarts with the programmed MAC, locked.</summary>
+		public void Reset() {
+			Array.Copy(_programmedMac, _mac, 6);
+			_locked = 1;
+		}
+
+		/// <summary>The reply data of a base-controller command, or null for another command.</summary>
+		public byte[] Execute(byte cmd, byte[] d) {
+			int arg = d.Length > 0 ? d[0] : 0;
+			switch (cmd) {
+			case 0xC0: return new[] { _netMode };
+			case 0xC1: _netMode = (byte)arg; return new byte[0];
+			case 0xC2: return (byte[])_staticIp.Clone();
+			case 0xC3:
+				if (d.Length == 4) {
+					Array.Copy(d, _staticIp, 4);
+				}
+				return new byte[0];
+			case 0xC4: return new byte[] { 127, 0, 0, 1 };    // where the board is actually reached
+			case 0xC5: return arg == 0 ? new[] { (byte)(TcpPort >> 8), (byte)TcpPort } : new byte[] { 0, 0 };
+			case 0xC6: return (byte[])_mac.Clone();
+			case 0xC7: return (byte[])_serialNumber.Clone();
+			case 0xC8:
+				if (d.Length == 4) {
+					_serialNumber = (byte[])d.Clone();
+				}
+				return (byte[])_serialNumber.Clone();
+			case 0xC9: return (byte[])_programmedMac.Clone();
+			case 0xCA:
+				if (_locked == 0 && d.Length == 6) {
+					_programmedMac = (byte[])d.Clone();
+				}
+				return new byte[0];
+			case 0xCB: _locked = 0; return new byte[0];
+			case 0xCC: _locked = 1; return new byte[0];
+			case 0xCD: return new[] { _locked };
+			default: return null;
+			}
+		}
+	}
+
+	/// <summary>--fault drop|badsum --fault-every N: drops or spoils the checksum of every Nth reply (for the retry tests).</summary>
+	class ReplyFaults {
+		readonly string _fault;
+		readonly int _every;
+		int _count;
+
+		public ReplyFaults(string[] options) {
+			_fault = Program.Option(options, "--fault", null);
+			_every = int.Parse(Program.Option(options, "--fault-every", "1"));
+		}
+
+		/// <summary>The frame as it is sent, or null for none.</summary>
+		public byte[] Apply(byte[] frame) {
+			_count++;
+			if (_fault != null && _count % _every == 0) {
+				if (_fault == "drop") {
+					return null;
+				}
+				frame[frame.Length - 1] ^= 0x5A;
+			}
+			return frame;
 		}
 	}
 }

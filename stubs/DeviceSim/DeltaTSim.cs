@@ -35,17 +35,10 @@ namespace DeviceSim {
 		readonly bool[] _heaterOn = new bool[4];
 		readonly int[] _heaterPeriodMsec = new int[4];
 		readonly int[] _heaterPwm = new int[4];
-		byte _netMode;
-		byte[] _staticIp = { 192, 168, 1, 42, 255, 255, 255, 0, 192, 168, 1, 1 };
-		byte[] _mac = { 0x00, 0x1A, 0xB6, 0x03, 0x2D, 0x41 };
-		byte[] _programmedMac = { 0x00, 0x1A, 0xB6, 0x03, 0x2D, 0x41 };
-		byte[] _serialNumber = { 0x00, 0x00, 0x12, 0x34 };
-		byte _locked = 1;
+		readonly BaseControllerSim _base = new BaseControllerSim(new byte[] { 192, 168, 1, 42, 255, 255, 255, 0, 192, 168, 1, 1 },
+			new byte[] { 0x00, 0x1A, 0xB6, 0x03, 0x2D, 0x41 }, new byte[] { 0x00, 0x00, 0x12, 0x34 });
 		bool _dfu;
-		int _tcpPort;
-		string _fault;
-		int _faultEvery;
-		int _replyCount;
+		ReplyFaults _faults;
 
 		public static int Run(string[] options) {
 			var sim = new DeltaTSim();
@@ -56,15 +49,14 @@ namespace DeviceSim {
 				sim._sensors.Add(new Sensor { Rom = rom, StoredId = (byte)i, BaseTemp = 12.0 + 1.5 * i });
 			}
 			sim.Rescan();
-			sim._fault = Program.Option(options, "--fault", null);
-			sim._faultEvery = int.Parse(Program.Option(options, "--fault-every", "1"));
+			sim._faults = new ReplyFaults(options);
 
 			AuxBus.StartLocator("deltat", options, "23", 0x0B, "Delta-T (DeviceSim)", () => {
 				lock (sim._lock) {
-					return (byte[])sim._mac.Clone();
+					return sim._base.Mac;
 				}
 			});
-			AuxBus.Listen("deltat", options, "2242", stream => AuxBus.Serve(stream, sim.Reply), port => sim._tcpPort = port, () => {
+			AuxBus.Listen("deltat", options, "2242", stream => AuxBus.Serve(stream, sim.Reply), port => sim._base.TcpPort = port, () => {
 				lock (sim._lock) {
 					sim._dfu = false;    // a new connection finds the board out of DFU again
 				}
@@ -90,15 +82,7 @@ namespace DeviceSim {
 			if (data == null) {
 				return null;
 			}
-			var frame = AuxBus.Frame(Address, src, cmd, data);
-			_replyCount++;
-			if (_fault != null && _replyCount % _faultEvery == 0) {
-				if (_fault == "drop") {
-					return null;
-				}
-				frame[frame.Length - 1] ^= 0x5A;
-			}
-			return frame;
+			return _faults.Apply(AuxBus.Frame(Address, src, cmd, data));
 		}
 
 		byte[] Execute(byte cmd, byte[] d) {
@@ -109,8 +93,7 @@ namespace DeviceSim {
 			case 0x05:    // MTR_GET_MODEL: board revision
 				return new byte[] { 0x02 };
 			case 0x80:    // CMD_FORCE_RESET: the board restarts with the programmed MAC and a fresh scan
-				Array.Copy(_programmedMac, _mac, 6);
-				_locked = 1;
+				_base.Reset();
 				Array.Clear(_heaterOn, 0, _heaterOn.Length);
 				Rescan();
 				return new byte[0];
@@ -165,34 +148,8 @@ namespace DeviceSim {
 			case 0xBF:    // COH_RESCAN
 				Rescan();
 				return new byte[] { (byte)_scanned.Count };
-			case 0xC0: return new[] { _netMode };
-			case 0xC1: _netMode = (byte)arg; return new byte[0];
-			case 0xC2: return (byte[])_staticIp.Clone();
-			case 0xC3:
-				if (d.Length == 4) {
-					Array.Copy(d, _staticIp, 4);
-				}
-				return new byte[0];
-			case 0xC4: return new byte[] { 127, 0, 0, 1 };    // where the board is actually reached
-			case 0xC5: return arg == 0 ? new[] { (byte)(_tcpPort >> 8), (byte)_tcpPort } : new byte[] { 0, 0 };
-			case 0xC6: return (byte[])_mac.Clone();
-			case 0xC7: return (byte[])_serialNumber.Clone();
-			case 0xC8:
-				if (d.Length == 4) {
-					_serialNumber = (byte[])d.Clone();
-				}
-				return (byte[])_serialNumber.Clone();
-			case 0xC9: return (byte[])_programmedMac.Clone();
-			case 0xCA:    // the programmed MAC changes only while the hardware settings are unlocked
-				if (_locked == 0 && d.Length == 6) {
-					_programmedMac = (byte[])d.Clone();
-				}
-				return new byte[0];
-			case 0xCB: _locked = 0; return new byte[0];
-			case 0xCC: _locked = 1; return new byte[0];
-			case 0xCD: return new[] { _locked };
 			default:
-				return null;    // unknown commands get no reply
+				return _base.Execute(cmd, d);    // unknown commands get no reply
 			}
 		}
 

@@ -56,8 +56,7 @@ namespace DeviceSim {
 		readonly List<byte[]> _roms = new List<byte[]>();
 		readonly List<byte> _storedIds = new List<byte>();
 		List<int> _scanned = new List<int>();    // the scan order: indexes into _roms
-		string _fault;
-		int _faultEvery, _replyCount;
+		ReplyFaults _faults;
 
 		public static int Run(string[] options) {
 			var sim = new EfaSim();
@@ -80,8 +79,7 @@ namespace DeviceSim {
 				sim._storedIds.Add((byte)i);
 			}
 			sim.Rescan();
-			sim._fault = Program.Option(options, "--fault", null);
-			sim._faultEvery = int.Parse(Program.Option(options, "--fault-every", "1"));
+			sim._faults = new ReplyFaults(options);
 
 			AuxBus.Listen("efa", options, "2000", stream => AuxBus.Serve(stream, sim.Reply, passthru: true));
 			return 0;
@@ -104,15 +102,7 @@ namespace DeviceSim {
 			if (data == null) {
 				return null;
 			}
-			var frame = AuxBus.Frame(dst, src, cmd, data);
-			_replyCount++;
-			if (_fault != null && _replyCount % _faultEvery == 0) {
-				if (_fault == "drop") {
-					return null;
-				}
-				frame[frame.Length - 1] ^= 0x5A;
-			}
-			return frame;
+			return _faults.Apply(AuxBus.Frame(dst, src, cmd, data));
 		}
 
 		static byte[] Be(int value, int count) => Enumerable.Range(0, count).Select(i => (byte)(value >> (8 * (count - 1 - i)))).ToArray();

@@ -41,13 +41,8 @@ namespace DeviceSim {
 		byte _address = 0x60;
 		readonly Dictionary<byte, Axis> _axes = new Dictionary<byte, Axis>();
 		readonly HashSet<byte> _absent = new HashSet<byte>();
-		byte _netMode;
-		byte[] _staticIp = { 192, 168, 1, 60, 255, 255, 255, 0, 192, 168, 1, 1 };
-		byte[] _mac = { 0x00, 0x1A, 0xB6, 0x03, 0x3E, 0x60 };
-		byte[] _programmedMac = { 0x00, 0x1A, 0xB6, 0x03, 0x3E, 0x60 };
-		byte[] _serialNumber = { 0x00, 0x00, 0x56, 0x78 };
-		byte _locked = 1;
-		int _tcpPort;
+		readonly BaseControllerSim _base = new BaseControllerSim(new byte[] { 192, 168, 1, 60, 255, 255, 255, 0, 192, 168, 1, 1 },
+			new byte[] { 0x00, 0x1A, 0xB6, 0x03, 0x3E, 0x60 }, new byte[] { 0x00, 0x00, 0x56, 0x78 });
 		readonly byte[] _eeprom = Enumerable.Repeat((byte)0xFF, 4096).ToArray();
 		readonly byte[] _sensorIds = { 0, 1, 2, 3 };
 		byte[] _scannedIds = { 0, 1, 2, 3 };
@@ -76,10 +71,10 @@ namespace DeviceSim {
 			}
 			AuxBus.StartLocator("pwbus", options, "0", sim._address, "PWBus controller (DeviceSim)", () => {
 				lock (sim._lock) {
-					return (byte[])sim._mac.Clone();
+					return sim._base.Mac;
 				}
 			});
-			AuxBus.Listen("pwbus", options, "2242", stream => AuxBus.Serve(stream, sim.Reply), port => sim._tcpPort = port);
+			AuxBus.Listen("pwbus", options, "2242", stream => AuxBus.Serve(stream, sim.Reply), port => sim._base.TcpPort = port);
 			return 0;
 		}
 
@@ -108,35 +103,8 @@ namespace DeviceSim {
 			switch (cmd) {
 			case 0xFE: return new byte[] { 3, 2, 26348 >> 8, 26348 & 0xFF };
 			case 0x80:    // CMD_FORCE_RESET: the board restarts with the programmed MAC
-				Array.Copy(_programmedMac, _mac, 6);
-				_locked = 1;
+				_base.Reset();
 				return new byte[0];
-			case 0xC0: return new[] { _netMode };
-			case 0xC1: _netMode = (byte)arg; return new byte[0];
-			case 0xC2: return (byte[])_staticIp.Clone();
-			case 0xC3:
-				if (d.Length == 4) {
-					Array.Copy(d, _staticIp, 4);
-				}
-				return new byte[0];
-			case 0xC4: return new byte[] { 127, 0, 0, 1 };
-			case 0xC5: return arg == 0 ? new[] { (byte)(_tcpPort >> 8), (byte)_tcpPort } : new byte[] { 0, 0 };
-			case 0xC6: return (byte[])_mac.Clone();
-			case 0xC7: return (byte[])_serialNumber.Clone();
-			case 0xC8:
-				if (d.Length == 4) {
-					_serialNumber = (byte[])d.Clone();
-				}
-				return (byte[])_serialNumber.Clone();
-			case 0xC9: return (byte[])_programmedMac.Clone();
-			case 0xCA:
-				if (_locked == 0 && d.Length == 6) {
-					_programmedMac = (byte[])d.Clone();
-				}
-				return new byte[0];
-			case 0xCB: _locked = 0; return new byte[0];
-			case 0xCC: _locked = 1; return new byte[0];
-			case 0xCD: return new[] { _locked };
 			case 0xCE:    // EEPROM read (address MSB, LSB, count)
 				int at = (d[0] << 8) | d[1];
 				return _eeprom.Skip(at).Take(Math.Min(d[2], _eeprom.Length - at)).ToArray();
@@ -181,7 +149,7 @@ namespace DeviceSim {
 			case 0xE2: _m3Target = _m3Pos; return new byte[0];
 			case 0xE3: return new byte[] { 0, (byte)(_m3Pos <= 0 ? 1 : 0), (byte)(_m3Pos >= 1 ? 1 : 0) };
 			default:
-				return null;
+				return _base.Execute(cmd, d);
 			}
 		}
 

@@ -1,13 +1,14 @@
 using System;
 using System.Collections.Generic;
 using TalviRen;
+using TalviRen.Hardware.Amc;
 
 namespace AlraDex.ComTerminal {
 	/// <summary>
 	/// Builds an AMC drive packet as hex: a read of a number of 16-bit words, or a write of data
 	/// bytes, at address/index/offset. The frame: A5, address, control (01 read, 02 write),
 	/// index, offset, word count, CRC-16 (hi, lo) of those six bytes; a write then carries its
-	/// data and the data's CRC-16. The CRC is CCITT (polynomial 1021, start 0).
+	/// data and the data's CRC-16. The CRC is AmcDrive's CRC-16.
 	/// </summary>
 	public partial class AmcPacketBuilderForm : AltaNix.SingleInstanceForm {
 		public AmcPacketBuilderForm() {
@@ -37,12 +38,7 @@ namespace AlraDex.ComTerminal {
 		}
 
 		static void AddCrc(List<byte> bytes) {
-			ushort crc = 0;
-			foreach (var b in bytes) {
-				crc ^= (ushort)(b << 8);
-				for (int i = 0; i < 8; i++)
-					crc = (crc & 0x8000) != 0 ? (ushort)((crc << 1) ^ 0x1021) : (ushort)(crc << 1);
-			}
+			ushort crc = AmcDrive.Crc16(bytes.ToArray(), 0, bytes.Count);
 			bytes.Add((byte)(crc >> 8));
 			bytes.Add((byte)crc);
 		}
