@@ -124,7 +124,9 @@ namespace DeviceSim {
 			case 0x02:    // goto fast: from the approach side, overshooting by the backlash
 			case 0x17:    // goto slow
 				double target = Clamp(a, Signed24(FromBe(d, 0, 3)));
+				bool track = a.GotoRate;    // a goto rate just before: this goto ends in tracking
 				StopAll(a);
+				a.GotoRate = track;
 				if (cmd == 0x02 && (a.Approach == 0 ? target < a.Pos : target > a.Pos)) {
 					a.Legs.Enqueue(Clamp(a, target + (a.Approach == 0 ? -1 : 1) * (50 + 10 * (a.Approach == 0 ? a.PosBacklash : a.NegBacklash))));
 				}
@@ -132,13 +134,9 @@ namespace DeviceSim {
 				a.GotoSpeed = (cmd == 0x02 ? RateTable[9] : RateTable[5]) * a.Scale;
 				a.Status = 0;
 				return none;
-			case 0xE1:    // goto, then track at the rate
-				StopAll(a);
-				a.Legs.Enqueue(Clamp(a, Signed24(FromBe(d, 0, 3))));
-				a.GotoSpeed = RateTable[9] * a.Scale;
+			case 0xE1:    // the rate the next goto ends in tracking at
 				a.GotoRate = true;
-				a.GotoRateVelocity = Signed24(FromBe(d, 3, 3));
-				a.Status = 0;
+				a.GotoRateVelocity = Signed24(FromBe(d, 0, 3));
 				return none;
 			case 0x13: return new[] { a.Status };
 			case 0x24:    // slew +/-, rate 0..9; rate 0 stops the slew (and a goto)

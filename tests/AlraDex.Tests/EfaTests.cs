@@ -18,7 +18,7 @@ namespace AlraDex.Tests
     /// </summary>
     public class EfaTests : IDisposable
     {
-        Process _sim;
+        Process _sim, _socat;
         EfaTesterForm _form;
 
         /// <summary>Starts the kit with these options (TCP on a free port) and returns the port.</summary>
@@ -64,10 +64,10 @@ namespace AlraDex.Tests
         public void Dispose()
         {
             _form?.Dispose();
-            if (_sim != null)
+            foreach (var p in new[] { _sim, _socat })
             {
-                _sim.Kill();
-                _sim.Dispose();
+                p?.Kill();
+                p?.Dispose();
             }
         }
 
@@ -88,42 +88,57 @@ namespace AlraDex.Tests
             Assert.False(Kit(form).IsConnected);
         }
 
-        [Fact]
-        public void ConnectsOverPtyThroughHandControllerWithRtsCts()
+        /// <summary>A tester connected as the user connects it through a hand control on a socat pty, with RTS/CTS.</summary>
+        EfaTesterForm ConnectedThroughHandController(out string port)
         {
             Assert.True(File.ReadAllText("/proc/self/maps").Contains("libptyshim"),
                 "Run the tests with LD_PRELOAD=<repo>/stubs/ptyshim/libptyshim.so (the pty shim)");
             var dir = Path.Combine(Path.GetTempPath(), "efa-pty-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
-            var socat = Process.Start(new ProcessStartInfo("socat", $"pty,raw,echo=0,link={dir}/A pty,raw,echo=0,link={dir}/B") { UseShellExecute = false });
-            try
-            {
-                var sw = Stopwatch.StartNew();
-                while (!File.Exists(dir + "/B") && sw.ElapsedMilliseconds < 3000)
-                    Thread.Sleep(20);
-                StartSim($"--pty {dir}/A");
-                _form = new EfaTesterForm();
-                Field<ucComPortSelector>(_form, "comPortSelector").SelectedPort = dir + "/B";
-                Field<CheckBox>(_form, "checkBoxConnectThruHandController").Checked = true;
-                Field<CheckBox>(_form, "checkBoxUseRtsCts").Checked = true;
-                Click(_form, "ButtonConnect_Click");
-                Assert.Equal(EfaProtocolMode.FocuserInProxy, Kit(_form).Mode);
-                Click(_form, "ButtonGetVersion_Click");
-                Assert.Equal("1.3.3100", Text(_form, "labelVersion"));
-                SetNumber(_form, "numericSetMinSlewLimit", -100);
-                Click(_form, "ButtonSetMinLimit_Click");
-                Click(_form, "ButtonGetLimits_Click");
-                Assert.Equal("Min: -100, Max: 60000", Text(_form, "labelSlewLimits"));
-                Click(_form, "ButtonGetAllTempInfo_Click");
-                Assert.Matches(@"Sensor ID 1 \(Ambient\): \d+\.\d\d", Text(_form, "textBoxTempSensorInfo"));
-                var config = new EfaTesterConfig();
-                config.Load();
-                Assert.Equal(dir + "/B", config.ComPort);
-            }
-            finally
-            {
-                socat.Kill();
-            }
+            _socat = Process.Start(new ProcessStartInfo("socat", $"pty,raw,echo=0,link={dir}/A pty,raw,echo=0,link={dir}/B") { UseShellExecute = false });
+            var sw = Stopwatch.StartNew();
+            while (!File.Exists(dir + "/B") && sw.ElapsedMilliseconds < 3000)
+                Thread.Sleep(20);
+            StartSim($"--pty {dir}/A");
+            _form = new EfaTesterForm();
+            port = dir + "/B";
+            Field<ucComPortSelector>(_form, "comPortSelector").SelectedPort = port;
+            Field<CheckBox>(_form, "checkBoxConnectThruHandController").Checked = true;
+            Field<CheckBox>(_form, "checkBoxUseRtsCts").Checked = true;
+            Click(_form, "ButtonConnect_Click");
+            return _form;
+        }
+
+        [Fact]
+        public void ConnectsOverPtyThroughHandControllerWithRtsCts()
+        {
+            var form = ConnectedThroughHandController(out string port);
+            Assert.Equal(EfaProtocolMode.FocuserInProxy, Kit(form).Mode);
+            Click(form, "ButtonGetVersion_Click");
+            Assert.Equal("1.3.3100", Text(form, "labelVersion"));
+            SetNumber(form, "numericSetMinSlewLimit", -100);
+            Click(form, "ButtonSetMinLimit_Click");
+            Click(form, "ButtonGetLimits_Click");
+            Assert.Equal("Min: -100, Max: 60000", Text(form, "labelSlewLimits"));
+            Click(form, "ButtonGetAllTempInfo_Click");
+            Assert.Matches(@"Sensor ID 1 \(Ambient\): \d+\.\d\d", Text(form, "textBoxTempSensorInfo"));
+            var config = new EfaTesterConfig();
+            config.Load();
+            Assert.Equal(port, config.ComPort);
+        }
+
+        [Fact]
+        public void GotoRateThroughHandControllerEndsInTracking()
+        {
+            var form = ConnectedThroughHandController(out _);
+            SelectAxis(form, EfaAxisName.CelestronAzmRa);
+            SetNumber(form, "numericGotoRatePos", 20000);
+            SetNumber(form, "numericGotoRateVel", 1000);
+            Click(form, "ButtonGotoRate_Click");
+            WaitForStop(Kit(form).MountAxis0);
+            int first = Kit(form).MountAxis0.GetPosition();
+            Thread.Sleep(300);
+            Assert.InRange(Kit(form).MountAxis0.GetPosition() - first, 200, 600);    // tracking on at 1000 ticks/s
         }
 
         [Fact]

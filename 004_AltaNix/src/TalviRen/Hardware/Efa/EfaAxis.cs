@@ -60,8 +60,15 @@ namespace TalviRen.Hardware.Efa
         /// <summary>A goto at low speed, for the last short distance.</summary>
         public void GotoFine(int position) => Send(EfaCommand.GotoSlow, 0, BigEndian(position, 3));
 
-        /// <summary>Goes to position and then moves on from it at ticksPerSec (a goto that ends in tracking).</summary>
-        public void GotoRate(int position, int ticksPerSec) => Send(EfaCommand.GotoRate, 0, BigEndian(position, 3).Concat(BigEndian(ticksPerSec, 3)).ToArray());
+        /// <summary>
+        /// Goes to position and then moves on from it at ticksPerSec (a goto that ends in tracking): the rate, then the
+        /// goto, as a hand control's pass-through packet carries at most 3 data bytes.
+        /// </summary>
+        public void GotoRate(int position, int ticksPerSec)
+        {
+            Send(EfaCommand.GotoRate, 0, BigEndian(ticksPerSec, 3));
+            GotoCoarse(position);
+        }
 
         public GotoStatus GetGotoStatus() => (GotoStatus)Send(EfaCommand.SlewDone, 1)[0];
 
