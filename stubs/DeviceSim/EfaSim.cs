@@ -301,9 +301,9 @@ namespace DeviceSim {
 			}
 		}
 
-		/// <summary>The firmware (build 3094 on) keeps the last position at EEPROM 0x10..0x12.</summary>
+		/// <summary>The firmware (build 3094 on) keeps the last position at EEPROM 0x10..0x12; the rotator board at 0x04..0x06.</summary>
 		void SavePosition(Axis a) {
-			Be((int)Math.Round(a.Pos), 3).CopyTo(a.Eeprom, 0x10);
+			Be((int)Math.Round(a.Pos), 3).CopyTo(a.Eeprom, a.Address == Rotator ? 0x04 : 0x10);
 		}
 
 		/// <summary>A 1-Wire search finds the sensors in ROM order.</summary>
