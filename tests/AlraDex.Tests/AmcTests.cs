@@ -112,6 +112,15 @@ namespace AlraDex.Tests
         }
 
         [Fact]
+        public void CountIncomingCountsNothingWhenNothingArrives()
+        {
+            var tester = ConnectedTester();
+            Click(tester, "buttonCountIncoming_Click");
+            Click(tester, "timerFlushLog_Tick");
+            Assert.Contains("0 bytes read in 0.5 sec (0 bytes per sec)", Text(tester, "textBoxLog"));
+        }
+
+        [Fact]
         public void AxisWindowGoesToTargetAndReadsBack()
         {
             var drive = Field<AmcDrive>(ConnectedTester(), "_axis1");

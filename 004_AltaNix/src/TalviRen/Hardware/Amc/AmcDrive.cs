@@ -38,7 +38,7 @@ namespace TalviRen.Hardware.Amc
         private readonly object _lock = new object();
         private byte _sequence;
 
-        public SerialPort Port { get; private set; }
+        public Serial.Mono.SerialPort Port { get; private set; }
 
         public bool IsConnected { get { return Port != null && Port.IsOpen; } }
 
