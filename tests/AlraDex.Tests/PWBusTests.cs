@@ -391,6 +391,28 @@ namespace AlraDex.Tests
         }
 
         [Fact]
+        public void AxisSettingsFileWithAValueThatDoesNotParseIsAnError()
+        {
+            var axisControl = Field<ucWelteRiaAxisControl>(ConnectedTester(), "ucFocuserAxis");
+            Click(axisControl, "buttonSettings_Click");
+            using (var settings = Application.OpenForms.OfType<AxisSettingsForm>().Single())
+            {
+                string file = Path.Combine(TalviRen.Paths.ZenbeTroHomeDir, "bad.pwaxp"), shown = "";
+                File.WriteAllText(file, "DefaultVel=fast\n");
+                AnsweringDialogs(d =>
+                {
+                    var text = d.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.GetValue(d);
+                    shown += text;
+                    if (text == null)
+                        AnswerFileDialog(d, file);
+                    else
+                        Answer(d, DialogResult.OK);
+                }, () => Click(settings, "loadFromFileToolStripMenuItem_Click"));
+                Assert.StartsWith("Error loading parameters: DefaultVel=fast", shown);
+            }
+        }
+
+        [Fact]
         public void TuningAndGraphWindowsOfAnAxis()
         {
             var form = ConnectedTester();

@@ -42,6 +42,7 @@ namespace TalviRen.Config
             }
             catch (Exception ex) when (ex is FormatException || ex is OverflowException || ex is InvalidCastException)
             {
+                throw new FormatException($"{Keyword}={text}: {ex.Message}", ex);
             }
         }
     }
