@@ -39,10 +39,12 @@ namespace AlraDex.Tests
             return _elmo;
         }
 
-        /// <summary>The tester connected over TCP through its Ethernet dialog, as the user connects it.</summary>
-        ElmoTesterForm ConnectedTester()
+        /// <summary>The tester connected over TCP through its Ethernet dialog, as the user connects it, after command.</summary>
+        ElmoTesterForm ConnectedTester(string command = "SR")
         {
             int port = StartSim();
+            _elmo.ConnectTcp("127.0.0.1", port, false, true);
+            _elmo.SendCommand(command);
             _tester = new ElmoTesterForm();
             _tester.Show();
             var dialog = Field<ElmoEthernetConnectionForm>(_tester, "_connectEthernetForm");
@@ -50,7 +52,6 @@ namespace AlraDex.Tests
             dialog.UseTcp = true;
             dialog.Port = port;
             Assert.True((bool)Call(_tester, "EthernetConnectClicked"));
-            _elmo.ConnectTcp("127.0.0.1", port, false, true);
             return _tester;
         }
 
@@ -255,6 +256,7 @@ namespace AlraDex.Tests
         {
             var form = ConnectedTester();
             Assert.StartsWith("Elmo Tester - 127.0.0.1", form.Text);
+            Assert.False(Field<Form>(form, "_elmoOperationalModeForm").Visible);    // pre-operational
             Assert.Equal("SIM4711", Cell(form, "Serial number"));
             Assert.Equal("18880000", Cell(form, "Counts per rev"));
             Field<CheckBox>(form, "checkBoxAutoRefreshMinimalStatus").Checked = false;
@@ -278,6 +280,40 @@ namespace AlraDex.Tests
                 Assert.Equal(("127.0.0.1", 5006, true), (dialog2.IpAddress, dialog2.Port, dialog2.UseUdp));
                 Assert.False(Field<CheckBox>(again, "checkBoxAutoDetectSerialPorts").Checked);
             }
+        }
+
+        [Fact]
+        public void EthernetConnectShowsTheOperationalModeWindowInOperational()
+        {
+            var mode = Field<Form>(ConnectedTester("WS[10]=8"), "_elmoOperationalModeForm");
+            Assert.True(mode.Visible);
+            Assert.Contains("In OPERATIONAL mode", Field<TextBox>(mode, "textBoxLog").Text);
+        }
+
+        [Fact]
+        public void RecorderArtificialDataIsSampledAtTheSamplingTime()
+        {
+            using (var recorder = new ElmoRecorderForm(Connected()))
+            {
+                Field<ucDoubleUpDown>(recorder, "numericSamplingTimeMsec").DoubleValue = 2;
+                Field<ComboBox>(recorder, "comboBoxNumSamples").Text = "256";
+                AnsweringDialogs(() => Click(recorder, "generateArtificialDataToolStripMenuItem_Click"));    // 100 Hz
+                Assert.Equal(2, Field<ZedGraph.LineItem>(recorder, "_line1").Points[1].X, 6);
+                var peak = System.Text.RegularExpressions.Regex.Match(Field<TextBox>(recorder, "textBoxData").Text, @"Peak frequency: ([\d.]+) Hz");
+                Assert.InRange(double.Parse(peak.Groups[1].Value), 98, 102);
+            }
+        }
+
+        [Fact]
+        public void AutoDetectWithoutTheDrivesPortsSaysWhichAndKeepsThePort()
+        {
+            _tester = new ElmoTesterForm();
+            _tester.Show();
+            Field<CheckBox>(_tester, "checkBoxAutoDetectSerialPorts").Checked = true;
+            Field<ucComPortSelector>(_tester, "comPortSelectorAxis0").SelectedPort = "/dev/ttyS9";
+            Assert.Contains("The azimuth drive's USB serial port (the first Elmo port) was not found",
+                AnsweringDialogs(() => Click(_tester, "buttonConnectAxis0_Click")));
+            Assert.Equal("/dev/ttyS9", Field<ucComPortSelector>(_tester, "comPortSelectorAxis0").SelectedPort);
         }
 
         [Fact]

@@ -253,6 +253,17 @@ namespace AlraDex.Tests
         }
 
         [Fact]
+        public void AuxCommandErrorsAreShown()
+        {
+            using (var form = new AuxCommandForm())
+            {
+                var board = Field<AltaNix.Controls.ucWelteRiaBaseControllerInterface>(form, "ucWelteRiaBaseControllerInterface");
+                Field<TextBox>(board, "textBoxSerialNumber").Text = "12 34";
+                Assert.Contains("Error: Serial number must be 4 hex bytes", ClosingMessageBoxes(() => Click(board, "buttonSetSerialNumber_Click")));
+            }
+        }
+
+        [Fact]
         public void CommandWindowSendsEachLineAndShowsRepliesAndErrors()
         {
             var form = new ElmoCommandForm(Connected());

@@ -14,6 +14,7 @@ namespace AlraDex.ElmoTester
         public AuxCommandForm()
         {
             InitializeComponent();
+            ucWelteRiaBaseControllerInterface.ExceptionOccurred += ex => MessageBox.Show("Error: " + ex.Message);
         }
 
         private void ButtonConnect_Click(object sender, EventArgs e)

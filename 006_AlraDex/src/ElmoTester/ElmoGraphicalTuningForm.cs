@@ -183,6 +183,7 @@ namespace AlraDex.ElmoTester
             _tuningParameterHistoryForm = new TuningParameterHistoryForm(this);
             _autoTuningForm = new AutoTuningSettingsForm();
             _autoTuningForm.Owner = this;
+            Disposed += (sender, e) => _autoTuningForm.Dispose();
             // The auto-tuning dialog's Start button runs only one loop: the position filters if
             // that option is set, otherwise the velocity loop.
             _autoTuningForm.StartClicked += () =>

@@ -132,6 +132,7 @@ namespace AlraDex.ElmoTester
       _systemTesterForm = new SystemTesterForm(_elmo);
       _systemTesterForm.DefaultFileDialogDir = SystemTesterForm.DefaultLMountScriptDir;
       _graphicalTuningForm = new ElmoGraphicalTuningForm(_elmo);
+      Disposed += (sender, e) => _graphicalTuningForm.Dispose();
       // The sweep form takes the graphical tuning form, so that form must be created first.
       _freqSweepForm = new FrequencySweepForm(_elmo, _graphicalTuningForm);
       _uploadDownloadForm = new ElmoUploadDownloadSettingsForm(_elmo);
@@ -214,7 +215,12 @@ namespace AlraDex.ElmoTester
       // The Ethernet path does not call UpdateSettingsForLMountAzimuth/Altitude or
       // TryShowAnyWarnings. _isAltAxis therefore keeps the value from the last serial connection
       // (false at startup).
-      return ConnectAndUpdate(hostToConnect, portToConnect, useUdp);
+      bool connected = ConnectAndUpdate(hostToConnect, portToConnect, useUdp);
+      if (connected && _connectEthernetForm.CheckMaestroOperationalMode)
+      {
+        _elmoOperationalModeForm.ShowIfInOperationalMode();
+      }
+      return connected;
     }
 
     /// <summary>

@@ -112,8 +112,7 @@ namespace TalviRen.Hardware.Elmo
         {
             if (_serial == null)
                 return false;
-            ElmoUsb.FindSerialPorts(out string azm, out string alt);
-            return _portName.Contains("ttyACM") || _portName == azm || _portName == alt;
+            return _portName.Contains("ttyACM") || ElmoUsb.Ports().Contains(_portName);
         }
 
         /// <summary>

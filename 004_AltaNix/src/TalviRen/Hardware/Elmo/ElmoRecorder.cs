@@ -132,11 +132,7 @@ namespace TalviRen.Hardware.Elmo
 
         private ElmoRecorderResponse Response(double[] values)
         {
-            return new ElmoRecorderResponse(1000000 / _tsMicrosec, (int)(values.Length * SamplePeriodMsec))
-            {
-                TimeSampleMultiplier = _gap,
-                Values = values,
-            };
+            return new ElmoRecorderResponse(_tsMicrosec, _gap) { Values = values };
         }
 
         private double SamplePeriodMsec => _gap * _tsMicrosec / 1000.0;

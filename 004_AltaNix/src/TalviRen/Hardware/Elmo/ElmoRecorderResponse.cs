@@ -1,32 +1,32 @@
 namespace TalviRen.Hardware.Elmo
 {
     /// <summary>
-    /// One recorded variable: sample i was taken at i * TimeSampleMultiplier / FreqHz seconds.
+    /// One recorded variable: sample i was taken at i * TimeSampleMultiplier * UnitsPerSample * UnitMicrosec microseconds.
     /// </summary>
     public class ElmoRecorderResponse
     {
-        /// <param name="freqHz">the drive's base sampling rate</param>
-        /// <param name="totalMsec">the length of the recording</param>
-        public ElmoRecorderResponse(int freqHz, int totalMsec)
+        /// <param name="unitMicrosec">the time unit, e.g. the drive's sampling time TS</param>
+        /// <param name="unitsPerSample">the units from one sample to the next, e.g. the recorder's gap</param>
+        public ElmoRecorderResponse(int unitMicrosec, int unitsPerSample)
         {
-            FreqHz = freqHz;
-            TotalMsec = totalMsec;
+            UnitMicrosec = unitMicrosec;
+            UnitsPerSample = unitsPerSample;
         }
 
-        public int FreqHz { get; }
-        public int TotalMsec { get; }
+        public int UnitMicrosec { get; }
+        public int UnitsPerSample { get; }
         public int TimeSampleMultiplier { get; set; } = 1;
         public double[] Values { get; set; } = new double[0];
         public int DataLength => Values.Length;
 
         public double TimeOfSampleIndexMsec(int i)
         {
-            return i * TimeSampleMultiplier * 1000.0 / FreqHz;
+            return i * TimeSampleMultiplier * UnitsPerSample * UnitMicrosec / 1000.0;
         }
 
         public string HeaderToString()
         {
-            return $"{DataLength} samples at {FreqHz} Hz / {TimeSampleMultiplier}, {TotalMsec} msec" + System.Environment.NewLine;
+            return $"{DataLength} samples, {TimeOfSampleIndexMsec(1)} msec apart, {TimeOfSampleIndexMsec(DataLength)} msec" + System.Environment.NewLine;
         }
     }
 }

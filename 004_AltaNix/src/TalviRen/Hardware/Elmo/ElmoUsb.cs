@@ -11,13 +11,16 @@ namespace TalviRen.Hardware.Elmo
     /// </summary>
     public static class ElmoUsb
     {
-        /// <summary>Sets each port to null where no drive is found.</summary>
+        /// <summary>Throws IOException, naming the drive, when a drive's port is not found.</summary>
         public static void FindSerialPorts(out string azmPort, out string altPort)
         {
-            var ports = Platform.IsWindows ? WindowsPorts() : LinuxPorts();
-            azmPort = ports.ElementAtOrDefault(0);
-            altPort = ports.ElementAtOrDefault(1);
+            var ports = Ports();
+            azmPort = ports.ElementAtOrDefault(0) ?? throw new IOException("The azimuth drive's USB serial port (the first Elmo port) was not found");
+            altPort = ports.ElementAtOrDefault(1) ?? throw new IOException("The altitude drive's USB serial port (the second Elmo port) was not found");
         }
+
+        /// <summary>The drives' ports found, in order.</summary>
+        internal static List<string> Ports() => Platform.IsWindows ? WindowsPorts() : LinuxPorts();
 
         private static List<string> LinuxPorts()
         {
