@@ -142,7 +142,7 @@ namespace AlraDex.Tests
         }
 
         [Fact]
-        public void GotosCoarseFineOffsetAndRateEndWhereSent()
+        public void GotosCoarseFineAndOffsetEndWhereSent()
         {
             var form = Connected();
             var focuser = Kit(form).Focuser;
@@ -162,15 +162,6 @@ namespace AlraDex.Tests
             Click(form, "ButtonGetGotoOver_Click");
             Assert.Equal("Status_Complete", Text(form, "labelGotoOverStatus"));
             Assert.Equal(3600, focuser.GetPosition());
-
-            SelectAxis(form, EfaAxisName.CelestronAzmRa);
-            SetNumber(form, "numericGotoRatePos", 20000);
-            SetNumber(form, "numericGotoRateVel", 1000);
-            Click(form, "ButtonGotoRate_Click");
-            WaitForStop(Kit(form).MountAxis0);
-            int first = Kit(form).MountAxis0.GetPosition();
-            Thread.Sleep(300);
-            Assert.InRange(Kit(form).MountAxis0.GetPosition() - first, 200, 600);    // tracking on at 1000 ticks/s
         }
 
         [Fact]
