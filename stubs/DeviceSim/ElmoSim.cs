@@ -38,7 +38,7 @@ namespace DeviceSim {
 		double _jogVel, _stepZero, _ecamZero, _jogSpeed, _t, _sgStart;
 		bool _jogNext;
 		double _m3 = 0;    // the M3 mirror between port 1 (0) and port 2 (1)
-		bool _jogging, _moving;
+		bool _jogging, _moving, _stopping;    // _stopping: after ST, which brakes with SD instead of DC
 		double _target;
 		int _tmpOffset;
 		int _dropEvery, _replies;
@@ -240,7 +240,7 @@ namespace DeviceSim {
 			}
 			switch (command) {
 			case "BG": Begin(); return "";
-			case "ST": _jogging = false; _moving = false; _target = _pos + Math.Sign(_vel) * _vel * _vel / (2 * Reg("SD")); _moving = _vel != 0; return "";
+			case "ST": _jogging = false; _stopping = true; _target = _pos + Math.Sign(_vel) * _vel * _vel / (2 * Reg("SD")); _moving = _vel != 0; return "";
 			case "SV": _flash = new Dictionary<string, double>(_regs); _crcValid = true; return "";
 			case "LD": if (_flash != null) foreach (var kv in _flash) _regs[kv.Key] = kv.Value; return "";
 			case "KL": _regs["PS"] = -1; return "";
@@ -337,6 +337,7 @@ namespace DeviceSim {
 			_jogVel = _jogNext ? _jogSpeed : Reg("JV");
 			_target = Reg("UM") == 3 ? _stepZero + Reg("PA") : Reg("PA") - Reg("CA[91]") - _tmpOffset;
 			_moving = !_jogging;
+			_stopping = false;
 		}
 
 		double Reg(string key) => _regs.TryGetValue(key, out double v) ? v : 0;
@@ -474,22 +475,20 @@ namespace DeviceSim {
 				Plant();
 				return;
 			}
-			double acc = Math.Max(1, Reg("AC")), dec = Math.Max(1, Reg("DC"));
+			double acc = Math.Max(1, Reg("AC")), dec = Math.Max(1, Reg(_stopping ? "SD" : "DC"));
 			double want;
 			if (_jogging) {
 				want = _jogVel;
 			} else if (_moving) {
-				double left = _target - _pos;
-				double stop = _vel * _vel / (2 * dec);
-				want = Math.Abs(left) <= stop + Math.Abs(_vel) * dt ? 0 : Math.Sign(left) * Math.Abs(Reg("SP"));
+				// at most the speed from which braking at dec in steps of dt lands on the target: k steps, the last one short
+				double left = _target - _pos, k = Math.Max(1, Math.Ceiling((Math.Sqrt(1 + 8 * Math.Abs(left) / (dec * dt * dt)) - 1) / 2));
+				want = Math.Sign(left) * Math.Min(Math.Abs(Reg("SP")), Math.Abs(left) / (k * dt) + (k - 1) * dec * dt / 2);
 				if (Math.Abs(left) < 1 && Math.Abs(_vel) < dec * dt * 2) {
 					_pos = _target;
 					_vel = 0;
 					_moving = false;
 					return;
 				}
-				if (want == 0 && Math.Abs(_vel) < dec * dt * 2)
-					want = Math.Sign(left) * Math.Min(Math.Abs(left) / dt, dec * dt * 2);
 			} else {
 				want = 0;
 			}
