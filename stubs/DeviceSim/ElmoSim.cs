@@ -384,7 +384,7 @@ namespace DeviceSim {
 			case "SR":
 				int sr = ((int)Reg("MO") << 4) | (((int)Reg("UM") - 1) << 7) | (Reg("HM[1]") == 1 ? 1 << 11 : 0) | (Reg("PS") == 1 ? 1 << 12 : 0)
 					| (3 << 14) | ((_recState & 3) << 16) | (!_moving && Reg("MO") == 1 ? 1 << 23 : 0) | (Reg("MF") != 0 ? 1 << 6 : 0);
-				int hall = (int)(elec / (Math.PI / 3)) % 6;
+				int hall = ((int)Math.Floor(elec / (Math.PI / 3)) % 6 + 6) % 6;    // wrapped into 0..5, negative positions too
 				return sr | (new[] { 1, 3, 2, 6, 4, 5 }[hall] << 24);
 			}
 			if (name.Length != 2 || !char.IsUpper(name[0]) || !char.IsUpper(name[1]))
