@@ -89,14 +89,14 @@ namespace DeviceSim {
 				{ "KP[2]", 400 }, { "KP[3]", 50 }, { "XP[2]", 4 }, { "CA[17]", 1 }, { "CA[20]", 0 }, { "SF", 0 }, { "TI[1]", 35 },
 				{ "TI[2]", 95 }, { "WS[10]", 2 }, { "WS[30]", 1 << 24 }, { "AA[13]", 42330 }, { "AA[14]", 0 }, { "OV[32]", 0 },
 				{ "FF[1]", 0 }, { "CA[91]", 0 }, { "RG", 1 }, { "RL", 1000 }, { "RV[1]", 1 }, { "RV[2]", 0 },
-				{ "AA[4]", 1 }, { "WS[22]", 1000 }, { "OV[62]", 12 }, { "UI[1]", 5000 },
+				{ "AA[4]", 1 }, { "WS[22]", 1000 }, { "OV[62]", 12 }, { "UI[1]", 5000 }, { "AA[27]", axis },
 			})
 				_regs[kv.Key] = kv.Value;
 			for (int i = 1; i <= 256; i++)
 				_regs[$"NT[{i}]"] = Math.Round(80 * Math.Sin(i * 4 * Math.PI / 128));
 			foreach (var kv in new Dictionary<string, string> {
 				{ "SN[4]", "SIM" + (4711 + axis) }, { "VR", "Twitter 01.01.15.00 simulated" }, 				{ "AA[10]", "192.168.30." + (42 + axis) }, { "AA[11]", "255.255.255.0" }, { "AA[12]", "192.168.30.1" },
-				{ "AA[27]", "Sim axis " + axis }, { "AA[29]", "PAL 1.0" },
+				{ "AA[29]", "PAL 1.0" },
 			})
 				_strings[kv.Key] = kv.Value;
 			LoadProgram("##main\nUI[3]=0\nwhile(1)\n  wait 10\nend\n");

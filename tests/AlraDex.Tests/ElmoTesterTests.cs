@@ -255,7 +255,7 @@ namespace AlraDex.Tests
         public void EthernetConnectFillsTheStatusGridAndKeepsItsSettings()
         {
             var form = ConnectedTester();
-            Assert.StartsWith("Elmo Tester - 127.0.0.1", form.Text);
+            Assert.Equal("Elmo Tester - 127.0.0.1 (ID 0)", form.Text);
             Assert.False(Field<Form>(form, "_elmoOperationalModeForm").Visible);    // pre-operational
             Assert.Equal("SIM4711", Cell(form, "Serial number"));
             Assert.Equal("18880000", Cell(form, "Counts per rev"));

@@ -161,7 +161,7 @@ namespace AlraDex.Tests
             elmo.ConnectUdp("127.0.0.1", _udpPort);
             Assert.Equal(pa.ResponseAsInt, elmo.GetInt("PA"));
             elmo.ConnectTcp("127.0.0.1", _tcpPort2, false, true);
-            Assert.Equal("Sim axis 1", elmo.GetString("AA[27]"));
+            Assert.Equal(1, elmo.GetInt("AA[27]"));
         }
 
         [Fact]
