@@ -352,10 +352,10 @@ namespace DeviceSim {
 			double cpr = Reg("CA[18]");
 			double elec = (_pos % (cpr / 4)) / (cpr / 4) * 2 * Math.PI;
 			switch (key) {
-			case "PX": return Px() + Math.Round(Inject(3));
+			case "PX": return Px();
 			case "VX": return Math.Round(_vel + (PlantDriven ? 0 : Inject(2)));
 			case "PE": return Math.Round(_vel * 0.0005);
-			case "DV[3]": return Px() + Math.Round(_vel * 0.0005 + Inject(3));
+			case "DV[3]": return Px() + Math.Round(PlantDriven ? _target + Inject(3) - _pos : _vel * 0.0005);
 			case "DV[2]": case "DV[5]": return Math.Round(PlantDriven ? _velCommand : _vel);
 			case "VE": return 0;
 			case "IQ": return Reg("MO") == 1 ? Math.Round(PlantDriven ? _current : 0.2 + _vel / 2e6 + Inject(1), 4) : 0;
@@ -427,15 +427,15 @@ namespace DeviceSim {
 		}
 
 		#region Plant
-		// While the generator adds a sine to the current or the velocity command, the motor is a plant: a motor inertia
+		// While the generator adds a sine to the current, velocity or position command, the motor is a plant: a motor inertia
 		// (0.3) on a spring to a load inertia (0.7, viscous friction), resonant near 40 Hz, driven by the current at 6e6
 		// counts/s^2 per amp; in velocity mode (UM=2) a PI velocity loop, current = KP[2] (e + KI[2] integral of e),
 		// e = velocity command (DV[2]) - velocity, closes around it, and in position mode (UM=5) the velocity command is
-		// KP[3] times the position error. The filters (KV[]) are left out.
+		// KP[3] times the position error (position command DV[3] - PX). The filters (KV[]) are left out.
 		const double Kt = 6e6, MotorInertia = 0.3, LoadInertia = 0.7, Spring = 13265, SpringDamping = 20, Friction = 0.5;
 		double _loadVel, _twist, _velIntegral, _current, _velCommand, _plantTime;
 
-		bool PlantDriven => Reg("SG[13]") == 1 && (Reg("SG[2]") == 1 || Reg("SG[2]") == 2);
+		bool PlantDriven => Reg("SG[13]") == 1 && Reg("SG[2]") >= 1 && Reg("SG[2]") <= 3;
 
 		/// <summary>Moves the plant to the step's time in 0.1 ms steps (the steps' own dt can add up to more than the time that passed).</summary>
 		void Plant() {
@@ -443,7 +443,7 @@ namespace DeviceSim {
 			for (; _plantTime < t; _plantTime += dt / 10) {
 				_t = _plantTime;
 				double um = Reg("UM");
-				_velCommand = (um == 5 ? Reg("KP[3]") * (_target - _pos) : 0) + Inject(2);
+				_velCommand = (um == 5 ? Reg("KP[3]") * (_target + Inject(3) - _pos) : 0) + Inject(2);
 				double velError = _velCommand - _vel;
 				_velIntegral += velError * dt / 10;
 				double loop = um == 2 || um == 5 ? Reg("KP[2]") * (velError + Reg("KI[2]") * _velIntegral) : 0;
