@@ -1,7 +1,7 @@
 // Stand-in support: what the simulated AUX boards (deltat, efa, pwbus) share: the AUX framing
 // 3B, len, src, dst, cmd, data, chk (len = 3 + data, chk = -sum(len..data)), their pty and TCP transports,
-// the Stellaris locator's UDP answer, the 1-Wire CRC of their sensors, the base-controller commands (deltat, pwbus)
-// and the --fault option (deltat, efa).
+// the Stellaris locator's UDP answer, the 1-Wire CRC of their sensors, the base-controller commands (deltat, pwbus,
+// elmo's L-Mount board) and the --fault option (deltat, efa).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -147,8 +147,8 @@ namespace DeviceSim {
 	}
 
 	/// <summary>
-	/// The base-controller commands C0-CD of the Delta-T board and the PWBus controllers: network settings, MAC and
-	/// serial number read back as written, the programmed MAC only while the hardware settings are unlocked.
+	/// The base-controller commands C0-CD of the Delta-T board, the PWBus controllers and the Elmo's L-Mount board: network
+	/// settings, MAC and serial number read back as written, the programmed MAC only while the hardware settings are unlocked.
 	/// </summary>
 	class BaseControllerSim {
 		byte _netMode;
@@ -166,6 +166,7 @@ namespace DeviceSim {
 		}
 
 		public int TcpPort { get; set; }
+		public int TcpPort2 { get; set; }    // the second port (GET_PORT 1) where there is one, else 0
 		public byte[] Mac => (byte[])_mac.Clone();
 
 		/// <summary>CMD_FORCE_RESET: the board restarts with the programmed MAC, locked.</summary>
@@ -187,7 +188,9 @@ namespace DeviceSim {
 				}
 				return new byte[0];
 			case 0xC4: return new byte[] { 127, 0, 0, 1 };    // where the board is actually reached
-			case 0xC5: return arg == 0 ? new[] { (byte)(TcpPort >> 8), (byte)TcpPort } : new byte[] { 0, 0 };
+			case 0xC5:
+				int port = arg == 0 ? TcpPort : arg == 1 ? TcpPort2 : 0;
+				return new[] { (byte)(port >> 8), (byte)port };
 			case 0xC6: return (byte[])_mac.Clone();
 			case 0xC7: return (byte[])_serialNumber.Clone();
 			case 0xC8:

@@ -75,6 +75,8 @@ namespace DeviceSim {
 					}
 				}) { IsBackground = true }.Start();
 			}
+			drives[0]._lMount.TcpPort = ((IPEndPoint)listeners[0].LocalEndpoint).Port;    // where the L-Mount board reaches its drives
+			drives[0]._lMount.TcpPort2 = ((IPEndPoint)listeners[1].LocalEndpoint).Port;
 			Console.Out.Flush();
 			Thread.Sleep(Timeout.Infinite);
 			return 0;
@@ -141,12 +143,11 @@ namespace DeviceSim {
 
 		#region L-Mount aux board
 		// The L-Mount board between the port and the drive: after the line "~AUX" it takes AUX packets
-		// (3B, len, src, dst, cmd, data, chk) to its address 0x01 until the command 0x82 returns it to the drive.
+		// (3B, len, src, dst, cmd, data, chk) to its address 0x01, the base-controller commands among them, until the
+		// command 0x82 (or 0x81, the firmware update, whose loader is not simulated) returns it to the drive.
 		const string AuxModeCommand = "~AUX";
-		byte _auxNetMode = 1;
-		byte[] _auxStaticIp = { 192, 168, 30, 40, 255, 255, 255, 0, 192, 168, 30, 1 };
-		byte[] _auxSerial = { 0, 0, 0x56, 0x78 };
-		readonly byte[] _auxMac = { 0x00, 0x1A, 0xB6, 0x03, 0x2D, 0x42 };
+		readonly BaseControllerSim _lMount = new BaseControllerSim(new byte[] { 192, 168, 30, 40, 255, 255, 255, 0, 192, 168, 30, 1 },
+			new byte[] { 0x00, 0x1A, 0xB6, 0x03, 0x2D, 0x42 }, new byte[] { 0, 0, 0x56, 0x78 });
 
 		/// <summary>The reply to a complete packet at the start of buf (removed from it), or nothing yet.</summary>
 		byte[] AuxAnswer(List<byte> buf, ref bool auxMode) {
@@ -162,26 +163,15 @@ namespace DeviceSim {
 			buf.Clear();
 			if (frame.Skip(1).Sum(b => b) % 256 != 0 || frame[1] < 3 || frame[3] != 0x01)
 				return new byte[0];
-			var d = frame.Skip(5).Take(frame[1] - 3).ToArray();
 			byte[] data;
 			switch (frame[4]) {
 			case 0xFE: data = new byte[] { 1, 4, 0x4F, 0x2C }; break;    // version 1.4, build 20268
-			case 0xC0: data = new[] { _auxNetMode }; break;
-			case 0xC1: _auxNetMode = d[0]; data = new byte[0]; break;
-			case 0xC2: data = _auxStaticIp; break;
-			case 0xC3: Array.Copy(d, _auxStaticIp, 4); data = new byte[0]; break;
-			case 0xC4: data = _auxNetMode == 1 ? _auxStaticIp.Take(4).ToArray() : new byte[] { 192, 168, 30, 99 }; break;
-			case 0xC5: data = d[0] == 0 ? new byte[] { 2242 >> 8, 2242 & 0xFF } : new byte[] { 2142 >> 8, 2142 & 0xFF }; break;
-			case 0xC6: data = _auxMac; break;
-			case 0xC7: data = _auxSerial; break;
-			case 0xC8: _auxSerial = d.Take(4).ToArray(); data = _auxSerial; break;
+			case 0x80: _lMount.Reset(); data = new byte[0]; break;    // CMD_FORCE_RESET: restarts with the programmed MAC
+			case 0x81:
 			case 0x82: auxMode = false; data = new byte[0]; break;
-			default: return new byte[0];
+			default: data = _lMount.Execute(frame[4], AuxBus.Data(frame)); break;
 			}
-			var reply = new List<byte> { 0x3B, (byte)(3 + data.Length), 0x01, frame[2], frame[4] };
-			reply.AddRange(data);
-			reply.Add((byte)-reply.Skip(1).Sum(b => b));
-			return reply.ToArray();
+			return data == null ? new byte[0] : AuxBus.Frame(0x01, frame[2], frame[4], data);
 		}
 		#endregion
 
