@@ -680,8 +680,8 @@ namespace AlraDex.Tests
             Assert.Equal(1, elmo.GetInt("MO"));
 
             var recorder = new ElmoRecorderForm(elmo);
-            Field<ComboBox>(recorder, "comboBoxParameter1").SelectedIndex = 6;    // 1: Main position
-            Field<ComboBox>(recorder, "comboBoxParameter2").SelectedIndex = 4;    // 6: Position command
+            Field<ComboBox>(recorder, "comboBoxParameter1").SelectedIndex = 4;    // 6: Position command
+            Field<ComboBox>(recorder, "comboBoxParameter2").SelectedIndex = 6;    // 1: Main position
             Field<ToolStripMenuItem>(recorder, "analyzeSineWaveToolStripMenuItem").Checked = true;
             SetNumber(recorder, "numericSamplingTimeMsec", 1);
             SetText(recorder, "comboBoxNumSamples", "512");
@@ -694,7 +694,7 @@ namespace AlraDex.Tests
             var fit = System.Text.RegularExpressions.Regex.Match(Text(recorder, "textBoxData"), @"Amp1: ([\d.]+), phase1: [-\d.]+ degs, quality1: ([\d.]+)");
             Assert.InRange(double.Parse(fit.Groups[1].Value), 990, 1010);
             Assert.InRange(double.Parse(fit.Groups[2].Value), 0.99, 1);
-            Assert.Contains("Gain: 0", Text(recorder, "textBoxData"));
+            Assert.Contains("Gain: -", Text(recorder, "textBoxData"));    // at 31.25 Hz the position loop (KP[3]) falls behind
             Assert.Contains("Peak frequency: 31.25", Text(recorder, "textBoxData"));
             recorder.Dispose();
 
