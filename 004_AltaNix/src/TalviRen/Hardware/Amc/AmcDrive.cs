@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics;
-using System.IO.Ports;
 
 namespace TalviRen.Hardware.Amc
 {
