@@ -158,9 +158,9 @@ namespace NortaDor
 
                                 if (i < curve.Points.Count)
                                 {
-                                    // Values use the current culture's format, so a decimal comma
-                                    // would add extra columns.
-                                    sw.Write($"{curve.Points[i].X},{curve.Points[i].Y},");
+                                    // Values use the invariant culture's format, so no decimal comma
+                                    // can add extra columns.
+                                    sw.Write(FormattableString.Invariant($"{curve.Points[i].X},{curve.Points[i].Y},"));
                                 }
                                 else
                                 {
