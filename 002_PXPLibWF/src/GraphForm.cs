@@ -584,8 +584,8 @@ namespace PXPLibWF
                     else
                     {
                         // Group curves are also LineItems, so a click close to a group point
-                        // reaches this branch and throws.
-                        throw new Exception("This shouldn't happen");
+                        // reaches this branch. Group points have no map entry, so no menu is shown.
+                        return false;
                     }
 
                     _indexOfClickedPoint = usefulIndex;
@@ -653,6 +653,7 @@ namespace PXPLibWF
             // redraw that shows the overlay. If reading the file fails, the previous overlay has
             // already been cleared, and the error message is shown instead.
             comboBoxXAxis.SelectedItem = OptionDateTime;
+            PointsHaveChanged();
         }
 
         private void ReadTemperatureData(string filename)
