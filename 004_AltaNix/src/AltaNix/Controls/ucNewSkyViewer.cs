@@ -330,10 +330,10 @@ namespace AltaNix.Controls {
                 Vect3 cross = Vect3Cross(_vGrab, v);
                 if(valid) {
                     double arcLength = ArcLength(_vGrab, v);
-                    // ArcLength can return NaN when the two vectors are nearly identical; a fixed
-                    // 0.1 is used instead so the quaternion stays finite.
-                    if(double.IsNaN(arcLength)) {
-                        arcLength = 0.1;
+                    // ArcLength can return NaN when the two vectors are nearly identical; there is
+                    // then nothing to rotate, so the step is skipped.
+                    if(double.IsNaN(arcLength) || arcLength == 0) {
+                        return;
                     }
                     Quaternion q1 = MakeRotationQuaternion(cross, arcLength);
                     Quaternion q2 = _projection.GetProjection();
