@@ -191,6 +191,7 @@ namespace AltaNix.Controls
                 Rectangle rect = new Rectangle(3, 3, this.Width - 6, this.Height - 6);
                 ControlPaint.DrawFocusRectangle(e.Graphics, rect);
             }
+            boldFont.Dispose();
         }
     }
 
