@@ -125,6 +125,7 @@ namespace AltaNix.Controls
 		public void ClearProgressControls()
 		{
 			this.Controls.Clear();
+			_progressReportItemToControl.Clear();
 		}
 
 
