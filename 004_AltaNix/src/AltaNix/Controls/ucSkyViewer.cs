@@ -1820,6 +1820,11 @@ namespace AltaNix.Controls
                     // A full invalidate also rebuilds the cached sky bitmap, not just the cursor.
                     this.Invalidate();
                 }
+                else
+                {
+                    CursorPosition = XYToAltAz(e.X, e.Y).ToRaDec(ObserverLocation, JulianDay);
+                    this.Invalidate();
+                }
 
                 var onClick = SkyViewerMouseClick;
 
