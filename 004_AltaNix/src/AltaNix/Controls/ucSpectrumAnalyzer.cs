@@ -77,7 +77,7 @@ namespace AltaNix.Controls
         {
             _dataLine.Clear();
 
-            if (Samples.Count > 0)
+            if (SampleStartIndex < Samples.Count)
             {
                 // Shows at most NumSamplesPerFft samples from SampleStartIndex, fewer near the end
                 // of the list.
@@ -94,7 +94,7 @@ namespace AltaNix.Controls
                 if (maxIndex >= Samples.Count)
                     maxIndex = Samples.Count - 1;
 
-                // Throws if SampleStartIndex is past the end of a non-empty list.
+                // SampleStartIndex is within the list here, so both indices are valid.
                 double minX = Samples[SampleStartIndex].TimeSeconds;
                 double maxX = Samples[maxIndex].TimeSeconds;
 
