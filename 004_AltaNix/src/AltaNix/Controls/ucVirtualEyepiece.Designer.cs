@@ -101,6 +101,7 @@ namespace AltaNix.Controls
             this.showBrightStarsToolStripMenuItem.Name = "showBrightStarsToolStripMenuItem";
             this.showBrightStarsToolStripMenuItem.Size = new System.Drawing.Size(206, 22);
             this.showBrightStarsToolStripMenuItem.Text = "Show bright stars (BSC)";
+            this.showBrightStarsToolStripMenuItem.Click += new System.EventHandler(this.menuSettingsUpdated_Click);
             // 
             // showFaintStarsUCAC4ToolStripMenuItem
             // 
@@ -110,6 +111,7 @@ namespace AltaNix.Controls
             this.showFaintStarsUCAC4ToolStripMenuItem.Name = "showFaintStarsUCAC4ToolStripMenuItem";
             this.showFaintStarsUCAC4ToolStripMenuItem.Size = new System.Drawing.Size(206, 22);
             this.showFaintStarsUCAC4ToolStripMenuItem.Text = "Show faint stars (UCAC4)";
+            this.showFaintStarsUCAC4ToolStripMenuItem.Click += new System.EventHandler(this.menuSettingsUpdated_Click);
             // 
             // ucVirtualEyepiece
             // 
