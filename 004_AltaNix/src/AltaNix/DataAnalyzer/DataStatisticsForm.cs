@@ -411,14 +411,17 @@ namespace AltaNix.DataAnalyzer {
     }
 
     /// <summary>
-    /// The Show percentages box also raises this handler, which only resets the axis and does not
-    /// rebuild the bars.
+    /// The Show percentages box also raises this handler, which then rebuilds the bars as well.
     /// </summary>
     private void checkBoxLogarithmicView_CheckedChanged(object sender, EventArgs e) {
       if (checkBoxLogarithmicView.Checked) {
         graph.GraphPane.YAxis.Type = AxisType.Log;
       } else {
         graph.GraphPane.YAxis.Type = AxisType.Linear;
+      }
+      if (sender == checkBoxShowPercentages) {
+        PlotData();
+        return;
       }
       graph.AxisChange();
       graph.Invalidate();
