@@ -58,7 +58,7 @@ namespace AltaNix
             if (!_isMouseDown)
             {
                 System.Diagnostics.Trace.WriteLine("Mouse not down; hiding");
-                Hide();
+                _hideFormTimer.Start();
             }
         }
 
@@ -67,6 +67,7 @@ namespace AltaNix
             base.OnMouseEnter(e);
             Opacity = 1.0;
             _isMouseDown = true;
+            _hideFormTimer.Stop();
         }
             
         protected override void OnMouseLeave (EventArgs e)
