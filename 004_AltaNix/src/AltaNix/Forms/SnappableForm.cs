@@ -54,6 +54,8 @@ namespace AltaNix.Forms
 		{
 			if (m.Msg == 0x232)
 			{
+				AccumulatedXOffset = 0;
+				AccumulatedYOffset = 0;
 			}
 			else if (m.Msg == 0x216)		// moving
 			{
