@@ -415,6 +415,19 @@ namespace AlraDex.Tests
         }
 
         [Fact]
+        public void SpectrumSamplesFileSkipsItsHeaderLine()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
+            File.WriteAllLines(path, new[] { "time value" }.Concat(Enumerable.Range(0, 200).Select(i => i / 1000.0 + " " + i % 7)));
+            using (var form = new AltaNix.Forms.SpectrumAnalyzerForm())
+            {
+                AnsweringFileDialog(path, () => Click(form, "openSamplesToolStripMenuItem_Click"));
+                Assert.Equal("200 samples", Text(form, "labelNumSamples"));
+            }
+            File.Delete(path);
+        }
+
+        [Fact]
         public void ImpulseKicksTheMotorAndRestoresTheSettings()
         {
             var elmo = Connected();

@@ -78,8 +78,16 @@ namespace AltaNix.Forms
 					if (components.Length < 2)
 						continue;
 					
-					var time = StringUtil.ParseDoubleStrict(components[0]);
-					var value = StringUtil.ParseDoubleStrict(components[1]);
+					double time, value;
+					try
+					{
+						time = StringUtil.ParseDoubleStrict(components[0]);
+						value = StringUtil.ParseDoubleStrict(components[1]);
+					}
+					catch (Exception)
+					{
+						continue;
+					}
 
 					AddSample(time, value);
 				}
