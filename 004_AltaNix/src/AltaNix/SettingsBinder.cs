@@ -347,7 +347,9 @@ namespace AltaNix
                         setting.Value = setting.DefaultValue;
                     }
                 },
-                GuiHasDefaultValue = () => setting.DefaultValue.Equals(((TalviRen.ComboBoxItems.ComboBoxItem<T>)comboBox.SelectedItem).Value),
+                GuiHasDefaultValue = () => comboBox.SelectedItem is TalviRen.ComboBoxItems.ComboBoxItem<T> selectedItem
+                    ? setting.DefaultValue.Equals(selectedItem.Value)
+                    : true,
             };
             Bindings.Add(binding);
         }
