@@ -36,11 +36,13 @@ namespace AltaNix
             set
             {
                 if (IsUserEditing) return;
-                // With the text changed event turned off, no pending value is parsed, so Apply
-                // keeps the old _value. Value only updates Text.
+                // With the text changed event turned off, no pending value is parsed, so the
+                // value and original text are stored here directly.
                 _enableTextChangedEvent = false;
                 Text = value.ToString();
                 _enableTextChangedEvent = true;
+                _value = value;
+                _originalText = _textBox.Text;
             }
         }
 
