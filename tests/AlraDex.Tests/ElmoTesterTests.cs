@@ -64,7 +64,7 @@ namespace AlraDex.Tests
         static void Click(object form, string handler) => Call(form, handler, null, EventArgs.Empty);
 
         /// <summary>Runs the action while a timer closes each message box it opens, and returns their texts.</summary>
-        static string AnsweringDialogs(Action action, string input = null)
+        static string AnsweringDialogs(Action action, string input = null, DialogResult answer = DialogResult.OK)
         {
             string texts = "";
             using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
@@ -76,7 +76,7 @@ namespace AlraDex.Tests
                         if (input != null && dialog is AltaNix.InputPromptDialog prompt)
                             prompt.InputString = input;
                         texts += (dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(dialog) ?? dialog.Text) + "\n";
-                        dialog.DialogResult = DialogResult.OK;
+                        dialog.DialogResult = answer;
                     }
                 };
                 timer.Start();
@@ -251,6 +251,35 @@ namespace AlraDex.Tests
                 }
             }
         }
+        [Fact]
+        public void SystemTesterStoppedAtAConfigPromptLeavesTheMotorOff()
+        {
+            var elmo = Connected();
+            string script = Path.Combine(Path.GetTempPath(), "systest-" + Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllText(script, "goto 5 10");
+            using (var form = new AltaNix.SystemTester.SystemTesterForm(elmo))
+            {
+                form.SetAvailableAxes(new[] { AltaNix.SystemTester.TestAxisId.Azimuth });
+                Field<ComboBox>(form, "comboBoxProductCode").SelectedIndex = 3;    // T600: its temperature program is not running
+                Field<TextBox>(form, "textBoxScriptFile").Text = script;
+                form.Show();
+                var timer = Field<System.Windows.Forms.Timer>(form, "timerStep");
+                Assert.Contains("WARNING", AnsweringDialogs(() =>
+                {
+                    Click(form, "buttonStart_Click");
+                    var sw = Stopwatch.StartNew();
+                    while (timer.Enabled && sw.ElapsedMilliseconds < 30000)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(10);
+                    }
+                }, answer: DialogResult.Cancel));                                  // "Stop running"
+                Assert.StartsWith("Failed", Field<Label>(form, "labelStatus").Text);
+                Assert.Equal(0, elmo.GetInt("MO"));
+                Assert.DoesNotContain("Running: goto", Field<TextBox>(form, "textBoxLog").Text);
+            }
+        }
+
         [Fact]
         public void EthernetConnectFillsTheStatusGridAndKeepsItsSettings()
         {

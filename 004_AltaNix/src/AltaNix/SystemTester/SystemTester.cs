@@ -684,8 +684,9 @@ namespace AltaNix.SystemTester
             Controller.GetDriveSettings();
 
             // Can block on a user prompt, or call LogFatal, which sets the status to Failed.
-            // Enabling the motor below still runs in that case.
+            // Enabling the motor below is skipped in that case.
             RunConfigCheck();
+            if (this.Status != TesterStatus.Running) return;
 
             // make sure we know the motor status
             Controller.GetBasicStatus();
@@ -720,6 +721,7 @@ namespace AltaNix.SystemTester
             CheckMotorStatus();
             CheckHallSensors();
             CheckInputs();
+            if (this.Status != TesterStatus.Running) return;
             StepScript();
             // The HTML report is rewritten every 2 minutes, and the final-destination copy runs
             // every 10 minutes (600 seconds).
