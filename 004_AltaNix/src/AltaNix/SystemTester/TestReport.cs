@@ -485,11 +485,15 @@ namespace AltaNix.SystemTester {
 				// returns before it finishes.
 				p.EnableRaisingEvents = true;
 				var startTimestamp = TalviRen.Timestamp.Now.YearToMillisecond();
-				// Output is read only after exit; both streams are redirected, so large output
-				// could fill a pipe before exit.
+				// Both streams are read while the copy runs, so large output cannot fill a pipe.
+				var stdoutBuf = new StringBuilder();
+				var stderrBuf = new StringBuilder();
+				p.OutputDataReceived += (s, e) => { if (e.Data != null) stdoutBuf.AppendLine(e.Data); };
+				p.ErrorDataReceived += (s, e) => { if (e.Data != null) stderrBuf.AppendLine(e.Data); };
 				p.Exited += delegate {
-					string stdout = p.StandardOutput.ReadToEnd();
-					string stderr = p.StandardError.ReadToEnd();
+					p.WaitForExit();
+					string stdout = stdoutBuf.ToString();
+					string stderr = stderrBuf.ToString();
 					var logPath = GetFilePath("xcopylog.txt");
 					var endTimestamp = TalviRen.Timestamp.Now.YearToMillisecond();
 					// Appends so repeated syncs keep a history in the source folder, separated by
@@ -507,6 +511,8 @@ namespace AltaNix.SystemTester {
 				_tester.LogInfo("Syncing report: " + p.StartInfo.FileName + " " + p.StartInfo.Arguments);
 				_tester.LogInfo("See xcopylog.txt in the output folder for details");
 				p.Start();
+				p.BeginOutputReadLine();
+				p.BeginErrorReadLine();
 			}
 		}
 
