@@ -288,7 +288,7 @@ namespace AltaNix.SystemTester
 
             if (!WriteToDisk) { return; }
 
-            if (_csvWriter != null) { _csvWriter.Close(); }
+            if (_csvWriter != null) { _csvWriter.Close(); _csvWriter = null; }
 
             var commandNameForFilename = PathUtil.CreateValidFilename(commandName, " ");
             // Keeps file names short, e.g. a 45-character command becomes "003 " followed by its
