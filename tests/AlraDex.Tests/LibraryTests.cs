@@ -294,5 +294,27 @@ namespace AlraDex.Tests
                 }
             }
         }
+
+        [Fact]
+        public void UpDownAdjustStepsTheDigitLeftOfTheCaret()
+        {
+            using (var box = new TextBox())
+            {
+                AltaNix.UpDownAdjust.EnableUpDownNumberAdjustment(box);
+                void Press(Keys key, string text, int caret)
+                {
+                    box.Text = text;
+                    box.SelectionStart = caret;
+                    TestUtil.Call(box, "OnKeyDown", new KeyEventArgs(key));
+                }
+                Press(Keys.Up, "12.5", 2);
+                Assert.Equal("13.5", box.Text);
+                // A caret in the leading blanks or past the number changes nothing.
+                Press(Keys.Up, " 7", 0);
+                Assert.Equal(" 7", box.Text);
+                Press(Keys.Down, "2e-3", 4);
+                Assert.Equal("2e-3", box.Text);
+            }
+        }
     }
 }

@@ -4,6 +4,7 @@
  */
 
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -43,7 +44,7 @@ namespace AltaNix
                 string text = tb.Text.TrimStart();
                 int prefixLength = tb.Text.Length - text.Length;
                 selectionStart -= prefixLength;
-                if (selectionStart == 0)
+                if (selectionStart <= 0)
                 {
                     // No change: SelectionStart is before the text starts
                 }
@@ -63,7 +64,7 @@ namespace AltaNix
                     double value;
                     try
                     {
-                        value = Double.Parse(v.ToString());
+                        value = Double.Parse(v.ToString(), CultureInfo.InvariantCulture);
                     }
                     catch
                     {
@@ -74,7 +75,7 @@ namespace AltaNix
                     // Raising a digit by one, or turning 9 into 8, gives a difference of exactly
                     // one unit at that place. Example: "12.5" with the caret after 2 gives delta
                     // 1, so Up yields 13.5.
-                    char digitChange = text[selectionStart - 1];
+                    char digitChange = selectionStart <= v.Length ? text[selectionStart - 1] : ' ';
                     if (digitChange >= '0' && digitChange <= '8')
                     {
                         b[selectionStart - 1] = (char)(digitChange + 1);
@@ -88,12 +89,12 @@ namespace AltaNix
                         // No change: did not find a number to increment to the left of the cusor
                         return;
                     }
-                    var u = double.Parse(b.ToString());
+                    var u = double.Parse(b.ToString(), CultureInfo.InvariantCulture);
                     var deltaU = Math.Abs(u - value);
                     var adjustedValue = value + multiplier * deltaU;
                     // Formatting with frac.Length decimals keeps the precision the user typed.
                     // Example: "1.50" stays at two decimals.
-                    string adjustedTextValue = adjustedValue.ToString("F" + frac.Length.ToString()) + rest;
+                    string adjustedTextValue = adjustedValue.ToString("F" + frac.Length.ToString(), CultureInfo.InvariantCulture) + rest;
                     tb.Text = adjustedTextValue;
                     // The caret moves by the change in length, so it stays at the same place value
                     // when digits or a sign are added or removed.
