@@ -292,6 +292,7 @@ namespace SimpleFits
             IsBitmapTransposed = false;
             Console.WriteLine("Bitmap generated in " + t0.ElapsedMilliseconds + " ms");
             // The brush is dropped so that OnPaint builds a new one from the updated pixels.
+            _fitsBitmapBrush?.Dispose();
             _fitsBitmapBrush = null;
             this.Refresh();
         }
@@ -337,6 +338,7 @@ namespace SimpleFits
                 FitsBitmap.UnlockBits(data);
             }
             IsBitmapTransposed = true;
+            _fitsBitmapBrush?.Dispose();
             _fitsBitmapBrush = null;
             this.Refresh();
         }
