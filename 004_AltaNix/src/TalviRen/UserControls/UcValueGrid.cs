@@ -73,8 +73,9 @@ namespace TalviRen.UserControls
         public void Add(object targetObject)
         {
             // get all fields and properties
-            FieldInfo[] fields=targetObject.GetType().GetFields();
-            PropertyInfo[] props=targetObject.GetType().GetProperties();
+            FieldInfo[] fields=targetObject.GetType().GetFields(BindingFlags.Instance|BindingFlags.Public);
+            PropertyInfo[] props=Array.FindAll(targetObject.GetType().GetProperties(BindingFlags.Instance|BindingFlags.Public),
+                p => p.GetIndexParameters().Length==0);
 
             List<MemberInfo> members=new List<MemberInfo>();
             members.AddRange(fields);
@@ -190,8 +191,8 @@ namespace TalviRen.UserControls
         public Control GetControl()
         {
             // The editor follows the runtime type of the current value, not the declared member
-            // type, so the member must hold a non-null value when the row is built.
-            Type t=GetRawValue().GetType();
+            // type, falling back to the declared member type when the value is null.
+            Type t=GetRawValue()?.GetType();
 
             MemberInfo[] memberInfos=TargetObject.GetType().GetMember(PropertyName,
                 MemberTypes.Field|MemberTypes.Property,
@@ -203,6 +204,7 @@ namespace TalviRen.UserControls
             }
 
             MemberInfo memberInfo=memberInfos[0];
+            if (t==null) t=memberInfo is PropertyInfo declaredProp ? declaredProp.PropertyType : ((FieldInfo)memberInfo).FieldType;
 
             bool readOnly=false;
             // Only a property without a setter disables the box; fields are always editable.
@@ -241,7 +243,7 @@ namespace TalviRen.UserControls
                     // ToString and Parse both use the current culture, so numbers round-trip only
                     // while the culture stays the same. A bool shows as "True", and bool.Parse
                     // accepts either case.
-                    ValueToString=v => v.ToString();
+                    ValueToString=v => v?.ToString() ?? string.Empty;
 
                     if (t==typeof(byte)) StringToValue=s => byte.Parse(s);
                     else if (t==typeof(int)) StringToValue=s => int.Parse(s);
