@@ -114,7 +114,10 @@ namespace TalviRen.UserControls
                 var text = Text.Trim();
                 if (text == "" || text == "-")
                 {
+                    // The base rewrites an empty or "-" box only when the value changes; any other
+                    // text is replaced with the value.
                     Text = "x";
+                    UpdateEditText();
                 }
             }
         }
