@@ -60,7 +60,7 @@ namespace TalviRen.UserControls
                     Height = CaptionHeight;
                     _isCollapsed = true;
                 }
-                else
+                else if (!value)
                 {
                     // Also reached by setting false while expanded-but-not-collapsible; the early
                     // return above stops that here, since IsCollapsed is then already false.
