@@ -81,6 +81,17 @@ namespace TalviRen.UserControls
             }
         }
 
+        protected override void OnTextChanged(EventArgs e)
+        {
+            if (IsShowingDefaultText && Text != CueText)
+            {
+                IsShowingDefaultText = false;
+                ResetForeColor();
+            }
+
+            base.OnTextChanged(e);
+        }
+
         // hL[ȂƁȍ~ɂ͕\Ȃui\\j
         private void this_LostFocus(object sender, EventArgs e)
         {
