@@ -51,7 +51,7 @@ namespace ZalteNo
                 throw new InvalidOperationException(string.Format("MaestroFindHomeAxisAdapter: status is too old ({0} msec)", _lastReceivedStatusAge.ElapsedMilliseconds));
 
             FindHomeAxisAdapterStatus h = new FindHomeAxisAdapterStatus() {HomeSensor= _lastReceivedAxisStatus.Input1,IsMotorEnabled=_lastReceivedAxisStatus.IsMotorEnabled,IsMoveInProgress= _lastReceivedAxisStatus.AxisStatus.HasFlag(MC_STATE_SINGLE.MC_STATE_CONTINUOUS_MOTION)||  _lastReceivedAxisStatus.AxisStatus.HasFlag(MC_STATE_SINGLE.MC_STATE_DISCRETE_MOTION),
-                IsNegativeSoftwareLimitEnabled=false,IsPositiveSoftwareLimitEnabled=false,MotorError=_lastReceivedAxisStatus.HasError? _lastReceivedAxisStatus.EmergencyCodeDescription:null, Position=_lastReceivedAxisStatus.PosCounts};
+                IsNegativeSoftwareLimitEnabled=values.Contains(FindHomeAxisAdapterValueID.IsNegativeSoftwareLimitEnabled) && _maestroAxis.GetNegativeLimit() > (-Limit / 2),IsPositiveSoftwareLimitEnabled=values.Contains(FindHomeAxisAdapterValueID.IsPositiveSoftwareLimitEnabled) && _maestroAxis.GetPositiveLimit() < (Limit / 2),MotorError=_lastReceivedAxisStatus.HasError? _lastReceivedAxisStatus.EmergencyCodeDescription:null, Position=_lastReceivedAxisStatus.PosCounts};
             return h;
         }
 
