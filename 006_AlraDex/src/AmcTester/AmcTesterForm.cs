@@ -222,15 +222,19 @@ namespace AlraDex.AmcTester {
 		/// arrives. The rate is total / 0.5; for example, 5760 bytes gives 11520 bytes per sec.
 		/// </summary>
 		private void buttonCountIncoming_Click(object sender, EventArgs e) {
-			int total = 0;
-			var stopwatch = Stopwatch.StartNew();
-			while(stopwatch.ElapsedMilliseconds < 500) {
-				var bytesToRead = _axis0.Port.BytesToRead;
-				var bytes = new byte[bytesToRead];
-				var numBytesRead = _axis0.Port.Read(bytes, 0, bytesToRead);
-				total += numBytesRead;
+			try {
+				int total = 0;
+				var stopwatch = Stopwatch.StartNew();
+				while(stopwatch.ElapsedMilliseconds < 500) {
+					var bytesToRead = _axis0.Port.BytesToRead;
+					var bytes = new byte[bytesToRead];
+					var numBytesRead = _axis0.Port.Read(bytes, 0, bytesToRead);
+					total += numBytesRead;
+				}
+				Log(string.Format("{0} bytes read in 0.5 sec ({1} bytes per sec)", total, total / 0.5));
+			} catch(Exception ex) {
+				MessageBox.Show(ex.Message);
 			}
-			Log(string.Format("{0} bytes read in 0.5 sec ({1} bytes per sec)", total, total / 0.5));
 		}
 
 		private void buttonClearLog_Click(object sender, EventArgs e) {
