@@ -212,6 +212,21 @@ namespace AlraDex.Tests
         }
 
         [Fact]
+        public void ComTerminalTimedSendOutlivesTheClosedTerminal()
+        {
+            var form = TcpTerminal(out var server);
+            var h = form.Handle;
+            using (var timed = new TimedSendForm(form))
+            {
+                Get<TextBox>(timed, "textBoxSendValues").Text = "sendhex 01";
+                var commands = (System.Collections.Generic.List<Action>)Call(timed, "ParseCommands");
+                form.Dispose();
+                commands[0]();    // as the script's thread runs it
+            }
+            server.Close();
+        }
+
+        [Fact]
         public void ComTerminalPacketBuildersAndPresetsFillTheCommand()
         {
             using (var form = TcpTerminal(out var server))

@@ -29,15 +29,25 @@ namespace AlraDex.ComTerminal
                 foreach (var cmd in commands)
                     cmd();
             }));
+            t.IsBackground = true;
             t.Start();
         }
 
         private void SendBytes(byte[] bytes)
         {
-            _comForm.BeginInvoke(new Action(() =>
+            try
             {
-                _comForm.SendBytes(bytes);
-            }));
+                _comForm.BeginInvoke(new Action(() =>
+                {
+                    _comForm.SendBytes(bytes);
+                }));
+            }
+            catch (ObjectDisposedException)
+            {
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
 
         // sendhex <hexbytes>
