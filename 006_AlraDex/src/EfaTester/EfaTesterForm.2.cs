@@ -418,6 +418,8 @@ namespace AlraDex.EfaTester
 			// elapsed time of one GetGotoStatus round trip, so the reported roundtrip time is a
 			// single sample, not an average.
 			double millisecPerRoundtrip = -1;
+			try
+			{
 			// Polls the goto status for at most one second; the loop exits early only when the
 			// controller reports Status_Aborted.
 			while (stopWatch.ElapsedMilliseconds < 1000)
@@ -440,9 +442,13 @@ namespace AlraDex.EfaTester
 				}
 			}
 
-			// Stop is sent whether or not an abort was detected, so the axis is never left slewing
-			// after the test.
-			SelectedAxis.Stop();
+			}
+			finally
+			{
+				// Stop is sent whether or not an abort was detected, so the axis is never left slewing
+				// after the test.
+				SelectedAxis.Stop();
+			}
 			
 			if (!bHaveStopped)
 			{ 
