@@ -53,13 +53,13 @@ namespace AlraDex.ElmoTester
 
         private void ButtonEnterAux_Click(object sender, EventArgs e)
         {
-            // Requires a successful Connect first, because _lMountBoard is null otherwise.
-            _lMountBoard.EnterAuxMode();
+            // Does nothing without a successful Connect first, because _lMountBoard is null otherwise.
+            _lMountBoard?.EnterAuxMode();
         }
 
         private void ButtonExitAux_Click(object sender, EventArgs e)
         {
-            _lMountBoard.ExitAuxMode();
+            _lMountBoard?.ExitAuxMode();
         }
 
         private void EnableDisableControls()
