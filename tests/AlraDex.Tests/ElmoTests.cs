@@ -602,6 +602,17 @@ namespace AlraDex.Tests
         }
 
         [Fact]
+        public void EcamFlatTableNormalizesToZeros()
+        {
+            var form = new EcamForm(_elmo);
+            typeof(EcamForm).GetField("_loadedTableRaw", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .SetValue(form, new System.Collections.Generic.List<double> { 5, 5, 5 });
+            SetNumber(form, "numericNormalizeMax", 1000);
+            Click(form, "ButtonNormalize_Click");
+            Assert.Equal("3 points, min 0.00 max 0.00", Text(form, "labelLoadedTableStatus"));
+        }
+
+        [Fact]
         public void ProgramControlRunsKillsAndUploadsTheProgramWithChecksums()
         {
             var elmo = Connected();

@@ -102,7 +102,7 @@ public partial class EcamForm : SingleInstanceForm
 	//-------------------------------------------------------------------------
 	private void UpdateLoadedTableStatus()
 	{
-		if (_loadedTableNormalized == null)
+		if (_loadedTableNormalized == null || _loadedTableNormalized.Count == 0)
 		{
 			this.labelLoadedTableStatus.Text = "No table loaded";
 			return;
@@ -231,7 +231,7 @@ public partial class EcamForm : SingleInstanceForm
 		double range = (max - min) / 2;
 		double midpoint = (min + max) / 2;
 
-		double multiplyFactor = newMax / range;
+		double multiplyFactor = range == 0 ? 0 : newMax / range;
 		bool roundToInteger = this.checkBoxRoundToInteger.Checked;
 
 		_loadedTableNormalized = new List<double>();
