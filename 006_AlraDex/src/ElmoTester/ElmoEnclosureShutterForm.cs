@@ -454,7 +454,7 @@ namespace AlraDex.ElmoTester
             this.buttonOffsetNegative.Name = "buttonOffsetNegative";
             this.buttonOffsetNegative.Size = new Size(100, 23);
             this.buttonOffsetNegative.TabIndex = 18;
-            this.buttonOffsetNegative.Text = "Nudge Closed";
+            this.buttonOffsetNegative.Text = "Nudge Open";
             this.buttonOffsetNegative.UseVisualStyleBackColor = true;
             this.buttonOffsetNegative.Click += new EventHandler(this.buttonOffsetNegative_Click);
             // 
@@ -464,7 +464,7 @@ namespace AlraDex.ElmoTester
             this.buttonOffsetPositive.Name = "buttonOffsetPositive";
             this.buttonOffsetPositive.Size = new Size(100, 23);
             this.buttonOffsetPositive.TabIndex = 17;
-            this.buttonOffsetPositive.Text = "Nudge Open";
+            this.buttonOffsetPositive.Text = "Nudge Closed";
             this.buttonOffsetPositive.UseVisualStyleBackColor = true;
             this.buttonOffsetPositive.Click += new EventHandler(this.buttonOffsetPositive_Click);
             // 
