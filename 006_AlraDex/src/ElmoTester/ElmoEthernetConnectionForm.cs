@@ -63,8 +63,8 @@ namespace AlraDex.ElmoTester
 
         public bool TcpNoDelay
         {
-            get => !checkBoxDisableNaglesAlgorithm.Checked;
-            set => checkBoxDisableNaglesAlgorithm.Checked = !value;
+            get => checkBoxDisableNaglesAlgorithm.Checked;
+            set => checkBoxDisableNaglesAlgorithm.Checked = value;
         }
 
         /// <summary>
