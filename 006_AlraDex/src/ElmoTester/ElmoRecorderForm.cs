@@ -154,7 +154,7 @@ namespace AlraDex.ElmoTester
             PlotRecordedData(recordedData, recordedData2);
 
             // Save to file if auto-save is on
-            if (autosaveAllRecordingsToolStripMenuItem.Checked)
+            if (autosaveAllRecordingsToolStripMenuItem.Checked && _autoSaveFilenameTemplate != null)
             {
                 string name = _autoSaveFilenameTemplate;
                 // "run().csv" becomes "run3.csv". Without "()" the count is appended, so "run.csv"
@@ -215,6 +215,7 @@ namespace AlraDex.ElmoTester
 
             // Plot second curve
             _line2.IsVisible = false;
+            _line2.Clear();
             if (recorded2 != null)
             {
                 textBoxData.AppendText(recorded2.HeaderToString());
