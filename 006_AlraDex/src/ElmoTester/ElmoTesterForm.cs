@@ -1612,7 +1612,16 @@ namespace AlraDex.ElmoTester
       else
         defaultTs = 101;
 
-      int curTs = _elmo.GetInt("TS");
+      int curTs;
+      try
+      {
+        curTs = _elmo.GetInt("TS");
+      }
+      catch (Exception ex)
+      {
+        Notification.Error("Unable to read TS: " + ex.Message, "", ex);
+        return;
+      }
       string axisName = _isAltAxis ? "altitude" : "azimuth";
 
       string prompt = string.Format("Currently TS={0}. For {1} it should be {2}. New value:", curTs, axisName, defaultTs);
@@ -1627,24 +1636,36 @@ namespace AlraDex.ElmoTester
 
       // As in ChangeUnitMode, the motor is switched off around the TS write and restored only if
       // SO showed it was on.
-      bool motorOnBool = _elmo.GetInt("SO") != 0;
-
-      if (motorOnBool)
+      try
       {
-        // Turn off motor to change TS
-        _elmo.SetValue("MO", 0);
+        bool motorOnBool = _elmo.GetInt("SO") != 0;
+
+        if (motorOnBool)
+        {
+          // Turn off motor to change TS
+          _elmo.SetValue("MO", 0);
+        }
+
+        try
+        {
+          _elmo.SetValue("TS", form.InputInt);
+        }
+        finally
+        {
+          if (motorOnBool)
+          {
+            // Turn motor back on
+            _elmo.SetValue("MO", 1);
+          }
+        }
+
+        if (MessageBox.Show("Save all settings to flash?", "Save to flash", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+          ElmoController.SaveToFlash(_elmo);
       }
-
-      _elmo.SetValue("TS", form.InputInt);
-
-      if (motorOnBool)
+      catch (Exception ex)
       {
-        // Turn motor back on
-        _elmo.SetValue("MO", 1);
+        Notification.Error("Unable to set TS: " + ex.Message, "", ex);
       }
-
-      if (MessageBox.Show("Save all settings to flash?", "Save to flash", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-        ElmoController.SaveToFlash(_elmo);
     }
 
     private void checkDV3ErrorToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1924,12 +1945,17 @@ namespace AlraDex.ElmoTester
           _elmo.SetValue("MO", 0);
         }
 
-        _elmo.SetValue("UM", mode);
-
-        if (motorOnBool)
+        try
         {
-          // Turn motor back on
-          _elmo.SetValue("MO", 1);
+          _elmo.SetValue("UM", mode);
+        }
+        finally
+        {
+          if (motorOnBool)
+          {
+            // Turn motor back on
+            _elmo.SetValue("MO", 1);
+          }
         }
       }
       catch (Exception ex)
