@@ -379,7 +379,15 @@ namespace AlraDex.ElmoTester
 
 				// This replaces both the read list and _loadedGprm, so Save as writes this file's
 				// values until the next read from the controller.
-				this._loadedGprm = GprmFile.Read(ofd.FileName);
+				try
+				{
+					this._loadedGprm = GprmFile.Read(ofd.FileName);
+				}
+				catch (Exception ex)
+				{
+					GuiUtil.ErrorDialog("Error reading GPRM file: " + ex.Message);
+					return;
+				}
 				this._paramsToRead = new List<string>();
 
 				StringBuilder sb = new StringBuilder();
@@ -416,7 +424,16 @@ namespace AlraDex.ElmoTester
 				if (ofd.ShowDialog() != DialogResult.OK)
 					return;
 
-				GprmFile gf = GprmFile.Read(ofd.FileName);
+				GprmFile gf;
+				try
+				{
+					gf = GprmFile.Read(ofd.FileName);
+				}
+				catch (Exception ex)
+				{
+					GuiUtil.ErrorDialog("Error reading GPRM file: " + ex.Message);
+					return;
+				}
 
 				// List parameters, if any missing from list, show
 
