@@ -296,5 +296,22 @@ namespace AlraDex.Tests
             Assert.Contains("Operation mode: PreOp", log.ToString());
             Assert.False(client.IsConnected);
         }
+
+        [Fact]
+        public void CustomBulkGetKeepsTo32Parameters()
+        {
+            using (var form = new MaestroTesterForm())
+            {
+                Field<ComboBox>(form, "comboBoxIPAddress").Text = "127.0.0.1";
+                Call(form, "buttonConnect_Click", null, EventArgs.Empty);
+                var bulk = Field<CustomBulkGetForm>(form, "_customBulkGetForm");
+                // Three standard sets are 45 parameters; the grid and the request have 32 slots.
+                for (int i = 0; i < 3; i++)
+                    Call(bulk, "buttonStandardSet_Click", null, EventArgs.Empty);
+                Call(bulk, "buttonBulkGet_Click", null, EventArgs.Empty);
+                Assert.Equal(32, Field<System.Collections.Generic.List<NC_PARAM_NAMES_ENUM>>(bulk, "_paramsToRead").Count);
+                Call(form, "buttonDisconnect_Click", null, EventArgs.Empty);
+            }
+        }
     }
 }

@@ -145,6 +145,11 @@ namespace AlraDex.MaestroTester {
 
         private void AddParam( NC_PARAM_NAMES_ENUM param ) {
 
+            if( _paramsToRead.Count >= 32 ) {
+                Log( "Parameter list is full (32)" );
+                return;
+            }
+
             _paramsToRead.Add( param );
 
             // The name is shown at once so the list is visible before the first read.
