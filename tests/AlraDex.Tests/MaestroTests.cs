@@ -313,5 +313,20 @@ namespace AlraDex.Tests
                 Call(form, "buttonDisconnect_Click", null, EventArgs.Empty);
             }
         }
+
+        [Fact]
+        public void DegreesModeMovesByTheExactCountsPerDegree()
+        {
+            using (var form = new MaestroTesterForm())
+            {
+                Field<ComboBox>(form, "comboBoxIPAddress").Text = "127.0.0.1";
+                Call(form, "buttonConnect_Click", null, EventArgs.Empty);
+                Field<RadioButton>(form, "radioDegs").Checked = true;
+                Field<NumericUpDown>(form, "numericGotoPos").Value = 90;
+                // 4096 counts per rev: 90 degrees are 1024 counts.
+                Assert.Equal(1024, (double)Call(form, "ReadMoveParams"), 6);
+                Call(form, "buttonDisconnect_Click", null, EventArgs.Empty);
+            }
+        }
     }
 }

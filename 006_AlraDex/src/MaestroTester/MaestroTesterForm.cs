@@ -642,11 +642,11 @@ namespace AlraDex.MaestroTester
         double ReadMoveParams()
         {
             // In counts mode the UI values reach the axis unchanged. In degrees mode they are
-            // scaled by the whole counts per degree from DegsToCounts.
+            // scaled by the counts per degree.
             double factor = 1.0;
             if (radioDegs.Checked)
             {
-                factor = DegsToCounts(SelectedAxisIndex, 1.0);
+                factor = 1.0 / CountsToDegs(SelectedAxisIndex, 1.0);
             }
 
             SelectedAxis.Velocity = factor * (double)numericVelocity.Value;
@@ -1144,10 +1144,10 @@ namespace AlraDex.MaestroTester
         /// </summary>
         private void UpdateMoveUnits()
         {
-            // This is whole counts per degree; despite its name it converts degrees to counts.
-            // With 4096 counts per rev it is 11, so 5 deg/s becomes 55 counts/s, and 55 back in
-            // degrees gives 5.
-            double factorToDegs = this.DegsToCounts(SelectedAxisIndex, 1.0);
+            // This is counts per degree; despite its name it converts degrees to counts.
+            // With 4096 counts per rev it is about 11.38, so 5 deg/s becomes about 56.9 counts/s,
+            // and that back in degrees gives 5.
+            double factorToDegs = 1.0 / this.CountsToDegs(SelectedAxisIndex, 1.0);
             int decimals;
             if (radioCounts.Checked)
             {
@@ -1281,6 +1281,8 @@ namespace AlraDex.MaestroTester
         private void dataGridStatus_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             // Column 0 holds the row names, so clicking column n selects axis n - 1.
+            if (e.ColumnIndex < 1)
+                return;
             comboBoxAxis.SelectedIndex = e.ColumnIndex - 1;
         }
 
@@ -1306,6 +1308,12 @@ namespace AlraDex.MaestroTester
 
         private void buttonLimits_Click(object sender, EventArgs e)
         {
+            if (_maestroClient == null || _maestroClient.Axis[this.SelectedAxisIndex] == null || SelectedAxis == null)
+            {
+                MessageBox.Show("No active axis selected");
+                return;
+            }
+
             var frm = new MaestroLimitsForm(_maestroClient.Axis[this.SelectedAxisIndex]);
             frm.Text += " - " + SelectedAxis.AxisName;
             frm.Show();
@@ -1319,12 +1327,12 @@ namespace AlraDex.MaestroTester
 
         private void startAuxCounterToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            _maestroClient.Axis[0].SetupAuxPositionCounter(1000000);
+            ReportOnError(() => _maestroClient.Axis[0].SetupAuxPositionCounter(1000000));
         }
 
         private void startAuxCounteraxis1ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            _maestroClient.Axis[1].SetupAuxPositionCounter(1000000);
+            ReportOnError(() => _maestroClient.Axis[1].SetupAuxPositionCounter(1000000));
         }
 
         private void resetSystemErrorsToolStripMenuItem_Click(object sender, EventArgs e)
