@@ -328,5 +328,28 @@ namespace AlraDex.Tests
                 Call(form, "buttonDisconnect_Click", null, EventArgs.Empty);
             }
         }
+
+        [Fact]
+        public void PvtTableGeneratedUnderACommaDecimalCultureLoads()
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                using (var form = new MaestroTesterForm())
+                using (var pvt = new PvtForm(form))
+                {
+                    Field<ComboBox>(pvt, "comboBoxFunc").Text = "500*cos(x)";
+                    Call(pvt, "buttonGenerateFromFunc_Click", null, EventArgs.Empty);
+                    var table = (double[])Call(pvt, "ParsePvtTable", Field<TextBox>(pvt, "textBoxPvtTable").Text);
+                    Assert.Equal(0.5, table[3]);
+                    Assert.Equal(500 * Math.Cos(0.5), table[4], 9);
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
     }
 }

@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Text;
+using System.Globalization;
 using ZedGraph;
 using TalviRen.Scripting;
 using NortaDor;
@@ -212,7 +213,7 @@ namespace AlraDex.MaestroTester
 				// Velocity is a central difference over 0.001 s, sampled at pos ± 0.0005. For
 				// 500*sin(x) at x=0 it gives about 500.
 				double v = (y3 - y2) / d;
-				builder.AppendLine($"{pos:0.0000}, {y1}, {v}");
+				builder.AppendLine(string.Format(CultureInfo.InvariantCulture, "{0:0.0000}, {1}, {2}", pos, y1, v));
 			}
 			textBoxPvtTable.Text = builder.ToString();
 		}
