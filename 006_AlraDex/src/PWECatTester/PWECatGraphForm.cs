@@ -272,7 +272,7 @@ namespace AlraDex.PWECatTester
 
         private void numericRedrawIntervalMsec_ValueChanged(object sender, EventArgs e)
         {
-            timerRefresh.Interval = (int)numericRedrawIntervalMsec.Value;
+            timerRefresh.Interval = Math.Max(1, (int)numericRedrawIntervalMsec.Value);
         }
 
         private void checkBoxSameYAxis_CheckedChanged(object sender, EventArgs e)
