@@ -323,13 +323,13 @@ namespace AlraDex.RenriVia
 
     private void buttonLoadCsv_Click(object sender, EventArgs e)
     {
-      // The dataset is emptied before the dialog opens, so cancelling leaves it empty.
-      _dataset.Clear();
+      // The dataset is emptied only after a file is chosen, so cancelling keeps it.
       using (var dialog = new OpenFileDialog())
       {
         dialog.Filter = "CSV files|*.csv|All files|*.*";
         if (dialog.ShowDialog() != DialogResult.OK)
           return;
+        _dataset.Clear();
         TalviRen.CsvParser parser = new TalviRen.CsvParser();
         IEnumerable<TalviRen.CsvRow> rows = parser.ParseRows(File.OpenText(dialog.FileName));
         foreach (var row in rows)
