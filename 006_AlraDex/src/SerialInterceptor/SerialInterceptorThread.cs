@@ -114,6 +114,9 @@ namespace AlraDex.SerialInterceptor
 
             _port2?.Dispose();
             _port2 = null;
+
+            _lastPort1Cts = false;
+            _lastPort2Cts = false;
         }
 
         void OnException(string message, Exception ex)
@@ -168,8 +171,8 @@ namespace AlraDex.SerialInterceptor
         }
 
         /// <summary>
-        /// These start false and DoUnlink does not reset them. Only changes from the last seen
-        /// value are relayed, even across a relink.
+        /// These start false and DoUnlink resets them to false. Only changes from the last seen
+        /// value are relayed, so a CTS already asserted is relayed after a relink.
         /// </summary>
         bool _lastPort1Cts = false;
         bool _lastPort2Cts = false;
