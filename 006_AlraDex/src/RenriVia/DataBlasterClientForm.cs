@@ -378,7 +378,7 @@ namespace AlraDex.RenriVia
                     Log($"Out-of-bounds value for slot {i}. Raw packet: " + StringUtil.ToHexString(buf));
             }
 
-            _dataLogger.WriteLine($"{_numPointsLogged}, {msec}, {msecSinceStart}, {_timeSinceMsec0.Elapsed.TotalMilliseconds}, {_timeSinceMsec0.Elapsed.TotalMilliseconds - msecSinceStart}, {values[0]}, {values[1]}, {values[2]}, {values[3]}, {values[4]}, {values[5]}, {values[6]}, {values[7]}");
+            _dataLogger.WriteLine(FormattableString.Invariant($"{_numPointsLogged}, {msec}, {msecSinceStart}, {_timeSinceMsec0.Elapsed.TotalMilliseconds}, {_timeSinceMsec0.Elapsed.TotalMilliseconds - msecSinceStart}, {values[0]}, {values[1]}, {values[2]}, {values[3]}, {values[4]}, {values[5]}, {values[6]}, {values[7]}"));
 
             _numPointsLogged++;
 
