@@ -1144,10 +1144,10 @@ namespace AlraDex.MaestroTester
         /// </summary>
         private void UpdateMoveUnits()
         {
-            // This is counts per degree; despite its name it converts degrees to counts.
+            // This is counts per degree, so it converts degrees to counts.
             // With 4096 counts per rev it is about 11.38, so 5 deg/s becomes about 56.9 counts/s,
             // and that back in degrees gives 5.
-            double factorToDegs = 1.0 / this.CountsToDegs(SelectedAxisIndex, 1.0);
+            double factor = 1.0 / this.CountsToDegs(SelectedAxisIndex, 1.0);
             int decimals;
             if (radioCounts.Checked)
             {
@@ -1157,7 +1157,7 @@ namespace AlraDex.MaestroTester
             {
                 decimals = 4;
                 // Switching back to degrees divides by the same factor.
-                factorToDegs = 1.0 / factorToDegs;
+                factor = 1.0 / factor;
             }
 
             var numericControls = new NumericUpDown[]{
@@ -1166,7 +1166,7 @@ namespace AlraDex.MaestroTester
             foreach (var control in numericControls)
             {
                 control.DecimalPlaces = decimals;
-                control.Value = (decimal)(factorToDegs * (double)control.Value);
+                control.Value = (decimal)(factor * (double)control.Value);
             }
         }
 
