@@ -1673,11 +1673,9 @@ namespace PXPLib
                 _calPoints[i].Azimuth = tmpAZ;
 
                 double enc2AzmAlt;
-                double enc2ZD;
-                EncToAltAz(ThetaEnc, PhiEnc, out enc2ZD, out enc2AzmAlt);
-                // Despite its name, enc2ZD holds altitude here, so the subtraction is altitude
-                // minus altitude.
-                _calPoints[i].AltErr = enc2ZD - (Math.PI / 2.0 - tmpZD);
+                double enc2Alt;
+                EncToAltAz(ThetaEnc, PhiEnc, out enc2Alt, out enc2AzmAlt);
+                _calPoints[i].AltErr = enc2Alt - (Math.PI / 2.0 - tmpZD);
                 _calPoints[i].AzmErr = enc2AzmAlt - tmpAZ;
 
                 pointXP = XtoT(pointXP);
