@@ -766,14 +766,14 @@ namespace AlraDex.ElmoTester
                     var filterPars = tuningParameters.PosFilter[i];
                     TuningOptimizer.RandomizeFilterParameters(freqsHz, randomGenerator, filterPars);
                 }
-                // In gain mode the best gain so far is passed as the optimizer's starting value,
-                // despite the parameter name. In sensitivity mode zero is passed.
-                var useInitialPhaseMarginDeg = bestMetricVal;
+                // In gain mode the best gain so far is passed as the optimizer's starting value.
+                // In sensitivity mode zero is passed.
+                var startGain = bestMetricVal;
                 if (optimizeLowFreqSensitivity)
                 {
-                    useInitialPhaseMarginDeg = 0.0;
+                    startGain = 0.0;
                 }
-                var gain = TuningOptimizer.CalculateGainThatTouchesInstabilityRegion(true, tuningParameters, plantSamples, phaseMarginDeg, gainMarginDb, useInitialPhaseMarginDeg);
+                var gain = TuningOptimizer.CalculateGainThatTouchesInstabilityRegion(true, tuningParameters, plantSamples, phaseMarginDeg, gainMarginDb, startGain);
                 var eval = new TransferFuncEvaluator();
                 eval.Parameters = tuningParameters;
                 var initialGain = tuningParameters.PositionGain;
