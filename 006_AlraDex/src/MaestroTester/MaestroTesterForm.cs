@@ -167,12 +167,12 @@ namespace AlraDex.MaestroTester
 
             rowMotorState = addRow("Motor state");
             rowEmergencyCode = addRow("Emergency code");
-            // Despite the variable name, this is the emergency code row. It wraps and is taller
-            // because GetBulkStatus may add a description on a second line.
-            var axisStatusWordRow = dataGridStatus.Rows[rowEmergencyCode];
-            axisStatusWordRow.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-            axisStatusWordRow.Height = 100;
-            axisStatusWordRow.Resizable = DataGridViewTriState.True;
+            // The emergency code row wraps and is taller because GetBulkStatus may add a
+            // description on a second line.
+            var emergencyCodeRow = dataGridStatus.Rows[rowEmergencyCode];
+            emergencyCodeRow.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
+            emergencyCodeRow.Height = 100;
+            emergencyCodeRow.Resizable = DataGridViewTriState.True;
 
             rowCountsPerRev = addRow("Counts per rev");
             rowPositionCounts = addRow("Position (counts)");
