@@ -92,6 +92,8 @@ namespace AlraDex.Tests
                 Click(form, "buttonTelescopeCreate_Click");
                 Assert.Null(Field<object>(form, "_tele"));
                 Assert.Contains("No.Such.Telescope", Field<TextBox>(form, "textBoxLog").Text);
+                Click(form, "buttonTelescopeSetup_Click");
+                Assert.Contains("Error after", Field<TextBox>(form, "textBoxLog").Text);
             }
         }
 

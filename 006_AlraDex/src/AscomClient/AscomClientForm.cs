@@ -490,7 +490,7 @@ namespace AlraDex.AscomClient
 
         private void buttonTelescopeSetup_Click(object sender, EventArgs e)
         {
-            _tele.SetupDialog();
+            ReportError(() => _tele.SetupDialog());
         }
 
         private void dataGridTelescopeStatus_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
