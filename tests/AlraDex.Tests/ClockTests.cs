@@ -89,6 +89,25 @@ namespace AlraDex.Tests {
 		}
 
 		[Fact]
+		public void MonitoringGoesOnWhenTheLogFolderCannotBeMade() {
+			var sim = StartSim(out int port);
+			var logPath = typeof(ClockTesterForm).GetField("LogPath", BindingFlags.NonPublic | BindingFlags.Static);
+			var oldPath = logPath.GetValue(null);
+			string file = Path.GetTempFileName();
+			try {
+				logPath.SetValue(null, Path.Combine(file, "ClockTester"));
+				using (var form = new ClockTesterForm()) {
+					Field<TextBox>(form, "textBoxServerList").Text = "127.0.0.1:" + port;
+					Field<CheckBox>(form, "checkBoxLogData").Checked = true;
+					Call(form, "StartMonitoring");
+					Call(form, "timerRefresh_Tick");
+					Assert.Equal(1, Field<int>(form, "_nextServerIndex"));
+				}
+			}
+			finally { logPath.SetValue(null, oldPath); sim.Kill(); File.Delete(file); }
+		}
+
+		[Fact]
 		public void SleepTesterMeasuresMutexSleepOnEachThread() {
 			using (var form = new SleepTesterForm()) {
 				Field<NumericUpDown>(form, "numericSleepMsec").Value = 10;

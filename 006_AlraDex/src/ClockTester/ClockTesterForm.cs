@@ -245,21 +245,20 @@ namespace AlraDex.ClockTester
 
 		/// <summary>
 		/// The file name uses the local date, so logging rolls over to a new file at local
-		/// midnight. A failure writing the header is not caught and reaches the caller, while a
-		/// failure writing the line is dropped.
+		/// midnight. A failure creating the folder or writing the header or the line is dropped.
 		/// </summary>
 		void WriteLogLine(string text, string header)
 		{
 			var currentDate = DateTime.Now.ToString("yyyy-MM-dd");
 			string outputFile = "ClockTester_" + currentDate + ".txt";
 			var outputFilePath = PathUtil.CombinePaths(LogPath, outputFile);
-			PathUtil.EnsureDirectoryExistsForFile(outputFilePath);
-			if (!File.Exists(outputFilePath))
-			{
-				File.AppendAllText(outputFilePath, header + Environment.NewLine);
-			}
 			try
 			{
+				PathUtil.EnsureDirectoryExistsForFile(outputFilePath);
+				if (!File.Exists(outputFilePath))
+				{
+					File.AppendAllText(outputFilePath, header + Environment.NewLine);
+				}
 				File.AppendAllText(outputFilePath, text + Environment.NewLine);
 			}
 			catch { }
