@@ -253,6 +253,21 @@ namespace AlraDex.Tests
         }
 
         [Fact]
+        public void ClosingTheElmoTesterReleasesTheAuxWindowsPort()
+        {
+            string port = StartSimOnPty();
+            var tester = new ElmoTesterForm();
+            var form = Field<AuxCommandForm>(tester, "_auxForm");
+            Check(form, "checkBoxAutoDetectPort", false);
+            Field<ucComPortSelector>(form, "comPortSelectorAxis0").SelectedPort = port;
+            Click(form, "ButtonConnect_Click");
+            var session = Field<TalviRen.Hardware.Efa.AuxCommSession>(form, "_auxComm");
+            Assert.True(session.IsConnected);
+            tester.Dispose();
+            Assert.False(session.IsConnected);
+        }
+
+        [Fact]
         public void AuxCommandErrorsAreShown()
         {
             using (var form = new AuxCommandForm())

@@ -17,6 +17,10 @@ namespace AlraDex.ElmoTester
             {
                 components.Dispose();
             }
+            if (disposing && _auxComm != null)
+            {
+                _auxComm.Disconnect();
+            }
             base.Dispose(disposing);
         }
 

@@ -154,6 +154,7 @@ namespace AlraDex.ElmoTester
       _limitsAndProtectionsForm = new ElmoLimitsProtectionsForm(_elmo);
       _pwmForm = new ElmoPwmParametersForm(_elmo);
       _auxForm = new AuxCommandForm();
+      Disposed += (sender, e) => _auxForm.Dispose();
       _elmoOperationalModeForm = new ElmoOperationalModeForm(_elmo);
       _temperatureProtectionForm = new ElmoTemperatureProtectionForm(_elmo);
 
