@@ -308,9 +308,15 @@ namespace AlraDex.ComTerminal {
 					AltaNix.GuiUtil.ErrorDialog("Error reading port: " + ex);
 				}
 			}
-			// Socket reads are not wrapped in a try, unlike serial reads.
-			if (_sock != null && _sock.Connected && _sock.Available > 0) {
-				this.ReadSocketBytes();
+			try {
+				if (_sock != null && _sock.Connected && _sock.Available > 0) {
+					this.ReadSocketBytes();
+				}
+			}
+			catch (SocketException ex) {
+				_sock.Close();
+				_sock = null;
+				AltaNix.GuiUtil.ErrorDialog("Error reading socket: " + ex);
 			}
 		}
 
