@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
@@ -314,6 +315,23 @@ namespace AlraDex.Tests
                 Assert.Equal(" 7", box.Text);
                 Press(Keys.Down, "2e-3", 4);
                 Assert.Equal("2e-3", box.Text);
+            }
+        }
+
+        [Fact]
+        public void DirectionButtonsReportAnArrowKeyPressAndRelease()
+        {
+            using (var buttons = new ucDirectionButtons())
+            {
+                var events = new List<string>();
+                buttons.DirectionMouseDown += (sender, direction) => events.Add("down " + direction);
+                buttons.DirectionMouseUp += (sender, direction) => events.Add("up " + direction);
+                var preview = new PreviewKeyDownEventArgs(Keys.Up);
+                TestUtil.Call(buttons.buttonUp, "OnPreviewKeyDown", preview);
+                Assert.True(preview.IsInputKey);
+                TestUtil.Call(buttons.buttonUp, "OnKeyDown", new KeyEventArgs(Keys.Up));
+                TestUtil.Call(buttons.buttonUp, "OnKeyUp", new KeyEventArgs(Keys.Up));
+                Assert.Equal(new[] { "down Up", "up Up" }, events);
             }
         }
     }

@@ -50,8 +50,11 @@ namespace TalviRen.UserControls
             this.buttonUpLeft.Text = "UL";
             this.buttonUpLeft.UseVisualStyleBackColor = true;
             this.buttonUpLeft.Click += new System.EventHandler(this.DirectionButton_Click);
+            this.buttonUpLeft.KeyDown += new System.Windows.Forms.KeyEventHandler(this.DirectionButton_KeyDown);
+            this.buttonUpLeft.KeyUp += new System.Windows.Forms.KeyEventHandler(this.DirectionButton_KeyUp);
             this.buttonUpLeft.MouseDown += new System.Windows.Forms.MouseEventHandler(this.DirectionButton_MouseDown);
             this.buttonUpLeft.MouseUp += new System.Windows.Forms.MouseEventHandler(this.DirectionButton_MouseUp);
+            this.buttonUpLeft.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.DirectionButton_PreviewKeyDown);
             // 
             // buttonUp
             // 
@@ -63,8 +66,11 @@ namespace TalviRen.UserControls
             this.buttonUp.Text = "U";
             this.buttonUp.UseVisualStyleBackColor = true;
             this.buttonUp.Click += new System.EventHandler(this.DirectionButton_Click);
+            this.buttonUp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.DirectionButton_KeyDown);
+            this.buttonUp.KeyUp += new System.Windows.Forms.KeyEventHandler(this.DirectionButton_KeyUp);
             this.buttonUp.MouseDown += new System.Windows.Forms.MouseEventHandler(this.DirectionButton_MouseDown);
             this.buttonUp.MouseUp += new System.Windows.Forms.MouseEventHandler(this.DirectionButton_MouseUp);
+            this.buttonUp.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.DirectionButton_PreviewKeyDown);
             // 
             // buttonUpRight
             // 
@@ -76,8 +82,11 @@ namespace TalviRen.UserControls
             this.buttonUpRight.Text = "UR";
             this.buttonUpRight.UseVisualStyleBackColor = true;
             this.buttonUpRight.Click += new System.EventHandler(this.DirectionButton_Click);
+            this.buttonUpRight.KeyDown += new System.Windows.Forms.KeyEventHandler(this.DirectionButton_KeyDown);
+            this.buttonUpRight.KeyUp += new System.Windows.Forms.KeyEventHandler(this.DirectionButton_KeyUp);
             this.buttonUpRight.MouseDown += new System.Windows.Forms.MouseEventHandler(this.DirectionButton_MouseDown);
             this.buttonUpRight.MouseUp += new System.Windows.Forms.MouseEventHandler(this.DirectionButton_MouseUp);
+            this.buttonUpRight.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.DirectionButton_PreviewKeyDown);
             // 
             // buttonDownRight
             // 
@@ -89,8 +98,11 @@ namespace TalviRen.UserControls
             this.buttonDownRight.Text = "DR";
             this.buttonDownRight.UseVisualStyleBackColor = true;
             this.buttonDownRight.Click += new System.EventHandler(this.DirectionButton_Click);
+            this.buttonDownRight.KeyDown += new System.Windows.Forms.KeyEventHandler(this.DirectionButton_KeyDown);
+            this.buttonDownRight.KeyUp += new System.Windows.Forms.KeyEventHandler(this.DirectionButton_KeyUp);
             this.buttonDownRight.MouseDown += new System.Windows.Forms.MouseEventHandler(this.DirectionButton_MouseDown);
             this.buttonDownRight.MouseUp += new System.Windows.Forms.MouseEventHandler(this.DirectionButton_MouseUp);
+            this.buttonDownRight.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.DirectionButton_PreviewKeyDown);
             // 
             // buttonRight
             // 
@@ -102,8 +114,11 @@ namespace TalviRen.UserControls
             this.buttonRight.Text = "R";
             this.buttonRight.UseVisualStyleBackColor = true;
             this.buttonRight.Click += new System.EventHandler(this.DirectionButton_Click);
+            this.buttonRight.KeyDown += new System.Windows.Forms.KeyEventHandler(this.DirectionButton_KeyDown);
+            this.buttonRight.KeyUp += new System.Windows.Forms.KeyEventHandler(this.DirectionButton_KeyUp);
             this.buttonRight.MouseDown += new System.Windows.Forms.MouseEventHandler(this.DirectionButton_MouseDown);
             this.buttonRight.MouseUp += new System.Windows.Forms.MouseEventHandler(this.DirectionButton_MouseUp);
+            this.buttonRight.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.DirectionButton_PreviewKeyDown);
             // 
             // buttonLeft
             // 
@@ -115,8 +130,11 @@ namespace TalviRen.UserControls
             this.buttonLeft.Text = "L";
             this.buttonLeft.UseVisualStyleBackColor = true;
             this.buttonLeft.Click += new System.EventHandler(this.DirectionButton_Click);
+            this.buttonLeft.KeyDown += new System.Windows.Forms.KeyEventHandler(this.DirectionButton_KeyDown);
+            this.buttonLeft.KeyUp += new System.Windows.Forms.KeyEventHandler(this.DirectionButton_KeyUp);
             this.buttonLeft.MouseDown += new System.Windows.Forms.MouseEventHandler(this.DirectionButton_MouseDown);
             this.buttonLeft.MouseUp += new System.Windows.Forms.MouseEventHandler(this.DirectionButton_MouseUp);
+            this.buttonLeft.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.DirectionButton_PreviewKeyDown);
             // 
             // buttonMiddle
             // 
@@ -128,8 +146,11 @@ namespace TalviRen.UserControls
             this.buttonMiddle.Text = "STOP";
             this.buttonMiddle.UseVisualStyleBackColor = true;
             this.buttonMiddle.Click += new System.EventHandler(this.DirectionButton_Click);
+            this.buttonMiddle.KeyDown += new System.Windows.Forms.KeyEventHandler(this.DirectionButton_KeyDown);
+            this.buttonMiddle.KeyUp += new System.Windows.Forms.KeyEventHandler(this.DirectionButton_KeyUp);
             this.buttonMiddle.MouseDown += new System.Windows.Forms.MouseEventHandler(this.DirectionButton_MouseDown);
             this.buttonMiddle.MouseUp += new System.Windows.Forms.MouseEventHandler(this.DirectionButton_MouseUp);
+            this.buttonMiddle.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.DirectionButton_PreviewKeyDown);
             // 
             // buttonDownLeft
             // 
@@ -141,8 +162,11 @@ namespace TalviRen.UserControls
             this.buttonDownLeft.Text = "DL";
             this.buttonDownLeft.UseVisualStyleBackColor = true;
             this.buttonDownLeft.Click += new System.EventHandler(this.DirectionButton_Click);
+            this.buttonDownLeft.KeyDown += new System.Windows.Forms.KeyEventHandler(this.DirectionButton_KeyDown);
+            this.buttonDownLeft.KeyUp += new System.Windows.Forms.KeyEventHandler(this.DirectionButton_KeyUp);
             this.buttonDownLeft.MouseDown += new System.Windows.Forms.MouseEventHandler(this.DirectionButton_MouseDown);
             this.buttonDownLeft.MouseUp += new System.Windows.Forms.MouseEventHandler(this.DirectionButton_MouseUp);
+            this.buttonDownLeft.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.DirectionButton_PreviewKeyDown);
             // 
             // buttonDown
             // 
@@ -154,8 +178,11 @@ namespace TalviRen.UserControls
             this.buttonDown.Text = "D";
             this.buttonDown.UseVisualStyleBackColor = true;
             this.buttonDown.Click += new System.EventHandler(this.DirectionButton_Click);
+            this.buttonDown.KeyDown += new System.Windows.Forms.KeyEventHandler(this.DirectionButton_KeyDown);
+            this.buttonDown.KeyUp += new System.Windows.Forms.KeyEventHandler(this.DirectionButton_KeyUp);
             this.buttonDown.MouseDown += new System.Windows.Forms.MouseEventHandler(this.DirectionButton_MouseDown);
             this.buttonDown.MouseUp += new System.Windows.Forms.MouseEventHandler(this.DirectionButton_MouseUp);
+            this.buttonDown.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.DirectionButton_PreviewKeyDown);
             // 
             // ucDirectionButtons
             // 
