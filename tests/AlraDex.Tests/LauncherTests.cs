@@ -154,6 +154,23 @@ namespace AlraDex.Tests
         }
 
         [Fact]
+        public void ProcessGrapherStopsAutoCollectWhenTheWatchedProcessExits()
+        {
+            using (var form = new ProcessPerformanceForm())
+            using (var other = Process.Start(new ProcessStartInfo("sleep", "1") { UseShellExecute = false }))
+            {
+                form.EnableAutoDataCollection();
+                form.Show();
+                typeof(ProcessPerformanceForm).GetField("_process", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(form, other);
+                other.WaitForExit();
+                Call(form, "timerRefresh_Tick", null, EventArgs.Empty);
+                Assert.False(Field<CheckBox>(form, "checkBoxAutoCollect").Checked);
+                Assert.Contains("has exited", Field<TextBox>(form, "textBoxInfo").Text);
+                Assert.Equal(0, Field<ZedGraph.LineItem>(form, "_workingSetLine").Points.Count);
+            }
+        }
+
+        [Fact]
         public void SingleInstanceFormHidesOnUserCloseOnly()
         {
             using (var form = new SingleInstanceForm())

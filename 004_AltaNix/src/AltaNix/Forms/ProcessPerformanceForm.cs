@@ -129,6 +129,13 @@ namespace AltaNix.Forms
             // Process caches its figures after the first read; without Refresh every sample would
             // repeat the old values.
             _process.Refresh();
+            // An exited process has no figures left to read, so auto-collect stops there.
+            if (_process.HasExited)
+            {
+                checkBoxAutoCollect.Checked = false;
+                textBoxInfo.Text = $"Process {_process.Id} has exited.";
+                return;
+            }
 
             // Note: can only get GC stats if using performance menu on same process.
             int gen0CollectionCount = 0;
