@@ -49,8 +49,10 @@ namespace PXPLib
         {
             TimeDateType UT = LT.Clone();
 
-            // UT = LT - zone
-            UT.Hour = (int)(LT.Hour - LT.TimeZone);
+            // UT = LT - zone, counted in minutes so a zone's fraction of an hour moves the minutes
+            int minutes = LT.Hour * 60 + LT.Minute - (int)System.Math.Round(LT.TimeZone * 60.0);
+            UT.Hour = (int)System.Math.Floor(minutes / 60.0);
+            UT.Minute = minutes - UT.Hour * 60;
 
             if (LT.DST)
             {

@@ -103,6 +103,13 @@ namespace AlraDex.Tests
         }
 
         [Fact]
+        public void LocalTimeInAHalfHourZoneGivesUTWithItsMinutes()
+        {
+            var ut = PxpTime.LTtoUT(new TimeDateType { Year = 2026, Month = 3, Day = 1, Hour = 12, TimeZone = 5.5 });
+            Assert.Equal((2026, 3, 1, 6, 30), (ut.Year, ut.Month, ut.Day, ut.Hour, ut.Minute));
+        }
+
+        [Fact]
         public void SlewFormsPasswordIsRefused()
         {
             var pxp = new PointXP(Load(_file)) { Password = "POINTXP_PASSWORD_PLACEHOLDER" };
