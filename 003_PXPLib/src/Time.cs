@@ -59,8 +59,25 @@ namespace PXPLib
                 UT.Hour = UT.Hour - 1;
             }
 
-            // Only overflow past 24 is rolled forward; a negative hour from an east zone is
-            // returned as it stands.
+            // Hour < 0: roll back to the previous day, with the forward roll's leap test
+            if (UT.Hour < 0)
+            {
+                UT.Day = UT.Day - 1;
+                UT.Hour = UT.Hour + 24;
+                if (UT.Day < 1)
+                {
+                    UT.Month = UT.Month - 1;
+                    if (UT.Month < 1)
+                    {
+                        UT.Year = UT.Year - 1;
+                        UT.Month = 12;
+                    }
+                    UT.Day = Days(UT.Month);
+                    if (UT.Month == 2 && UT.Year % 4 == 0)
+                        UT.Day = UT.Day + 1;
+                }
+            }
+
             if (UT.Hour < 24)
             {
                 return UT;

@@ -110,6 +110,13 @@ namespace AlraDex.Tests
         }
 
         [Fact]
+        public void EarlyLocalTimeEastOfGreenwichGivesUTOnThePreviousDay()
+        {
+            var ut = PxpTime.LTtoUT(new TimeDateType { Year = 2024, Month = 3, Day = 1, Hour = 2, TimeZone = 3 });
+            Assert.Equal((2024, 2, 29, 23, 0), (ut.Year, ut.Month, ut.Day, ut.Hour, ut.Minute));
+        }
+
+        [Fact]
         public void SlewFormsPasswordIsRefused()
         {
             var pxp = new PointXP(Load(_file)) { Password = "POINTXP_PASSWORD_PLACEHOLDER" };
