@@ -185,10 +185,12 @@ namespace PXPLib
             double univSid = earthRot * 1.002737908;
             double tGST = deltaHMS + univSid;
 
-            // Only the upper bound is reduced; deltaHMS grows with the century count, so the loop
-            // may run many times for a distant date.
+            // Reduced into 0..24 from either side; deltaHMS grows with the centuries from 1900,
+            // before or after, so the loops may run many times for a distant date.
             while (tGST >= 24.0)
                 tGST -= 24.0;
+            while (tGST < 0.0)
+                tGST += 24.0;
 
             GST.Hour = (int)tGST;
             GST.Minute = (int)((tGST - GST.Hour) * 60.0);

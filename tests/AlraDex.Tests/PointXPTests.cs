@@ -117,6 +117,13 @@ namespace AlraDex.Tests
         }
 
         [Fact]
+        public void SiderealTimeBefore1900IsWrappedIntoTheDay()
+        {
+            var gst = PxpTime.UTtoGST(new TimeDateType { Year = 1890, Month = 1, Day = 1 });
+            Assert.Equal((6, 42), (gst.Hour, gst.Minute));
+        }
+
+        [Fact]
         public void SlewFormsPasswordIsRefused()
         {
             var pxp = new PointXP(Load(_file)) { Password = "POINTXP_PASSWORD_PLACEHOLDER" };
