@@ -211,9 +211,11 @@ namespace PXPLib
             double sidereal2lunar = ((-longitudeDegs) / 15.0);
             double tGST = (GST.Hour + (GST.Minute / 60.0) + (GST.Second / 3600.0)) - sidereal2lunar;
 
-            // Only one 24-hour wrap upward; a result of 24 or more is not reduced.
+            // One 24-hour wrap each way brings GST plus or minus at most 12 hours into 0..24.
             if (tGST < 0.0)
                 tGST += 24.0;
+            if (tGST >= 24.0)
+                tGST -= 24.0;
 
             temptime.Hour = (int)tGST;
             temptime.Minute = (int)((tGST - temptime.Hour) * 60.0);

@@ -124,6 +124,13 @@ namespace AlraDex.Tests
         }
 
         [Fact]
+        public void LateSiderealTimeEastOfGreenwichWrapsPastMidnight()
+        {
+            var lst = PxpTime.GSTtoLST(new TimeDateType { Hour = 23 }, new TimeDateType(), 30.0);
+            Assert.Equal((1, 0), (lst.Hour, lst.Minute));
+        }
+
+        [Fact]
         public void SlewFormsPasswordIsRefused()
         {
             var pxp = new PointXP(Load(_file)) { Password = "POINTXP_PASSWORD_PLACEHOLDER" };
