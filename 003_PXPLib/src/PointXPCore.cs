@@ -847,14 +847,12 @@ namespace PXPLib
             }
             ThetaEnc = ThetaEnc * thetaCountsPerRev / (2.0 * PI) + ThetaEncOffset;
 
-            // Phi counts are wrapped into one revolution. The upper test uses the unscaled
-            // PhiCountsPerRev while the wrap uses the scaled value, and the two agree only when
-            // PhiScaleFactor is 1.
+            // Phi counts are wrapped into one revolution of the scaled phiCountsPerRev.
             if (PhiEnc < 0.0)
             {
                 PhiEnc += phiCountsPerRev;
             }
-            if (PhiEnc >= PhiCountsPerRev)
+            if (PhiEnc >= phiCountsPerRev)
             {
                 PhiEnc -= phiCountsPerRev;
             }

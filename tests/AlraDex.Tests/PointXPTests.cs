@@ -131,6 +131,15 @@ namespace AlraDex.Tests
         }
 
         [Fact]
+        public void ScaledPhiJustUnderATurnStaysInTheTurn()
+        {
+            var pxp = new PointXPCore { PhiScaleFactor = 1.0005 };
+            pxp.ThetaPhitoEnc(1.0, 0.0001, out _, out double phiEnc);
+            // PhiPosCW: a phi just past zero is just under one scaled turn of counts.
+            Assert.Equal((2 * Math.PI - 0.0001) * 1.0005, phiEnc, 6);
+        }
+
+        [Fact]
         public void SlewFormsPasswordIsRefused()
         {
             var pxp = new PointXP(Load(_file)) { Password = "POINTXP_PASSWORD_PLACEHOLDER" };
